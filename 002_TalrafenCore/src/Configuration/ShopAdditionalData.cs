@@ -1,0 +1,9 @@
+namespace Talrafen.Core.Configuration
+{
+    /// <summary>
+    /// Has no members.
+    /// </summary>
+    public class ShopAdditionalData
+    {
+    }
+}
