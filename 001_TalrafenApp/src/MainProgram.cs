@@ -2,6 +2,7 @@ using Talrafen.App.Pages;
 using Talrafen.App.Pages.Download;
 using Talrafen.App.Pages.Others;
 using EasyConsole;
+using MenuPage = Talrafen.App.Pages.MenuPage;
 
 namespace Talrafen.App
 {

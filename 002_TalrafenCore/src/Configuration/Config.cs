@@ -13,6 +13,10 @@ namespace Talrafen.Core.Configuration
     public class Config
     {
         public string ConnectionString { get; set; }
+        /// <summary>
+        /// linq2db provider name, e.g. "PostgreSQL"; absent means SqlServer.
+        /// </summary>
+        public string DatabaseProvider { get; set; }
         public LogEventLevel LogEventLevel { get; set; }
         public TalrafenConfiguration TalrafenConfiguration { get; set; }
         public List<ShopConfiguration> Shops { get; set; }

@@ -1,4 +1,5 @@
 using LinqToDB;
+using LinqToDB.Async;
 using Talrafen.Core.Database.Models;
 using Talrafen.Core.ImageDownload;
 using Talrafen.Core.ProductInformation;

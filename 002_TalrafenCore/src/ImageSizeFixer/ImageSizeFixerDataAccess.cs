@@ -1,4 +1,5 @@
 using LinqToDB;
+using LinqToDB.Async;
 using Talrafen.Core.Database.Models;
 using System.Collections.Generic;
 using System.Linq;

@@ -1,6 +1,7 @@
 using System.Linq;
 using System.Threading.Tasks;
 using LinqToDB;
+using LinqToDB.Async;
 using Talrafen.Core.Database.Extensions;
 using Talrafen.Core.Database.Models;
 using Talrafen.Core.Download;

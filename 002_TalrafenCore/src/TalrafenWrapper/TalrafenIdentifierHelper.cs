@@ -1,6 +1,7 @@
 using System.Linq;
 using System.Threading.Tasks;
 using LinqToDB;
+using LinqToDB.Async;
 using LinqToDB.Common;
 using Talrafen.Core.Database.Models;
 

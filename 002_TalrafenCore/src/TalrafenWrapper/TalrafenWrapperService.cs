@@ -51,7 +51,7 @@ namespace Talrafen.Core.TalrafenWrapper
         /// <summary>
         /// Asks for the mode first, so the operator is prompted before any download starts.
         /// </summary>
-        public async Task Run()
+        public async Task Run(bool _ = false)
         {
             TalrafenWrapperMode selectedMode = TalrafenWrapperMode.SelectManually;
             const string updateOnlyInput = "Tylko aktualizuj";

@@ -1,6 +1,5 @@
 using LinqToDB;
 using LinqToDB.Common;
-using LinqToDB.SqlProvider;
 using LinqToDB.Data;
 using LinqToDB.Linq;
 using LinqToDB.Expressions;
@@ -22,6 +21,7 @@ namespace Talrafen.Core.Database.Extensions
         /// server.
         /// </summary>
         [Sql.Expression("CAST({0} as nvarchar(max))", PreferServerSide = true)]
+        [Sql.Expression(ProviderName.PostgreSQL, "CAST({0} as text)", PreferServerSide = true)]
         public static string ConvertToText(this string left) { return left; }
     }
 }

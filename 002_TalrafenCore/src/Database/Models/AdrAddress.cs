@@ -61,25 +61,25 @@ namespace Talrafen.Core.Database.Models
         /// <summary>
         /// FK_adr__Address_cs__Customer
         /// </summary>
-        [Association(ThisKey="AdrCustomerId", OtherKey="CsId", CanBeNull=true, Relationship=Relationship.ManyToOne, KeyName="FK_adr__Address_cs__Customer", BackReferenceName="AdrAddresscsCustomers")]
+        [Association(ThisKey="AdrCustomerId", OtherKey="CsId", CanBeNull=true)]
         public CsCustomer AdrCustomer { get; set; }
 
         /// <summary>
         /// FK_adr__Address_pc__Package
         /// </summary>
-        [Association(ThisKey="AdrPackageId", OtherKey="PcId", CanBeNull=true, Relationship=Relationship.ManyToOne, KeyName="FK_adr__Address_pc__Package", BackReferenceName="AdrAddresspcPackages")]
+        [Association(ThisKey="AdrPackageId", OtherKey="PcId", CanBeNull=true)]
         public PcPackage AdrPackage { get; set; }
 
         /// <summary>
         /// FK_adr__Address_pb__PostBuyFormData
         /// </summary>
-        [Association(ThisKey="AdrPostBuyFormId", OtherKey="PbId", CanBeNull=true, Relationship=Relationship.ManyToOne, KeyName="FK_adr__Address_pb__PostBuyFormData", BackReferenceName="AdrAddresspbPostBuyFormData")]
+        [Association(ThisKey="AdrPostBuyFormId", OtherKey="PbId", CanBeNull=true)]
         public PbPostBuyFormData AdrPostBuyForm { get; set; }
 
         /// <summary>
         /// FK_adr__Address_tr__Transaction
         /// </summary>
-        [Association(ThisKey="AdrTransId", OtherKey="TrId", CanBeNull=true, Relationship=Relationship.ManyToOne, KeyName="FK_adr__Address_tr__Transaction", BackReferenceName="AdrAddresstrTransactions")]
+        [Association(ThisKey="AdrTransId", OtherKey="TrId", CanBeNull=true)]
         public TrTransaction AdrTran { get; set; }
 
         #endregion

@@ -50,7 +50,7 @@ namespace Talrafen.Core.Database.Models
         /// <summary>
         /// FK_au_Allegro_au__Auction
         /// </summary>
-        [Association(ThisKey="AalAuctionId", OtherKey="AuId", CanBeNull=false, Relationship=Relationship.ManyToOne, KeyName="FK_au_Allegro_au__Auction", BackReferenceName="AuAllegroauAuctions")]
+        [Association(ThisKey="AalAuctionId", OtherKey="AuId", CanBeNull=false)]
         public AuAuction AalAuction { get; set; }
 
         #endregion

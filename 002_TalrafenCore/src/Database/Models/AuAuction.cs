@@ -138,175 +138,175 @@ namespace Talrafen.Core.Database.Models
         /// <summary>
         /// au_Picture.FK_au_Picture_au__Auction
         /// </summary>
-        [Association(ThisKey="AuId", OtherKey="ApAuctionId", CanBeNull=true, Relationship=Relationship.OneToMany, IsBackReference=true)]
+        [Association(ThisKey="AuId", OtherKey="ApAuctionId", CanBeNull=true)]
         public IEnumerable<AuPicture> ApPictureitItems { get; set; }
 
         /// <summary>
         /// au_CategorySpecific.FK_as_CategorySpecific_au_Auction
         /// </summary>
-        [Association(ThisKey="AuId", OtherKey="AsAuctionId", CanBeNull=true, Relationship=Relationship.OneToMany, IsBackReference=true)]
+        [Association(ThisKey="AuId", OtherKey="AsAuctionId", CanBeNull=true)]
         public IEnumerable<AuCategorySpecific> AsCategorySpecificauAuctions { get; set; }
 
         /// <summary>
         /// au_Allegro.FK_au_Allegro_au__Auction
         /// </summary>
-        [Association(ThisKey="AuId", OtherKey="AalAuctionId", CanBeNull=true, Relationship=Relationship.OneToMany, IsBackReference=true)]
+        [Association(ThisKey="AuId", OtherKey="AalAuctionId", CanBeNull=true)]
         public IEnumerable<AuAllegro> AuAllegroauAuctions { get; set; }
 
         /// <summary>
         /// FK_au__Auction_st_AuctionType
         /// </summary>
-        [Association(ThisKey="AuTypeId", OtherKey="AtId", CanBeNull=false, Relationship=Relationship.ManyToOne, KeyName="FK_au__Auction_st_AuctionType", BackReferenceName="AuAuctionstAuctionTypes")]
+        [Association(ThisKey="AuTypeId", OtherKey="AtId", CanBeNull=false)]
         public StAuctionType AuAuctionstAuctionType { get; set; }
 
         /// <summary>
         /// FK_au__Auction_st_Country
         /// </summary>
-        [Association(ThisKey="AuCountryId", OtherKey="ScId", CanBeNull=true, Relationship=Relationship.ManyToOne, KeyName="FK_au__Auction_st_Country", BackReferenceName="AuAuctionstCountries")]
+        [Association(ThisKey="AuCountryId", OtherKey="ScId", CanBeNull=true)]
         public StCountry AuCountry { get; set; }
 
         /// <summary>
         /// au_descriptionImage.FK_au_descriptionImage_au__Auction
         /// </summary>
-        [Association(ThisKey="AuId", OtherKey="DiAuctionId", CanBeNull=true, Relationship=Relationship.OneToMany, IsBackReference=true)]
+        [Association(ThisKey="AuId", OtherKey="DiAuctionId", CanBeNull=true)]
         public IEnumerable<AuDescriptionImage> AuDescriptionImageauAllegroes { get; set; }
 
         /// <summary>
         /// FK_au__Auction_st_Duration
         /// </summary>
-        [Association(ThisKey="AuDurationId", OtherKey="SdId", CanBeNull=true, Relationship=Relationship.ManyToOne, KeyName="FK_au__Auction_st_Duration", BackReferenceName="AuAuctionstDurations")]
+        [Association(ThisKey="AuDurationId", OtherKey="SdId", CanBeNull=true)]
         public StDuration AuDuration { get; set; }
 
         /// <summary>
         /// au_ebay.FK_au_ebay_au__Auction
         /// </summary>
-        [Association(ThisKey="AuId", OtherKey="AebAuctionId", CanBeNull=true, Relationship=Relationship.OneToMany, IsBackReference=true)]
+        [Association(ThisKey="AuId", OtherKey="AebAuctionId", CanBeNull=true)]
         public IEnumerable<AuEbay> AuEbayauAuctions { get; set; }
 
         /// <summary>
         /// au_Enhancement.FK_au_Enhancement_au__Auction
         /// </summary>
-        [Association(ThisKey="AuId", OtherKey="AeAuctionId", CanBeNull=true, Relationship=Relationship.OneToMany, IsBackReference=true)]
+        [Association(ThisKey="AuId", OtherKey="AeAuctionId", CanBeNull=true)]
         public IEnumerable<AuEnhancement> AuEnhancementauAuctions { get; set; }
 
         /// <summary>
         /// au_Error.FK_au_Error_au__Auction
         /// </summary>
-        [Association(ThisKey="AuId", OtherKey="AeParentId", CanBeNull=true, Relationship=Relationship.OneToMany, IsBackReference=true)]
+        [Association(ThisKey="AuId", OtherKey="AeParentId", CanBeNull=true)]
         public IEnumerable<AuError> AuErrorauAuctions { get; set; }
 
         /// <summary>
         /// au_Feature.FK_au_Feature_au__Auction
         /// </summary>
-        [Association(ThisKey="AuId", OtherKey="FeObjectId", CanBeNull=true, Relationship=Relationship.OneToMany, IsBackReference=true)]
+        [Association(ThisKey="AuId", OtherKey="FeObjectId", CanBeNull=true)]
         public IEnumerable<AuFeature> AuFeaturesauAuctions { get; set; }
 
         /// <summary>
         /// FK_au__Auction_sl_AuctionGroup
         /// </summary>
-        [Association(ThisKey="AuGroupId", OtherKey="AgId", CanBeNull=true, Relationship=Relationship.ManyToOne, KeyName="FK_au__Auction_sl_AuctionGroup", BackReferenceName="AuAuctionslAuctionGroups")]
+        [Association(ThisKey="AuGroupId", OtherKey="AgId", CanBeNull=true)]
         public SlAuctionGroup AuGroup { get; set; }
 
         /// <summary>
         /// FK_au__Auction_tp__HtmlTemplate
         /// </summary>
-        [Association(ThisKey="AuHtmlTemplateId", OtherKey="TpId", CanBeNull=true, Relationship=Relationship.ManyToOne, KeyName="FK_au__Auction_tp__HtmlTemplate", BackReferenceName="AuAuctiontpHtmlTemplates")]
+        [Association(ThisKey="AuHtmlTemplateId", OtherKey="TpId", CanBeNull=true)]
         public TpHtmlTemplate AuHtmlTemplate { get; set; }
 
         /// <summary>
         /// au_Note.FK_au_Note_au__Auction
         /// </summary>
-        [Association(ThisKey="AuId", OtherKey="AnAuctionId", CanBeNull=true, Relationship=Relationship.OneToMany, IsBackReference=true)]
+        [Association(ThisKey="AuId", OtherKey="AnAuctionId", CanBeNull=true)]
         public IEnumerable<AuNote> AuNoteauAuctions { get; set; }
 
         /// <summary>
         /// au_Payment.FK_au_Payment_au__Auction
         /// </summary>
-        [Association(ThisKey="AuId", OtherKey="ApAuctionId", CanBeNull=true, Relationship=Relationship.OneToMany, IsBackReference=true)]
+        [Association(ThisKey="AuId", OtherKey="ApAuctionId", CanBeNull=true)]
         public IEnumerable<AuPayment> AuPaymentauAuctions { get; set; }
 
         /// <summary>
         /// au_PendingChanges.FK_au_ItemChanges_au_Item
         /// </summary>
-        [Association(ThisKey="AuId", OtherKey="ApcAuctionId", CanBeNull=true, Relationship=Relationship.OneToMany, IsBackReference=true)]
+        [Association(ThisKey="AuId", OtherKey="ApcAuctionId", CanBeNull=true)]
         public IEnumerable<AuPendingChange> AuPendingChangesauAuctions { get; set; }
 
         /// <summary>
         /// FK_au__Auction_it__Item
         /// </summary>
-        [Association(ThisKey="AuProductId", OtherKey="ItId", CanBeNull=true, Relationship=Relationship.ManyToOne, KeyName="FK_au__Auction_it__Item", BackReferenceName="AuAuctionitItems")]
+        [Association(ThisKey="AuProductId", OtherKey="ItId", CanBeNull=true)]
         public ItItem AuProduct { get; set; }
 
         /// <summary>
         /// FK_au__Auction_reg__Registration
         /// </summary>
-        [Association(ThisKey="AuRegId", OtherKey="RegId", CanBeNull=true, Relationship=Relationship.ManyToOne, KeyName="FK_au__Auction_reg__Registration", BackReferenceName="AuAuctionregRegistrations")]
+        [Association(ThisKey="AuRegId", OtherKey="RegId", CanBeNull=true)]
         public RegRegistration AuReg { get; set; }
 
         /// <summary>
         /// FK_au__Auction_st_Region
         /// </summary>
-        [Association(ThisKey="AuRegionId", OtherKey="SrId", CanBeNull=true, Relationship=Relationship.ManyToOne, KeyName="FK_au__Auction_st_Region", BackReferenceName="AuAuctionstRegions")]
+        [Association(ThisKey="AuRegionId", OtherKey="SrId", CanBeNull=true)]
         public StRegion AuRegion { get; set; }
 
         /// <summary>
         /// au_Shipping.FK_au_Shipping_au__Auction
         /// </summary>
-        [Association(ThisKey="AuId", OtherKey="AsAuctionId", CanBeNull=true, Relationship=Relationship.OneToMany, IsBackReference=true)]
+        [Association(ThisKey="AuId", OtherKey="AsAuctionId", CanBeNull=true)]
         public IEnumerable<AuShipping> AuShippingauAuctions { get; set; }
 
         /// <summary>
         /// FK_au__Auction_st_Category
         /// </summary>
-        [Association(ThisKey="AuShopCatId", OtherKey="CatId", CanBeNull=true, Relationship=Relationship.ManyToOne, KeyName="FK_au__Auction_st_Category", BackReferenceName="AuAuctionstCategories")]
+        [Association(ThisKey="AuShopCatId", OtherKey="CatId", CanBeNull=true)]
         public StCategory AuShopCat { get; set; }
 
         /// <summary>
         /// FK_au__Auction_st__Site
         /// </summary>
-        [Association(ThisKey="AuSiteId", OtherKey="StId", CanBeNull=true, Relationship=Relationship.ManyToOne, KeyName="FK_au__Auction_st__Site", BackReferenceName="AuAuctionstSites")]
+        [Association(ThisKey="AuSiteId", OtherKey="StId", CanBeNull=true)]
         public StSite AuSite { get; set; }
 
         /// <summary>
         /// FK_au__Auction_sl_AuctionTemplateGroup
         /// </summary>
-        [Association(ThisKey="AuTemplGroupId", OtherKey="AtgId", CanBeNull=true, Relationship=Relationship.ManyToOne, KeyName="FK_au__Auction_sl_AuctionTemplateGroup", BackReferenceName="AuAuctionslAuctionTemplateGroups")]
+        [Association(ThisKey="AuTemplGroupId", OtherKey="AtgId", CanBeNull=true)]
         public SlAuctionTemplateGroup AuTemplGroup { get; set; }
 
         /// <summary>
         /// FK_au__Auction_im__Image
         /// </summary>
-        [Association(ThisKey="AuThumbnailId", OtherKey="ImId", CanBeNull=true, Relationship=Relationship.ManyToOne, KeyName="FK_au__Auction_im__Image", BackReferenceName="AuAuctionimImages")]
+        [Association(ThisKey="AuThumbnailId", OtherKey="ImId", CanBeNull=true)]
         public ImImage AuThumbnail { get; set; }
 
         /// <summary>
         /// au_TransactionProperty.FK_au_TransactionProperty_au__Auction
         /// </summary>
-        [Association(ThisKey="AuId", OtherKey="AtpAuctionId", CanBeNull=true, Relationship=Relationship.OneToMany, IsBackReference=true)]
+        [Association(ThisKey="AuId", OtherKey="AtpAuctionId", CanBeNull=true)]
         public IEnumerable<AuTransactionProperty> AuTransactionPropertyauAuctions { get; set; }
 
         /// <summary>
         /// FK_au__Auction_sl_User
         /// </summary>
-        [Association(ThisKey="AuUserId", OtherKey="UsrId", CanBeNull=true, Relationship=Relationship.ManyToOne, KeyName="FK_au__Auction_sl_User", BackReferenceName="AuAuctionslUsers")]
+        [Association(ThisKey="AuUserId", OtherKey="UsrId", CanBeNull=true)]
         public SlUser AuUser { get; set; }
 
         /// <summary>
         /// em_Email.FK_em_Email_au__Auction
         /// </summary>
-        [Association(ThisKey="AuId", OtherKey="EmAuctionId", CanBeNull=true, Relationship=Relationship.OneToMany, IsBackReference=true)]
+        [Association(ThisKey="AuId", OtherKey="EmAuctionId", CanBeNull=true)]
         public IEnumerable<EmEmail> EmEmailauAuctions { get; set; }
 
         /// <summary>
         /// it_AuctionTemplate.FK_it_AuctionTemplate_au__Auction
         /// </summary>
-        [Association(ThisKey="AuId", OtherKey="IaAuctionId", CanBeNull=true, Relationship=Relationship.OneToMany, IsBackReference=true)]
+        [Association(ThisKey="AuId", OtherKey="IaAuctionId", CanBeNull=true)]
         public IEnumerable<ItAuctionTemplate> ItAuctionTemplateauAuctions { get; set; }
 
         /// <summary>
         /// tr__Transaction.FK_tr__Transaction_au__Auction
         /// </summary>
-        [Association(ThisKey="AuId", OtherKey="TrAuctionId", CanBeNull=true, Relationship=Relationship.OneToMany, IsBackReference=true)]
+        [Association(ThisKey="AuId", OtherKey="TrAuctionId", CanBeNull=true)]
         public IEnumerable<TrTransaction> TrTransactionauAuctions { get; set; }
 
         #endregion

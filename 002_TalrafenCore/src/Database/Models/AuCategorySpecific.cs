@@ -47,7 +47,7 @@ namespace Talrafen.Core.Database.Models
         /// <summary>
         /// FK_as_CategorySpecific_au_Auction
         /// </summary>
-        [Association(ThisKey="AsAuctionId", OtherKey="AuId", CanBeNull=false, Relationship=Relationship.ManyToOne, KeyName="FK_as_CategorySpecific_au_Auction", BackReferenceName="AsCategorySpecificauAuctions")]
+        [Association(ThisKey="AsAuctionId", OtherKey="AuId", CanBeNull=false)]
         public AuAuction AsAuction { get; set; }
 
         #endregion

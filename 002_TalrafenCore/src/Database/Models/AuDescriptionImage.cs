@@ -34,13 +34,13 @@ namespace Talrafen.Core.Database.Models
 		/// <summary>
 		/// FK_au_DescriptionImage_au_Allegro (cols: di_AuctionId)
 		/// </summary>
-		[Association(ThisKey="DiAuctionId", OtherKey="AuId", CanBeNull=false, Relationship=Relationship.ManyToOne, KeyName="FK_au_DescriptionImage_au_Allegro", BackReferenceName="AuDescriptionImageauAllegroes")]
+		[Association(ThisKey="DiAuctionId", OtherKey="AuId", CanBeNull=false)]
 		public AuAuction DiAuction { get; set; }
 		
 		/// <summary>
 		/// FK_au_DescriptionImage_im__Image (cols: di_RepositoryId)
 		/// </summary>
-		[Association(ThisKey="DiRepositoryId", OtherKey="ImId", CanBeNull=false, Relationship=Relationship.ManyToOne, KeyName="FK_au_DescriptionImage_im__Image", BackReferenceName="AuDescriptionImageimImages")]
+		[Association(ThisKey="DiRepositoryId", OtherKey="ImId", CanBeNull=false)]
 		public ImImage DiRepository { get; set; }
 		
 		#endregion

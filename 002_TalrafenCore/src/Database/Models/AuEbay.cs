@@ -107,19 +107,19 @@ namespace Talrafen.Core.Database.Models
 		/// <summary>
 		/// FK_au_Ebay_au__Auction (cols: aeb_AuctionId)
 		/// </summary>
-		[Association(ThisKey="AebAuctionId", OtherKey="AuId", CanBeNull=false, Relationship=Relationship.ManyToOne, KeyName="FK_au_Ebay_au__Auction", BackReferenceName="AuEbayauAuctions")]
+		[Association(ThisKey="AebAuctionId", OtherKey="AuId", CanBeNull=false)]
 		public AuAuction AebAuction { get; set; }
 		
 		/// <summary>
 		/// FK_au_Ebay_st_Insurance_Dom (cols: aeb_InsuranceDomId)
 		/// </summary>
-		[Association(ThisKey="AebInsuranceDomId", OtherKey="SiId", CanBeNull=true, Relationship=Relationship.ManyToOne, KeyName="FK_au_Ebay_st_Insurance_Dom", BackReferenceName="AuEbaystInsuranceDoms")]
+		[Association(ThisKey="AebInsuranceDomId", OtherKey="SiId", CanBeNull=true)]
 		public StInsurance AebInsuranceDom { get; set; }
 		
 		/// <summary>
 		/// FK_au_Ebay_st_Insurance_Intl (cols: aeb_InsuranceIntlId)
 		/// </summary>
-		[Association(ThisKey="AebInsuranceIntlId", OtherKey="SiId", CanBeNull=true, Relationship=Relationship.ManyToOne, KeyName="FK_au_Ebay_st_Insurance_Intl", BackReferenceName="AuEbaystInsuranceIntls")]
+		[Association(ThisKey="AebInsuranceIntlId", OtherKey="SiId", CanBeNull=true)]
 		public StInsurance AebInsuranceIntl { get; set; }
 		
 		#endregion

@@ -32,13 +32,13 @@ namespace Talrafen.Core.Database.Models
 		/// <summary>
 		/// FK_au_Enhancement_au__Auction (cols: ae_AuctionId)
 		/// </summary>
-		[Association(ThisKey="AeAuctionId", OtherKey="AuId", CanBeNull=false, Relationship=Relationship.ManyToOne, KeyName="FK_au_Enhancement_au__Auction", BackReferenceName="AuEnhancementauAuctions")]
+		[Association(ThisKey="AeAuctionId", OtherKey="AuId", CanBeNull=false)]
 		public AuAuction AeAuction { get; set; }
 		
 		/// <summary>
 		/// FK_au_Enhancement_st_Enhancement (cols: ae_OptionId)
 		/// </summary>
-		[Association(ThisKey="AeOptionId", OtherKey="SeId", CanBeNull=false, Relationship=Relationship.ManyToOne, KeyName="FK_au_Enhancement_st_Enhancement", BackReferenceName="AuEnhancementstEnhancements")]
+		[Association(ThisKey="AeOptionId", OtherKey="SeId", CanBeNull=false)]
 		public StEnhancement AeOption { get; set; }
 		
 		#endregion

@@ -35,7 +35,7 @@ namespace Talrafen.Core.Database.Models
 		/// <summary>
 		/// FK_au_Error_au__Auction (cols: ae_ParentId)
 		/// </summary>
-		[Association(ThisKey="AeParentId", OtherKey="AuId", CanBeNull=false, Relationship=Relationship.ManyToOne, KeyName="FK_au_Error_au__Auction", BackReferenceName="AuErrorauAuctions")]
+		[Association(ThisKey="AeParentId", OtherKey="AuId", CanBeNull=false)]
 		public AuAuction AeParent { get; set; }
 		
 		#endregion

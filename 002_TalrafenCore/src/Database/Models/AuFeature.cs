@@ -41,7 +41,7 @@ namespace Talrafen.Core.Database.Models
 		/// <summary>
 		/// FK_au_Features_au__Auction (cols: fe_ObjectId)
 		/// </summary>
-		[Association(ThisKey="FeObjectId", OtherKey="AuId", CanBeNull=false, Relationship=Relationship.ManyToOne, KeyName="FK_au_Features_au__Auction", BackReferenceName="AuFeaturesauAuctions")]
+		[Association(ThisKey="FeObjectId", OtherKey="AuId", CanBeNull=false)]
 		public AuAuction FeObject { get; set; }
 		
 		#endregion

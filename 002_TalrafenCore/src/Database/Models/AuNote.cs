@@ -37,7 +37,7 @@ namespace Talrafen.Core.Database.Models
 		/// <summary>
 		/// FK_au_Note_au__Auction (cols: an_AuctionId)
 		/// </summary>
-		[Association(ThisKey="AnAuctionId", OtherKey="AuId", CanBeNull=false, Relationship=Relationship.ManyToOne, KeyName="FK_au_Note_au__Auction", BackReferenceName="AuNoteauAuctions")]
+		[Association(ThisKey="AnAuctionId", OtherKey="AuId", CanBeNull=false)]
 		public AuAuction AnAuction { get; set; }
 		
 		#endregion

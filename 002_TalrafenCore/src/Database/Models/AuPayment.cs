@@ -32,13 +32,13 @@ namespace Talrafen.Core.Database.Models
 		/// <summary>
 		/// FK_au_Payment_au__Auction (cols: ap_AuctionId)
 		/// </summary>
-		[Association(ThisKey="ApAuctionId", OtherKey="AuId", CanBeNull=false, Relationship=Relationship.ManyToOne, KeyName="FK_au_Payment_au__Auction", BackReferenceName="AuPaymentauAuctions")]
+		[Association(ThisKey="ApAuctionId", OtherKey="AuId", CanBeNull=false)]
 		public AuAuction ApAuction { get; set; }
 		
 		/// <summary>
 		/// FK_au_Payment_st_Payment (cols: ap_OptionId)
 		/// </summary>
-		[Association(ThisKey="ApOptionId", OtherKey="SpId", CanBeNull=false, Relationship=Relationship.ManyToOne, KeyName="FK_au_Payment_st_Payment", BackReferenceName="AuPaymentstPayments")]
+		[Association(ThisKey="ApOptionId", OtherKey="SpId", CanBeNull=false)]
 		public StPayment ApOption { get; set; }
 		
 		#endregion

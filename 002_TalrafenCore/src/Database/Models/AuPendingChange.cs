@@ -77,7 +77,7 @@ namespace Talrafen.Core.Database.Models
 		/// <summary>
 		/// FK_au_PendingChanges_au__Auction (cols: apc_AuctionId)
 		/// </summary>
-		[Association(ThisKey="ApcAuctionId", OtherKey="AuId", CanBeNull=false, Relationship=Relationship.ManyToOne, KeyName="FK_au_PendingChanges_au__Auction", BackReferenceName="AuPendingChangesauAuctions")]
+		[Association(ThisKey="ApcAuctionId", OtherKey="AuId", CanBeNull=false)]
 		public AuAuction ApcAuction { get; set; }
 		
 		#endregion

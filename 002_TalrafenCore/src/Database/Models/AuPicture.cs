@@ -40,13 +40,13 @@ namespace Talrafen.Core.Database.Models
 		/// <summary>
 		/// FK_ap_Picture_it__Item (cols: ap_AuctionId)
 		/// </summary>
-		[Association(ThisKey="ApAuctionId", OtherKey="AuId", CanBeNull=false, Relationship=Relationship.ManyToOne, KeyName="FK_ap_Picture_it__Item", BackReferenceName="ApPictureitItems")]
+		[Association(ThisKey="ApAuctionId", OtherKey="AuId", CanBeNull=false)]
 		public AuAuction ApAuction { get; set; }
 		
 		/// <summary>
 		/// FK_ap_Picture_im__Image (cols: ap_PictureId)
 		/// </summary>
-		[Association(ThisKey="ApPictureId", OtherKey="ImId", CanBeNull=true, Relationship=Relationship.ManyToOne, KeyName="FK_ap_Picture_im__Image", BackReferenceName="ApPictureimImages")]
+		[Association(ThisKey="ApPictureId", OtherKey="ImId", CanBeNull=true)]
 		public ImImage ApPicture { get; set; }
 		
 		#endregion

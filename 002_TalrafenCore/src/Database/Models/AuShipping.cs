@@ -52,13 +52,13 @@ namespace Talrafen.Core.Database.Models
 		/// <summary>
 		/// FK_au_Shipping_au__Auction (cols: as_AuctionId)
 		/// </summary>
-		[Association(ThisKey="AsAuctionId", OtherKey="AuId", CanBeNull=false, Relationship=Relationship.ManyToOne, KeyName="FK_au_Shipping_au__Auction", BackReferenceName="AuShippingauAuctions")]
+		[Association(ThisKey="AsAuctionId", OtherKey="AuId", CanBeNull=false)]
 		public AuAuction AsAuction { get; set; }
 		
 		/// <summary>
 		/// FK_au_Shipping_st_Shipping (cols: as_OptionId)
 		/// </summary>
-		[Association(ThisKey="AsOptionId", OtherKey="SsId", CanBeNull=false, Relationship=Relationship.ManyToOne, KeyName="FK_au_Shipping_st_Shipping", BackReferenceName="AuShippingstShippings")]
+		[Association(ThisKey="AsOptionId", OtherKey="SsId", CanBeNull=false)]
 		public StShipping AsOption { get; set; }
 		
 		#endregion

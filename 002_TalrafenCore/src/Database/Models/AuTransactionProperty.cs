@@ -32,13 +32,13 @@ namespace Talrafen.Core.Database.Models
 		/// <summary>
 		/// FK_au_TransactionProperty_au__Auction (cols: atp_AuctionId)
 		/// </summary>
-		[Association(ThisKey="AtpAuctionId", OtherKey="AuId", CanBeNull=false, Relationship=Relationship.ManyToOne, KeyName="FK_au_TransactionProperty_au__Auction", BackReferenceName="AuTransactionPropertyauAuctions")]
+		[Association(ThisKey="AtpAuctionId", OtherKey="AuId", CanBeNull=false)]
 		public AuAuction AtpAuction { get; set; }
 		
 		/// <summary>
 		/// FK_au_TransactionProperty_sl_TransProperty (cols: atp_TransactionPropertyId)
 		/// </summary>
-		[Association(ThisKey="AtpTransactionPropertyId", OtherKey="TpId", CanBeNull=false, Relationship=Relationship.ManyToOne, KeyName="FK_au_TransactionProperty_sl_TransProperty", BackReferenceName="AuTransactionPropertyslTransProperties")]
+		[Association(ThisKey="AtpTransactionPropertyId", OtherKey="TpId", CanBeNull=false)]
 		public SlTransProperty AtpTransactionProperty { get; set; }
 		
 		#endregion

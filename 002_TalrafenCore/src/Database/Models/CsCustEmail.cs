@@ -35,7 +35,7 @@ namespace Talrafen.Core.Database.Models
 		/// <summary>
 		/// FK_cs_CustEmail_cs__Customer (cols: ce_CustomerId)
 		/// </summary>
-		[Association(ThisKey="CeCustomerId", OtherKey="CsId", CanBeNull=false, Relationship=Relationship.ManyToOne, KeyName="FK_cs_CustEmail_cs__Customer", BackReferenceName="CsCustEmailcsCustomers")]
+		[Association(ThisKey="CeCustomerId", OtherKey="CsId", CanBeNull=false)]
 		public CsCustomer CeCustomer { get; set; }
 		
 		#endregion

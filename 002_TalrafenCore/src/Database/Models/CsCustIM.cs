@@ -38,13 +38,13 @@ namespace Talrafen.Core.Database.Models
 		/// <summary>
 		/// FK_cs_CustIM_cs__Customer (cols: cm_CustomerId)
 		/// </summary>
-		[Association(ThisKey="CmCustomerId", OtherKey="CsId", CanBeNull=false, Relationship=Relationship.ManyToOne, KeyName="FK_cs_CustIM_cs__Customer", BackReferenceName="CsCustIMcsCustomers")]
+		[Association(ThisKey="CmCustomerId", OtherKey="CsId", CanBeNull=false)]
 		public CsCustomer CmCustomer { get; set; }
 		
 		/// <summary>
 		/// FK_cs_CustIM_sl_InstantMessenger (cols: cm_IMTypeId)
 		/// </summary>
-		[Association(ThisKey="CmIMTypeId", OtherKey="ImId", CanBeNull=false, Relationship=Relationship.ManyToOne, KeyName="FK_cs_CustIM_sl_InstantMessenger", BackReferenceName="CsCustIMslInstantMessengers")]
+		[Association(ThisKey="CmIMTypeId", OtherKey="ImId", CanBeNull=false)]
 		public SlInstantMessenger CmIMType { get; set; }
 		
 		#endregion

@@ -47,47 +47,47 @@ namespace Talrafen.Core.Database.Models
 		/// Back-reference collection: filled only when loaded through the association, for example
 		/// with LoadWith, and otherwise left null.
 		/// </summary>
-		[Association(ThisKey="CsId", OtherKey="AdrCustomerId", CanBeNull=true, Relationship=Relationship.OneToMany, IsBackReference=true)]
+		[Association(ThisKey="CsId", OtherKey="AdrCustomerId", CanBeNull=true)]
 		public System.Collections.Generic.IEnumerable<AdrAddress> AdrAddresscsCustomers { get; set; }
 
-		[Association(ThisKey="CsId", OtherKey="CeCustomerId", CanBeNull=true, Relationship=Relationship.OneToMany, IsBackReference=true)]
+		[Association(ThisKey="CsId", OtherKey="CeCustomerId", CanBeNull=true)]
 		public System.Collections.Generic.IEnumerable<CsCustEmail> CsCustEmailcsCustomers { get; set; }
 
-		[Association(ThisKey="CsId", OtherKey="CmCustomerId", CanBeNull=true, Relationship=Relationship.OneToMany, IsBackReference=true)]
+		[Association(ThisKey="CsId", OtherKey="CmCustomerId", CanBeNull=true)]
 		public System.Collections.Generic.IEnumerable<CsCustIM> CsCustIMcsCustomers { get; set; }
 
-		[Association(ThisKey="CsId", OtherKey="CpCustId", CanBeNull=true, Relationship=Relationship.OneToMany, IsBackReference=true)]
+		[Association(ThisKey="CsId", OtherKey="CpCustId", CanBeNull=true)]
 		public System.Collections.Generic.IEnumerable<CsCustomerProp> CsCustomerPropcsCustomers { get; set; }
 
 		/// <summary>
 		/// Set only for anonymised customers. A null CsAnonimisedByUser gives a null
 		/// CsCustomerslUser, because the left join finds no row.
 		/// </summary>
-		[Association(ThisKey="CsAnonimisedByUser", OtherKey="UsrId", CanBeNull=true, Relationship=Relationship.ManyToOne, KeyName=@"FK_cs__Customer_sl_User", BackReferenceName=@"CsCustomerslUsers")]
+		[Association(ThisKey="CsAnonimisedByUser", OtherKey="UsrId", CanBeNull=true)]
 		public SlUser CsCustomerslUser { get; set; }
 
-		[Association(ThisKey="CsId", OtherKey="CpCustomerId", CanBeNull=true, Relationship=Relationship.OneToMany, IsBackReference=true)]
+		[Association(ThisKey="CsId", OtherKey="CpCustomerId", CanBeNull=true)]
 		public System.Collections.Generic.IEnumerable<CsCustPhone> CsCustPhonecsCustomers { get; set; }
 
-		[Association(ThisKey="CsId", OtherKey="CeParentId", CanBeNull=true, Relationship=Relationship.OneToMany, IsBackReference=true)]
+		[Association(ThisKey="CsId", OtherKey="CeParentId", CanBeNull=true)]
 		public System.Collections.Generic.IEnumerable<CsError> CsErrorcsCustomers { get; set; }
 
-		[Association(ThisKey="CsGroupId", OtherKey="CgId", CanBeNull=true, Relationship=Relationship.ManyToOne, KeyName=@"FK_cs__Customer_sl_CustomerGroup", BackReferenceName=@"CsCustomerslCustomerGroups")]
+		[Association(ThisKey="CsGroupId", OtherKey="CgId", CanBeNull=true)]
 		public SlCustomerGroup CsGroup { get; set; }
 
-		[Association(ThisKey="CsSvcProvId", OtherKey="SsId", CanBeNull=true, Relationship=Relationship.ManyToOne, KeyName=@"FK_cs__Customer_sl_ServiceProvider", BackReferenceName=@"CsCustomerslServiceProviders")]
+		[Association(ThisKey="CsSvcProvId", OtherKey="SsId", CanBeNull=true)]
 		public SlServiceProvider CsSvcProv { get; set; }
 
-		[Association(ThisKey="CsId", OtherKey="EmCustomerId", CanBeNull=true, Relationship=Relationship.OneToMany, IsBackReference=true)]
+		[Association(ThisKey="CsId", OtherKey="EmCustomerId", CanBeNull=true)]
 		public System.Collections.Generic.IEnumerable<EmEmail> EmEmailcsCustomers { get; set; }
 
 		/// <summary>
 		/// The property name says Paczka, but it maps PcPackage rows through PcCustomerId.
 		/// </summary>
-		[Association(ThisKey="CsId", OtherKey="PcCustomerId", CanBeNull=true, Relationship=Relationship.OneToMany, IsBackReference=true)]
+		[Association(ThisKey="CsId", OtherKey="PcCustomerId", CanBeNull=true)]
 		public System.Collections.Generic.IEnumerable<PcPackage> PcPaczkacsCustomers { get; set; }
 
-		[Association(ThisKey="CsId", OtherKey="TrCustomerId", CanBeNull=true, Relationship=Relationship.OneToMany, IsBackReference=true)]
+		[Association(ThisKey="CsId", OtherKey="TrCustomerId", CanBeNull=true)]
 		public System.Collections.Generic.IEnumerable<TrTransaction> TrTransactioncsCustomers { get; set; }
 	}
 
@@ -108,14 +108,14 @@ namespace Talrafen.Core.Database.Models
 		/// CanBeNull=false tells linq2db to use an inner join, so a property row whose customer is
 		/// missing drops out of the results instead of yielding a null CpCust.
 		/// </summary>
-		[Association(ThisKey="CpCustId", OtherKey="CsId", CanBeNull=false, Relationship=Relationship.ManyToOne, KeyName=@"FK_cs_CustomerProp_cs__Customer", BackReferenceName=@"CsCustomerPropcsCustomers")]
+		[Association(ThisKey="CpCustId", OtherKey="CsId", CanBeNull=false)]
 		public CsCustomer CpCust { get; set; }
 
 		/// <summary>
 		/// Joined on SlCustProperty.CpId, a key with the same name as this table's own CpId. Keep
 		/// the two apart when editing the key names.
 		/// </summary>
-		[Association(ThisKey="CpPropId", OtherKey="CpId", CanBeNull=false, Relationship=Relationship.ManyToOne, KeyName=@"FK_cs_CustomerProp_sl_CustProperty", BackReferenceName=@"CsCustomerPropslCustProperties")]
+		[Association(ThisKey="CpPropId", OtherKey="CpId", CanBeNull=false)]
 		public SlCustProperty CpProp { get; set; }
 	}
 
@@ -134,7 +134,7 @@ namespace Talrafen.Core.Database.Models
 		/// Inner join (CanBeNull=false): a phone row is only returned together with an existing
 		/// customer.
 		/// </summary>
-		[Association(ThisKey="CpCustomerId", OtherKey="CsId", CanBeNull=false, Relationship=Relationship.ManyToOne, KeyName=@"FK_cs_CustPhone_cs__Customer", BackReferenceName=@"CsCustPhonecsCustomers")]
+		[Association(ThisKey="CpCustomerId", OtherKey="CsId", CanBeNull=false)]
 		public CsCustomer CpCustomer { get; set; }
 	}
 
@@ -157,7 +157,7 @@ namespace Talrafen.Core.Database.Models
 		/// CeParentId points at the customer, not at another error. The join is inner, so an error
 		/// always comes back with its CeParent.
 		/// </summary>
-		[Association(ThisKey="CeParentId", OtherKey="CsId", CanBeNull=false, Relationship=Relationship.ManyToOne, KeyName=@"FK_cs_Error_cs__Customer", BackReferenceName=@"CsErrorcsCustomers")]
+		[Association(ThisKey="CeParentId", OtherKey="CsId", CanBeNull=false)]
 		public CsCustomer CeParent { get; set; }
 	}
 
@@ -179,10 +179,10 @@ namespace Talrafen.Core.Database.Models
 		/// The key names keep a pd_UserSite prefix although the table is ctx_UserSite. They are
 		/// only labels; the join runs through CusRegSiteId and RsId.
 		/// </summary>
-		[Association(ThisKey="CusRegSiteId", OtherKey="RsId", CanBeNull=false, Relationship=Relationship.ManyToOne, KeyName=@"FK_pd_UserSite_reg_Site", BackReferenceName=@"PdUserSiteregSites")]
+		[Association(ThisKey="CusRegSiteId", OtherKey="RsId", CanBeNull=false)]
 		public RegSite CusRegSite { get; set; }
 
-		[Association(ThisKey="CusUserId", OtherKey="UsrId", CanBeNull=false, Relationship=Relationship.ManyToOne, KeyName=@"FK_pd_UserSite_sl_User", BackReferenceName=@"PdUserSiteslUsers")]
+		[Association(ThisKey="CusUserId", OtherKey="UsrId", CanBeNull=false)]
 		public SlUser CusUser { get; set; }
 	}
 
@@ -203,7 +203,7 @@ namespace Talrafen.Core.Database.Models
 		/// <summary>
 		/// Inner join: a map row only loads with an existing SlDelivery.
 		/// </summary>
-		[Association(ThisKey="DsDeliveryId", OtherKey="DmId", CanBeNull=false, Relationship=Relationship.ManyToOne, KeyName=@"FK_ds_DeliveryToShippingMap_sl_Delivery", BackReferenceName=@"DsDeliveryToShippingMapslDeliveries")]
+		[Association(ThisKey="DsDeliveryId", OtherKey="DmId", CanBeNull=false)]
 		public SlDelivery DsDelivery { get; set; }
 	}
 
@@ -248,7 +248,7 @@ namespace Talrafen.Core.Database.Models
 		/// Inner join to the owning user, so an account without an existing user is left out of the
 		/// results.
 		/// </summary>
-		[Association(ThisKey="EaUserId", OtherKey="UsrId", CanBeNull=false, Relationship=Relationship.ManyToOne, KeyName=@"FK_em_Account_sl_User", BackReferenceName=@"EmAccountslUsers")]
+		[Association(ThisKey="EaUserId", OtherKey="UsrId", CanBeNull=false)]
 		public SlUser EaUser { get; set; }
 	}
 
@@ -289,7 +289,7 @@ namespace Talrafen.Core.Database.Models
 		[Column("et_Filename"),       NotNull                  ] public string            EtFilename           { get; set; }
 		[Column("et_Filepath"),       NotNull                  ] public string            EtFilepath           { get; set; }
 
-		[Association(ThisKey="EtEmailId", OtherKey="EmId", CanBeNull=false, Relationship=Relationship.ManyToOne, KeyName=@"FK_em_Attachment_em__Email", BackReferenceName=@"EmAttachmentemEmails")]
+		[Association(ThisKey="EtEmailId", OtherKey="EmId", CanBeNull=false)]
 		public EmEmail EtEmail { get; set; }
 	}
 
@@ -349,23 +349,23 @@ namespace Talrafen.Core.Database.Models
 		/// <summary>
 		/// Attachments load only on request. Until then this stays null, not empty.
 		/// </summary>
-		[Association(ThisKey="EmId", OtherKey="EtEmailId", CanBeNull=true, Relationship=Relationship.OneToMany, IsBackReference=true)]
+		[Association(ThisKey="EmId", OtherKey="EtEmailId", CanBeNull=true)]
 		public System.Collections.Generic.IEnumerable<EmAttachment> EmAttachmentemEmails { get; set; }
 
 		/// <summary>
 		/// All of the following ManyToOne links are nullable left joins, so an e-mail may be tied
 		/// to any mix of auction, customer, group and package, or to none.
 		/// </summary>
-		[Association(ThisKey="EmAuctionId", OtherKey="AuId", CanBeNull=true, Relationship=Relationship.ManyToOne, KeyName=@"FK_em__Email_au__Auction", BackReferenceName=@"EmEmailauAuctions")]
+		[Association(ThisKey="EmAuctionId", OtherKey="AuId", CanBeNull=true)]
 		public AuAuction EmAuction { get; set; }
 
-		[Association(ThisKey="EmCustomerId", OtherKey="CsId", CanBeNull=true, Relationship=Relationship.ManyToOne, KeyName=@"FK_em__Email_cs__Customer", BackReferenceName=@"EmEmailcsCustomers")]
+		[Association(ThisKey="EmCustomerId", OtherKey="CsId", CanBeNull=true)]
 		public CsCustomer EmCustomer { get; set; }
 
-		[Association(ThisKey="EmGroupId", OtherKey="EgId", CanBeNull=true, Relationship=Relationship.ManyToOne, KeyName=@"FK_em__Email_sl_EmailGroup", BackReferenceName=@"EmEmailslEmailGroups")]
+		[Association(ThisKey="EmGroupId", OtherKey="EgId", CanBeNull=true)]
 		public SlEmailGroup EmGroup { get; set; }
 
-		[Association(ThisKey="EmPackageId", OtherKey="PcId", CanBeNull=true, Relationship=Relationship.ManyToOne, KeyName=@"FK_em__Email_pc__Package", BackReferenceName=@"EmEmailpcPackages")]
+		[Association(ThisKey="EmPackageId", OtherKey="PcId", CanBeNull=true)]
 		public PcPackage EmPackage { get; set; }
 
 		/// <summary>
@@ -373,21 +373,21 @@ namespace Talrafen.Core.Database.Models
 		/// e-mail can reach two TrTransaction rows. Keep the two keys apart when querying; the
 		/// back-reference name differs from the one for EmTran.
 		/// </summary>
-		[Association(ThisKey="EmPrevTransId", OtherKey="TrId", CanBeNull=true, Relationship=Relationship.ManyToOne, KeyName=@"FK_em__Email_tr__Transaction1", BackReferenceName=@"FkEmEmailTrTransaction1BackReferences")]
+		[Association(ThisKey="EmPrevTransId", OtherKey="TrId", CanBeNull=true)]
 		public TrTransaction EmPrevTran { get; set; }
 
 		/// <summary>
 		/// Back-reference to EmSource rows, separate from the EmSource string column above; the
 		/// names are alike but the data differ.
 		/// </summary>
-		[Association(ThisKey="EmId", OtherKey="EsEmailId", CanBeNull=true, Relationship=Relationship.OneToMany, IsBackReference=true)]
+		[Association(ThisKey="EmId", OtherKey="EsEmailId", CanBeNull=true)]
 		public System.Collections.Generic.IEnumerable<EmSource> EmSourceemEmails { get; set; }
 
 		/// <summary>
 		/// Current transaction link. CanBeNull=true makes linq2db use a left join, so an e-mail
 		/// with a null EmTransId still comes back, with EmTran null.
 		/// </summary>
-		[Association(ThisKey="EmTransId", OtherKey="TrId", CanBeNull=true, Relationship=Relationship.ManyToOne, KeyName=@"FK_em__Email_tr__Transaction", BackReferenceName=@"EmEmailtrTransactions")]
+		[Association(ThisKey="EmTransId", OtherKey="TrId", CanBeNull=true)]
 		public TrTransaction EmTran { get; set; }
 	}
 }

@@ -37,13 +37,13 @@ namespace Talrafen.Core.Database.Models
 		/// One-to-many back reference to the rows whose PdPricingListId equals PlId. It is filled
 		/// only when a query loads the association.
 		/// </summary>
-		[LinqToDB.Mapping.Association(ThisKey="PlId", OtherKey="PdPricingListId", CanBeNull=true, Relationship=Relationship.OneToMany, IsBackReference=true)]
+		[LinqToDB.Mapping.Association(ThisKey="PlId", OtherKey="PdPricingListId", CanBeNull=true)]
 		public IEnumerable<PlPricingListData> PlPricingListDataslPricingLists { get; set; }
 
 		/// <summary>
 		/// FK_sl_PricingList_reg__Registration
 		/// </summary>
-		[LinqToDB.Mapping.Association(ThisKey="PlRegId", OtherKey="RegId", CanBeNull=true, Relationship=Relationship.ManyToOne, KeyName="FK_sl_PricingList_reg__Registration", BackReferenceName="SlPricingListregRegistrations")]
+		[LinqToDB.Mapping.Association(ThisKey="PlRegId", OtherKey="RegId", CanBeNull=true)]
 		public RegRegistration PlReg { get; set; }
 		#endregion
 	}

@@ -95,19 +95,19 @@ namespace Talrafen.Core.Database.Models
 		/// Packages whose PcSendingNumberPoolId equals NpId. This is a back reference, so it stays
 		/// unset unless the query loads it.
 		/// </summary>
-		[LinqToDB.Mapping.Association(ThisKey="NpId", OtherKey="PcSendingNumberPoolId", CanBeNull=true, Relationship=Relationship.OneToMany, IsBackReference=true)]
+		[LinqToDB.Mapping.Association(ThisKey="NpId", OtherKey="PcSendingNumberPoolId", CanBeNull=true)]
 		public IEnumerable<PcPackage> PcPackageslSendingNumbersPools { get; set; }
 
 		/// <summary>
 		/// Returned numbers whose RnSendingNumbersPoolId equals NpId. It is loaded only on request.
 		/// </summary>
-		[LinqToDB.Mapping.Association(ThisKey="NpId", OtherKey="RnSendingNumbersPoolId", CanBeNull=true, Relationship=Relationship.OneToMany, IsBackReference=true)]
+		[LinqToDB.Mapping.Association(ThisKey="NpId", OtherKey="RnSendingNumbersPoolId", CanBeNull=true)]
 		public IEnumerable<RnReturnedNumber> RnReturnedNumberslSendingNumbersPools { get; set; }
 
 		/// <summary>
 		/// FK_sl_SendingNumbersPool_sl_SendingNumbersPoolType
 		/// </summary>
-		[LinqToDB.Mapping.Association(ThisKey="NpType", OtherKey="NptId", CanBeNull=false, Relationship=Relationship.ManyToOne, KeyName="FK_sl_SendingNumbersPool_sl_SendingNumbersPoolType", BackReferenceName="SlSendingNumbersPoolslSendingNumbersPoolTypes")]
+		[LinqToDB.Mapping.Association(ThisKey="NpType", OtherKey="NptId", CanBeNull=false)]
 		public SlSendingNumbersPoolType SlSendingNumbersPoolslSendingNumbersPoolType { get; set; }
 		#endregion
 	}

@@ -25,14 +25,14 @@ namespace Talrafen.Core.Database.Models
 		/// <summary>
 		/// Deliveries whose DmSendingNumbersPoolTypeId equals NptId.
 		/// </summary>
-		[LinqToDB.Mapping.Association(ThisKey="NptId", OtherKey="DmSendingNumbersPoolTypeId", CanBeNull=true, Relationship=Relationship.OneToMany, IsBackReference=true)]
+		[LinqToDB.Mapping.Association(ThisKey="NptId", OtherKey="DmSendingNumbersPoolTypeId", CanBeNull=true)]
 		public IEnumerable<SlDelivery> SlDeliveryslSendingNumbersPoolTypes { get; set; }
 
 		/// <summary>
 		/// Pools whose NpType equals NptId. This is the reverse of the required ManyToOne
 		/// association on SlSendingNumbersPool.
 		/// </summary>
-		[LinqToDB.Mapping.Association(ThisKey="NptId", OtherKey="NpType", CanBeNull=true, Relationship=Relationship.OneToMany, IsBackReference=true)]
+		[LinqToDB.Mapping.Association(ThisKey="NptId", OtherKey="NpType", CanBeNull=true)]
 		public IEnumerable<SlSendingNumbersPool> SlSendingNumbersPoolslSendingNumbersPoolTypes { get; set; }
 		#endregion
 	}

@@ -42,7 +42,7 @@ namespace Talrafen.Core.Database.Models
 		/// Customers whose CsSvcProvId equals SsId. The collection is populated only when the
 		/// association is loaded.
 		/// </summary>
-		[LinqToDB.Mapping.Association(ThisKey="SsId", OtherKey="CsSvcProvId", CanBeNull=true, Relationship=Relationship.OneToMany, IsBackReference=true)]
+		[LinqToDB.Mapping.Association(ThisKey="SsId", OtherKey="CsSvcProvId", CanBeNull=true)]
 		public IEnumerable<CsCustomer> CsCustomerslServiceProviders { get; set; }
 		#endregion
 	}

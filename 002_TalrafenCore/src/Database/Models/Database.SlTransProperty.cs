@@ -24,7 +24,7 @@ namespace Talrafen.Core.Database.Models
 		/// <summary>
 		/// Auction transaction properties whose AtpTransactionPropertyId equals TpId.
 		/// </summary>
-		[LinqToDB.Mapping.Association(ThisKey="TpId", OtherKey="AtpTransactionPropertyId", CanBeNull=true, Relationship=Relationship.OneToMany, IsBackReference=true)]
+		[LinqToDB.Mapping.Association(ThisKey="TpId", OtherKey="AtpTransactionPropertyId", CanBeNull=true)]
 		public IEnumerable<AuTransactionProperty> AuTransactionPropertyslTransProperties { get; set; }
 
 		/// <summary>
@@ -32,26 +32,26 @@ namespace Talrafen.Core.Database.Models
 		/// reference. A TrDefault row may appear in several of these collections if it uses the
 		/// same property in more than one slot.
 		/// </summary>
-		[LinqToDB.Mapping.Association(ThisKey="TpId", OtherKey="TdManualTransactionProperty2", CanBeNull=true, Relationship=Relationship.OneToMany, IsBackReference=true)]
+		[LinqToDB.Mapping.Association(ThisKey="TpId", OtherKey="TdManualTransactionProperty2", CanBeNull=true)]
 		public IEnumerable<TrDefault> FkTrDefaultSlTransProperty2BackReferences { get; set; }
 
 		/// <summary>
 		/// Reverse of TdManualTransactionProperty3.
 		/// </summary>
-		[LinqToDB.Mapping.Association(ThisKey="TpId", OtherKey="TdManualTransactionProperty3", CanBeNull=true, Relationship=Relationship.OneToMany, IsBackReference=true)]
+		[LinqToDB.Mapping.Association(ThisKey="TpId", OtherKey="TdManualTransactionProperty3", CanBeNull=true)]
 		public IEnumerable<TrDefault> FkTrDefaultSlTransProperty3BackReferences { get; set; }
 
 		/// <summary>
 		/// Reverse of TdManualTransactionProperty1, even though the name does not carry the slot
 		/// number.
 		/// </summary>
-		[LinqToDB.Mapping.Association(ThisKey="TpId", OtherKey="TdManualTransactionProperty1", CanBeNull=true, Relationship=Relationship.OneToMany, IsBackReference=true)]
+		[LinqToDB.Mapping.Association(ThisKey="TpId", OtherKey="TdManualTransactionProperty1", CanBeNull=true)]
 		public IEnumerable<TrDefault> TrDefaultslTransProperties { get; set; }
 
 		/// <summary>
 		/// TrProperty rows whose TpPropId equals TpId.
 		/// </summary>
-		[LinqToDB.Mapping.Association(ThisKey="TpId", OtherKey="TpPropId", CanBeNull=true, Relationship=Relationship.OneToMany, IsBackReference=true)]
+		[LinqToDB.Mapping.Association(ThisKey="TpId", OtherKey="TpPropId", CanBeNull=true)]
 		public IEnumerable<TrProperty> TrPropertyslTransProperties { get; set; }
 		#endregion
 	}

@@ -63,63 +63,63 @@ namespace Talrafen.Core.Database.Models
 		/// Auctions whose AuUserId equals UsrId. Like the other collections here, it is a back
 		/// reference that is loaded only on request.
 		/// </summary>
-		[LinqToDB.Mapping.Association(ThisKey="UsrId", OtherKey="AuUserId", CanBeNull=true, Relationship=Relationship.OneToMany, IsBackReference=true)]
+		[LinqToDB.Mapping.Association(ThisKey="UsrId", OtherKey="AuUserId", CanBeNull=true)]
 		public IEnumerable<AuAuction> AuAuctionslUsers { get; set; }
 
 		/// <summary>
 		/// Customers whose CsAnonimisedByUser equals UsrId. Customers with no value in that column
 		/// are not included.
 		/// </summary>
-		[LinqToDB.Mapping.Association(ThisKey="UsrId", OtherKey="CsAnonimisedByUser", CanBeNull=true, Relationship=Relationship.OneToMany, IsBackReference=true)]
+		[LinqToDB.Mapping.Association(ThisKey="UsrId", OtherKey="CsAnonimisedByUser", CanBeNull=true)]
 		public IEnumerable<CsCustomer> CsCustomerslUsers { get; set; }
 
 		/// <summary>
 		/// Email accounts whose EaUserId equals UsrId.
 		/// </summary>
-		[LinqToDB.Mapping.Association(ThisKey="UsrId", OtherKey="EaUserId", CanBeNull=true, Relationship=Relationship.OneToMany, IsBackReference=true)]
+		[LinqToDB.Mapping.Association(ThisKey="UsrId", OtherKey="EaUserId", CanBeNull=true)]
 		public IEnumerable<EmAccount> EmAccountslUsers { get; set; }
 
 		/// <summary>
 		/// Mappings joined on UmFhUserId.
 		/// </summary>
-		[LinqToDB.Mapping.Association(ThisKey="UsrId", OtherKey="UmFhUserId", CanBeNull=true, Relationship=Relationship.OneToMany, IsBackReference=true)]
+		[LinqToDB.Mapping.Association(ThisKey="UsrId", OtherKey="UmFhUserId", CanBeNull=true)]
 		public IEnumerable<EpUserMapping> EpUserMappingslUsers { get; set; }
 
 		/// <summary>
 		/// Jobs joined on LgUserId.
 		/// </summary>
-		[LinqToDB.Mapping.Association(ThisKey="UsrId", OtherKey="LgUserId", CanBeNull=true, Relationship=Relationship.OneToMany, IsBackReference=true)]
+		[LinqToDB.Mapping.Association(ThisKey="UsrId", OtherKey="LgUserId", CanBeNull=true)]
 		public IEnumerable<JbJob> JbJobslUsers { get; set; }
 
 		/// <summary>
 		/// Notes whose NeUserId equals UsrId.
 		/// </summary>
-		[LinqToDB.Mapping.Association(ThisKey="UsrId", OtherKey="NeUserId", CanBeNull=true, Relationship=Relationship.OneToMany, IsBackReference=true)]
+		[LinqToDB.Mapping.Association(ThisKey="UsrId", OtherKey="NeUserId", CanBeNull=true)]
 		public IEnumerable<NtNote> NtNoteslUsers { get; set; }
 
 		/// <summary>
 		/// Packages whose owner (PcOwnerId) is this user.
 		/// </summary>
-		[LinqToDB.Mapping.Association(ThisKey="UsrId", OtherKey="PcOwnerId", CanBeNull=true, Relationship=Relationship.OneToMany, IsBackReference=true)]
+		[LinqToDB.Mapping.Association(ThisKey="UsrId", OtherKey="PcOwnerId", CanBeNull=true)]
 		public IEnumerable<PcPackage> PcPackageslUsers { get; set; }
 
 		/// <summary>
 		/// Auto-sync parameters whose PaServerUserId equals UsrId.
 		/// </summary>
-		[LinqToDB.Mapping.Association(ThisKey="UsrId", OtherKey="PaServerUserId", CanBeNull=true, Relationship=Relationship.OneToMany, IsBackReference=true)]
+		[LinqToDB.Mapping.Association(ThisKey="UsrId", OtherKey="PaServerUserId", CanBeNull=true)]
 		public IEnumerable<PdAutoSyncParam> PdAutoSyncParamsslUsers { get; set; }
 
 		/// <summary>
 		/// Permission rows whose UpUserId equals UsrId.
 		/// </summary>
-		[LinqToDB.Mapping.Association(ThisKey="UsrId", OtherKey="UpUserId", CanBeNull=true, Relationship=Relationship.OneToMany, IsBackReference=true)]
+		[LinqToDB.Mapping.Association(ThisKey="UsrId", OtherKey="UpUserId", CanBeNull=true)]
 		public IEnumerable<PdUserPermission> PdUserPermissionslUsers { get; set; }
 
 		/// <summary>
 		/// The property name says PdUserSite, but the element type is CtxUserSite, joined on
 		/// CusUserId.
 		/// </summary>
-		[LinqToDB.Mapping.Association(ThisKey="UsrId", OtherKey="CusUserId", CanBeNull=true, Relationship=Relationship.OneToMany, IsBackReference=true)]
+		[LinqToDB.Mapping.Association(ThisKey="UsrId", OtherKey="CusUserId", CanBeNull=true)]
 		public IEnumerable<CtxUserSite> PdUserSiteslUsers { get; set; }
 		#endregion
 	}

@@ -46,7 +46,7 @@ namespace Talrafen.Core.Database.Models
 		/// <summary>
 		/// Auctions whose AuTypeId equals AtId.
 		/// </summary>
-		[LinqToDB.Mapping.Association(ThisKey="AtId", OtherKey="AuTypeId", CanBeNull=true, Relationship=Relationship.OneToMany, IsBackReference=true)]
+		[LinqToDB.Mapping.Association(ThisKey="AtId", OtherKey="AuTypeId", CanBeNull=true)]
 		public IEnumerable<AuAuction> AuAuctionstAuctionTypes { get; set; }
 		#endregion
 	}

@@ -67,19 +67,19 @@ namespace Talrafen.Core.Database.Models
 		/// <summary>
 		/// Auctions placed in this category through AuShopCatId.
 		/// </summary>
-		[LinqToDB.Mapping.Association(ThisKey="CatId", OtherKey="AuShopCatId", CanBeNull=true, Relationship=Relationship.OneToMany, IsBackReference=true)]
+		[LinqToDB.Mapping.Association(ThisKey="CatId", OtherKey="AuShopCatId", CanBeNull=true)]
 		public IEnumerable<AuAuction> AuAuctionstCategories { get; set; }
 
 		/// <summary>
 		/// FK_st_Category_reg__Registration
 		/// </summary>
-		[LinqToDB.Mapping.Association(ThisKey="CatRegId", OtherKey="RegId", CanBeNull=true, Relationship=Relationship.ManyToOne, KeyName="FK_st_Category_reg__Registration", BackReferenceName="StCategoryregRegistrations")]
+		[LinqToDB.Mapping.Association(ThisKey="CatRegId", OtherKey="RegId", CanBeNull=true)]
 		public RegRegistration CatReg { get; set; }
 
 		/// <summary>
 		/// FK_st_Categories_st__Site
 		/// </summary>
-		[LinqToDB.Mapping.Association(ThisKey="CatSiteId", OtherKey="StId", CanBeNull=false, Relationship=Relationship.ManyToOne, KeyName="FK_st_Categories_st__Site", BackReferenceName="StCategoriesstSites")]
+		[LinqToDB.Mapping.Association(ThisKey="CatSiteId", OtherKey="StId", CanBeNull=false)]
 		public StSite CatSite { get; set; }
 		#endregion
 	}

@@ -108,7 +108,7 @@ namespace Talrafen.Core.Database.Models
 		/// The allowed values whose CsdCatSpecId equals CsId. Order them by CsdPosition when their
 		/// sequence matters.
 		/// </summary>
-		[LinqToDB.Mapping.Association(ThisKey="CsId", OtherKey="CsdCatSpecId", CanBeNull=true, Relationship=Relationship.OneToMany, IsBackReference=true)]
+		[LinqToDB.Mapping.Association(ThisKey="CsId", OtherKey="CsdCatSpecId", CanBeNull=true)]
 		public IEnumerable<StCategorySpecificDict> StCategorySpecificDictstCategorySpecifics { get; set; }
 		#endregion
 	}

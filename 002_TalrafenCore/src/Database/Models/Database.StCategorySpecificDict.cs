@@ -40,7 +40,7 @@ namespace Talrafen.Core.Database.Models
 		/// <summary>
 		/// FK_st_CategorySpecificDict_st_CategorySpecific
 		/// </summary>
-		[LinqToDB.Mapping.Association(ThisKey="CsdCatSpecId", OtherKey="CsId", CanBeNull=false, Relationship=Relationship.ManyToOne, KeyName="FK_st_CategorySpecificDict_st_CategorySpecific", BackReferenceName="StCategorySpecificDictstCategorySpecifics")]
+		[LinqToDB.Mapping.Association(ThisKey="CsdCatSpecId", OtherKey="CsId", CanBeNull=false)]
 		public StCategorySpecific CsdCatSpec { get; set; }
 		#endregion
 	}

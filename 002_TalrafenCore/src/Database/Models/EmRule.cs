@@ -39,13 +39,13 @@ namespace Talrafen.Core.Database.Models
 		/// <summary>
 		/// FK_em_RuleWord_em_Rule_BackReference
 		/// </summary>
-		[Association(ThisKey="ErId", OtherKey="EwRuleId", CanBeNull=true, Relationship=Relationship.OneToMany, IsBackReference=true)]
+		[Association(ThisKey="ErId", OtherKey="EwRuleId", CanBeNull=true)]
 		public IEnumerable<EmRuleWord> EmRuleWordemRules { get; set; }
 
 		/// <summary>
 		/// FK_em_Rule_sl_EmailGroup
 		/// </summary>
-		[Association(ThisKey="ErGroupId", OtherKey="EgId", CanBeNull=true, Relationship=Relationship.ManyToOne, KeyName="FK_em_Rule_sl_EmailGroup", BackReferenceName="EmRuleslEmailGroups")]
+		[Association(ThisKey="ErGroupId", OtherKey="EgId", CanBeNull=true)]
 		public SlEmailGroup ErGroup { get; set; }
 
 		#endregion

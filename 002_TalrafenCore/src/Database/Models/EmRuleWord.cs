@@ -25,7 +25,7 @@ namespace Talrafen.Core.Database.Models
 		/// <summary>
 		/// FK_em_RuleWord_em_Rule
 		/// </summary>
-		[Association(ThisKey="EwRuleId", OtherKey="ErId", CanBeNull=false, Relationship=Relationship.ManyToOne, KeyName="FK_em_RuleWord_em_Rule", BackReferenceName="EmRuleWordemRules")]
+		[Association(ThisKey="EwRuleId", OtherKey="ErId", CanBeNull=false)]
 		public EmRule EwRule { get; set; }
 
 		#endregion

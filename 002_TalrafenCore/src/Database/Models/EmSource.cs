@@ -24,7 +24,7 @@ namespace Talrafen.Core.Database.Models
 		/// <summary>
 		/// FK_em_Source_em__Email
 		/// </summary>
-		[Association(ThisKey="EsEmailId", OtherKey="EmId", CanBeNull=false, Relationship=Relationship.ManyToOne, KeyName="FK_em_Source_em__Email", BackReferenceName="EmSourceemEmails")]
+		[Association(ThisKey="EsEmailId", OtherKey="EmId", CanBeNull=false)]
 		public EmEmail EsEmail { get; set; }
 
 		#endregion

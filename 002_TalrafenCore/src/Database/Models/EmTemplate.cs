@@ -36,55 +36,55 @@ namespace Talrafen.Core.Database.Models
 		/// <summary>
 		/// FK_tr_AutoMsgParams_em_Template1_BackReference
 		/// </summary>
-		[Association(ThisKey="EtId", OtherKey="TmTransOnDeliveryPayment", CanBeNull=true, Relationship=Relationship.OneToMany, IsBackReference=true)]
+		[Association(ThisKey="EtId", OtherKey="TmTransOnDeliveryPayment", CanBeNull=true)]
 		public IEnumerable<TrAutoMsgParam> FkTrAutoMsgParamsEmTemplate1BackReferences { get; set; }
 
 		/// <summary>
 		/// FK_tr_AutoMsgParams_em_Template2_BackReference
 		/// </summary>
-		[Association(ThisKey="EtId", OtherKey="TmPackageSent", CanBeNull=true, Relationship=Relationship.OneToMany, IsBackReference=true)]
+		[Association(ThisKey="EtId", OtherKey="TmPackageSent", CanBeNull=true)]
 		public IEnumerable<TrAutoMsgParam> FkTrAutoMsgParamsEmTemplate2BackReferences { get; set; }
 
 		/// <summary>
 		/// FK_tr_AutoMsgParams_em_Template3_BackReference
 		/// </summary>
-		[Association(ThisKey="EtId", OtherKey="TmTransBegin", CanBeNull=true, Relationship=Relationship.OneToMany, IsBackReference=true)]
+		[Association(ThisKey="EtId", OtherKey="TmTransBegin", CanBeNull=true)]
 		public IEnumerable<TrAutoMsgParam> FkTrAutoMsgParamsEmTemplate3BackReferences { get; set; }
 
 		/// <summary>
 		/// FK_tr_AutoMsgParams_em_Template4_BackReference
 		/// </summary>
-		[Association(ThisKey="EtId", OtherKey="TmTransGroupCreated", CanBeNull=true, Relationship=Relationship.OneToMany, IsBackReference=true)]
+		[Association(ThisKey="EtId", OtherKey="TmTransGroupCreated", CanBeNull=true)]
 		public IEnumerable<TrAutoMsgParam> FkTrAutoMsgParamsEmTemplate4BackReferences { get; set; }
 
 		/// <summary>
 		/// FK_tr_AutoMsgParams_em_Template5_BackReference
 		/// </summary>
-		[Association(ThisKey="EtId", OtherKey="TmPackageOnDeliverySent", CanBeNull=true, Relationship=Relationship.OneToMany, IsBackReference=true)]
+		[Association(ThisKey="EtId", OtherKey="TmPackageOnDeliverySent", CanBeNull=true)]
 		public IEnumerable<TrAutoMsgParam> FkTrAutoMsgParamsEmTemplate5BackReferences { get; set; }
 
 		/// <summary>
 		/// FK_tr_AutoMsgParams_em_Template6_BackReference
 		/// </summary>
-		[Association(ThisKey="EtId", OtherKey="TmPackageCreated", CanBeNull=true, Relationship=Relationship.OneToMany, IsBackReference=true)]
+		[Association(ThisKey="EtId", OtherKey="TmPackageCreated", CanBeNull=true)]
 		public IEnumerable<TrAutoMsgParam> FkTrAutoMsgParamsEmTemplate6BackReferences { get; set; }
 
 		/// <summary>
 		/// FK_tr_AutoMsgParams_em_Template7_BackReference
 		/// </summary>
-		[Association(ThisKey="EtId", OtherKey="TmTransOverdue", CanBeNull=true, Relationship=Relationship.OneToMany, IsBackReference=true)]
+		[Association(ThisKey="EtId", OtherKey="TmTransOverdue", CanBeNull=true)]
 		public IEnumerable<TrAutoMsgParam> FkTrAutoMsgParamsEmTemplate7BackReferences { get; set; }
 
 		/// <summary>
 		/// FK_tr_AutoMsgParams_em_Template8_BackReference
 		/// </summary>
-		[Association(ThisKey="EtId", OtherKey="TmTransDeliveryAddressChanged", CanBeNull=true, Relationship=Relationship.OneToMany, IsBackReference=true)]
+		[Association(ThisKey="EtId", OtherKey="TmTransDeliveryAddressChanged", CanBeNull=true)]
 		public IEnumerable<TrAutoMsgParam> FkTrAutoMsgParamsEmTemplate8BackReferences { get; set; }
 
 		/// <summary>
 		/// FK_tr_AutoMsgParams_em_Template_BackReference
 		/// </summary>
-		[Association(ThisKey="EtId", OtherKey="TmTransPayment", CanBeNull=true, Relationship=Relationship.OneToMany, IsBackReference=true)]
+		[Association(ThisKey="EtId", OtherKey="TmTransPayment", CanBeNull=true)]
 		public IEnumerable<TrAutoMsgParam> TrAutoMsgParamsemTemplates { get; set; }
 
 		#endregion

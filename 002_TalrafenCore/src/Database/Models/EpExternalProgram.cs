@@ -26,7 +26,7 @@ namespace Talrafen.Core.Database.Models
 		/// <summary>
 		/// FK_ep__Registration_ep_ExternalProgram_BackReference
 		/// </summary>
-		[Association(ThisKey="EpId", OtherKey="PrProgramTypeId", CanBeNull=true, Relationship=Relationship.OneToMany, IsBackReference=true)]
+		[Association(ThisKey="EpId", OtherKey="PrProgramTypeId", CanBeNull=true)]
 		public IEnumerable<EpRegistration> EpRegistrationepExternalPrograms { get; set; }
 
 		#endregion

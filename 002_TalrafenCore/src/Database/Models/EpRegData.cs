@@ -37,7 +37,7 @@ namespace Talrafen.Core.Database.Models
 		/// <summary>
 		/// FK_ep_RegData_ep__Registration
 		/// </summary>
-		[Association(ThisKey="ErdRegId", OtherKey="PrId", CanBeNull=false, Relationship=Relationship.ManyToOne, KeyName="FK_ep_RegData_ep__Registration", BackReferenceName="EpRegDataepRegistrations")]
+		[Association(ThisKey="ErdRegId", OtherKey="PrId", CanBeNull=false)]
 		public EpRegistration ErdReg { get; set; }
 
 		#endregion

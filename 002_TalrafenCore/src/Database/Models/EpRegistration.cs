@@ -38,25 +38,25 @@ namespace Talrafen.Core.Database.Models
 		/// <summary>
 		/// FK_ep_RegData_ep__Registration_BackReference
 		/// </summary>
-		[Association(ThisKey="PrId", OtherKey="ErdRegId", CanBeNull=true, Relationship=Relationship.OneToMany, IsBackReference=true)]
+		[Association(ThisKey="PrId", OtherKey="ErdRegId", CanBeNull=true)]
 		public IEnumerable<EpRegData> EpRegDataepRegistrations { get; set; }
 
 		/// <summary>
 		/// FK_ep_UserMapping_ep__Registration_BackReference
 		/// </summary>
-		[Association(ThisKey="PrId", OtherKey="UmEPRegistrationId", CanBeNull=true, Relationship=Relationship.OneToMany, IsBackReference=true)]
+		[Association(ThisKey="PrId", OtherKey="UmEPRegistrationId", CanBeNull=true)]
 		public IEnumerable<EpUserMapping> EpUserMappingepRegistrations { get; set; }
 
 		/// <summary>
 		/// FK_it_Item_ep__RegistrationPrId_BackReference
 		/// </summary>
-		[Association(ThisKey="PrId", OtherKey="ItRegistrationId", CanBeNull=true, Relationship=Relationship.OneToMany, IsBackReference=true)]
+		[Association(ThisKey="PrId", OtherKey="ItRegistrationId", CanBeNull=true)]
 		public IEnumerable<ItItem> ItItemepRegistrations { get; set; }
 
 		/// <summary>
 		/// FK_ep__Registration_ep_ExternalProgram
 		/// </summary>
-		[Association(ThisKey="PrProgramTypeId", OtherKey="EpId", CanBeNull=false, Relationship=Relationship.ManyToOne, KeyName="FK_ep__Registration_ep_ExternalProgram", BackReferenceName="EpRegistrationepExternalPrograms")]
+		[Association(ThisKey="PrProgramTypeId", OtherKey="EpId", CanBeNull=false)]
 		public EpExternalProgram PrProgramType { get; set; }
 
 		#endregion

@@ -35,13 +35,13 @@ namespace Talrafen.Core.Database.Models
 		/// <summary>
 		/// FK_ep_UserMapping_ep__Registration
 		/// </summary>
-		[Association(ThisKey="UmEPRegistrationId", OtherKey="PrId", CanBeNull=false, Relationship=Relationship.ManyToOne, KeyName="FK_ep_UserMapping_ep__Registration", BackReferenceName="EpUserMappingepRegistrations")]
+		[Association(ThisKey="UmEPRegistrationId", OtherKey="PrId", CanBeNull=false)]
 		public EpRegistration UmEPRegistration { get; set; }
 
 		/// <summary>
 		/// FK_ep_UserMapping_sl_User
 		/// </summary>
-		[Association(ThisKey="UmFhUserId", OtherKey="UsrId", CanBeNull=true, Relationship=Relationship.ManyToOne, KeyName="FK_ep_UserMapping_sl_User", BackReferenceName="EpUserMappingslUsers")]
+		[Association(ThisKey="UmFhUserId", OtherKey="UsrId", CanBeNull=true)]
 		public SlUser UmFhUser { get; set; }
 
 		#endregion

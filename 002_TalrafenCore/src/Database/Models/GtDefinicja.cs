@@ -30,19 +30,19 @@ namespace Talrafen.Core.Database.Models
 		/// <summary>
 		/// FK_gt_Definicja_gt__Obiekt
 		/// </summary>
-		[Association(ThisKey="GtdObiektId", OtherKey="GtoId", CanBeNull=false, Relationship=Relationship.ManyToOne, KeyName="FK_gt_Definicja_gt__Obiekt", BackReferenceName="GtDefinicjagtObiekts")]
+		[Association(ThisKey="GtdObiektId", OtherKey="GtoId", CanBeNull=false)]
 		public GtObiekt GtdObiekt { get; set; }
 
 		/// <summary>
 		/// FK_gt__Obiekt_gt_Definicja_BackReference
 		/// </summary>
-		[Association(ThisKey="GtdId", OtherKey="GtoPodstDefId", CanBeNull=true, Relationship=Relationship.OneToMany, IsBackReference=true)]
+		[Association(ThisKey="GtdId", OtherKey="GtoPodstDefId", CanBeNull=true)]
 		public IEnumerable<GtObiekt> GtObiektgtDefinicjas { get; set; }
 
 		/// <summary>
 		/// FK_gt_TransObiekt_gt_Definicja_BackReference
 		/// </summary>
-		[Association(ThisKey="GtdId", OtherKey="ToDefinicjaId", CanBeNull=true, Relationship=Relationship.OneToMany, IsBackReference=true)]
+		[Association(ThisKey="GtdId", OtherKey="ToDefinicjaId", CanBeNull=true)]
 		public IEnumerable<GtTransObiekt> GtTransObiektgtDefinicjas { get; set; }
 
 		#endregion

@@ -32,25 +32,25 @@ namespace Talrafen.Core.Database.Models {
         /// <summary>
         /// FK_gt_Definicja_gt__Obiekt_BackReference
         /// </summary>
-        [Association(ThisKey="GtoId", OtherKey="GtdObiektId", CanBeNull=true, Relationship=Relationship.OneToMany, IsBackReference=true)]
+        [Association(ThisKey="GtoId", OtherKey="GtdObiektId", CanBeNull=true)]
         public IEnumerable<GtDefinicja> GtDefinicjagtObiekts { get; set; }
 
         /// <summary>
         /// FK_gt__Obiekt_gt_Definicja
         /// </summary>
-        [Association(ThisKey="GtoPodstDefId", OtherKey="GtdId", CanBeNull=true, Relationship=Relationship.ManyToOne, KeyName="FK_gt__Obiekt_gt_Definicja", BackReferenceName="GtObiektgtDefinicjas")]
+        [Association(ThisKey="GtoPodstDefId", OtherKey="GtdId", CanBeNull=true)]
         public GtDefinicja GtoPodstDef { get; set; }
 
         /// <summary>
         /// FK_gt__Obiekt_gt_Transformacja
         /// </summary>
-        [Association(ThisKey="GtoPodstTransId", OtherKey="GttId", CanBeNull=true, Relationship=Relationship.ManyToOne, KeyName="FK_gt__Obiekt_gt_Transformacja", BackReferenceName="GtObiektgtTransformacjas")]
+        [Association(ThisKey="GtoPodstTransId", OtherKey="GttId", CanBeNull=true)]
         public GtTransformacja GtoPodstTran { get; set; }
 
         /// <summary>
         /// FK_gt_Transformacja_gt__Obiekt_BackReference
         /// </summary>
-        [Association(ThisKey="GtoId", OtherKey="GttObiektId", CanBeNull=true, Relationship=Relationship.OneToMany, IsBackReference=true)]
+        [Association(ThisKey="GtoId", OtherKey="GttObiektId", CanBeNull=true)]
         public IEnumerable<GtTransformacja> GtTransformacjagtObiekts { get; set; }
         #endregion
     }

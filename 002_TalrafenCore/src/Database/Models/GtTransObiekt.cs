@@ -26,13 +26,13 @@ namespace Talrafen.Core.Database.Models {
         /// <summary>
         /// FK_gt_TransObiekt_gt_Definicja
         /// </summary>
-        [Association(ThisKey="ToDefinicjaId", OtherKey="GtdId", CanBeNull=false, Relationship=Relationship.ManyToOne, KeyName="FK_gt_TransObiekt_gt_Definicja", BackReferenceName="GtTransObiektgtDefinicjas")]
+        [Association(ThisKey="ToDefinicjaId", OtherKey="GtdId", CanBeNull=false)]
         public GtDefinicja ToDefinicja { get; set; }
 
         /// <summary>
         /// FK_gt_TransObiekt_gt_Transformacja
         /// </summary>
-        [Association(ThisKey="ToTransformacjaId", OtherKey="GttId", CanBeNull=false, Relationship=Relationship.ManyToOne, KeyName="FK_gt_TransObiekt_gt_Transformacja", BackReferenceName="GtTransObiektgtTransformacjas")]
+        [Association(ThisKey="ToTransformacjaId", OtherKey="GttId", CanBeNull=false)]
         public GtTransformacja ToTransformacja { get; set; }
         #endregion
     }

@@ -37,19 +37,19 @@ namespace Talrafen.Core.Database.Models {
         /// <summary>
         /// FK_gt__Obiekt_gt_Transformacja_BackReference
         /// </summary>
-        [Association(ThisKey="GttId", OtherKey="GtoPodstTransId", CanBeNull=true, Relationship=Relationship.OneToMany, IsBackReference=true)]
+        [Association(ThisKey="GttId", OtherKey="GtoPodstTransId", CanBeNull=true)]
         public IEnumerable<GtObiekt> GtObiektgtTransformacjas { get; set; }
 
         /// <summary>
         /// FK_gt_Transformacja_gt__Obiekt
         /// </summary>
-        [Association(ThisKey="GttObiektId", OtherKey="GtoId", CanBeNull=false, Relationship=Relationship.ManyToOne, KeyName="FK_gt_Transformacja_gt__Obiekt", BackReferenceName="GtTransformacjagtObiekts")]
+        [Association(ThisKey="GttObiektId", OtherKey="GtoId", CanBeNull=false)]
         public GtObiekt GttObiekt { get; set; }
 
         /// <summary>
         /// FK_gt_TransObiekt_gt_Transformacja_BackReference
         /// </summary>
-        [Association(ThisKey="GttId", OtherKey="ToTransformacjaId", CanBeNull=true, Relationship=Relationship.OneToMany, IsBackReference=true)]
+        [Association(ThisKey="GttId", OtherKey="ToTransformacjaId", CanBeNull=true)]
         public IEnumerable<GtTransObiekt> GtTransObiektgtTransformacjas { get; set; }
         #endregion
     }

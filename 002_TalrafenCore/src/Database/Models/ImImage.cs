@@ -59,31 +59,31 @@ namespace Talrafen.Core.Database.Models {
         /// <summary>
         /// FK_ap__Picture_im__Image_BackReference
         /// </summary>
-        [Association(ThisKey="ImId", OtherKey="ApPictureId", CanBeNull=true, Relationship=Relationship.OneToMany, IsBackReference=true)]
+        [Association(ThisKey="ImId", OtherKey="ApPictureId", CanBeNull=true)]
         public IEnumerable<AuPicture> ApPictureimImages { get; set; }
 
         /// <summary>
         /// FK_au__Auction_im__Image_BackReference
         /// </summary>
-        [Association(ThisKey="ImId", OtherKey="AuThumbnailId", CanBeNull=true, Relationship=Relationship.OneToMany, IsBackReference=true)]
+        [Association(ThisKey="ImId", OtherKey="AuThumbnailId", CanBeNull=true)]
         public IEnumerable<AuAuction> AuAuctionimImages { get; set; }
 
         /// <summary>
         /// FK_au_DescriptionImage_im__Image_BackReference
         /// </summary>
-        [Association(ThisKey="ImId", OtherKey="DiRepositoryId", CanBeNull=true, Relationship=Relationship.OneToMany, IsBackReference=true)]
+        [Association(ThisKey="ImId", OtherKey="DiRepositoryId", CanBeNull=true)]
         public IEnumerable<AuDescriptionImage> AuDescriptionImageimImages { get; set; }
 
         /// <summary>
         /// FK_it_ItemPicture_im__Image_BackReference
         /// </summary>
-        [Association(ThisKey="ImId", OtherKey="PcPictureId", CanBeNull=true, Relationship=Relationship.OneToMany, IsBackReference=true)]
+        [Association(ThisKey="ImId", OtherKey="PcPictureId", CanBeNull=true)]
         public IEnumerable<ItItemPicture> ItItemPicturesimImages { get; set; }
 
         /// <summary>
         /// FK_tp_Image_im__Image_BackReference
         /// </summary>
-        [Association(ThisKey="ImId", OtherKey="TiRepositoryId", CanBeNull=true, Relationship=Relationship.OneToMany, IsBackReference=true)]
+        [Association(ThisKey="ImId", OtherKey="TiRepositoryId", CanBeNull=true)]
         public IEnumerable<TpImage> TpImageimImages { get; set; }
         #endregion
     }

@@ -40,13 +40,13 @@ namespace Talrafen.Core.Database.Models {
         /// <summary>
         /// FK_xcs_Szum_ins_Parametr_BackReference
         /// </summary>
-        [Association(ThisKey="IxpId", OtherKey="SzcsParamId", CanBeNull=true, Relationship=Relationship.OneToMany, IsBackReference=true)]
+        [Association(ThisKey="IxpId", OtherKey="SzcsParamId", CanBeNull=true)]
         public IEnumerable<XcsSzum> XcsSzuminsxParametrs { get; set; }
 
         /// <summary>
         /// FK_xit_Szum_ins_Parametr_BackReference
         /// </summary>
-        [Association(ThisKey="IxpId", OtherKey="SzitParamId", CanBeNull=true, Relationship=Relationship.OneToMany, IsBackReference=true)]
+        [Association(ThisKey="IxpId", OtherKey="SzitParamId", CanBeNull=true)]
         public IEnumerable<XitSzum> XitSzuminsxParametrs { get; set; }
         #endregion
     }

@@ -27,13 +27,13 @@ namespace Talrafen.Core.Database.Models {
         /// <summary>
         /// FK_it_AuctionTemplate_au__Auction
         /// </summary>
-        [Association(ThisKey="IaAuctionId", OtherKey="AuId", CanBeNull=false, Relationship=Relationship.ManyToOne, KeyName="FK_it_AuctionTemplate_au__Auction", BackReferenceName="ItAuctionTemplateauAuctions")]
+        [Association(ThisKey="IaAuctionId", OtherKey="AuId", CanBeNull=false)]
         public AuAuction IaAuction { get; set; }
 
         /// <summary>
         /// FK_it_AuctionTemplate_it__Item
         /// </summary>
-        [Association(ThisKey="IaItemId", OtherKey="ItId", CanBeNull=false, Relationship=Relationship.ManyToOne, KeyName="FK_it_AuctionTemplate_it__Item", BackReferenceName="ItAuctionTemplateitItems")]
+        [Association(ThisKey="IaItemId", OtherKey="ItId", CanBeNull=false)]
         public ItItem IaItem { get; set; }
         #endregion
     }

@@ -31,13 +31,13 @@ namespace Talrafen.Core.Database.Models {
         /// <summary>
         /// FK_it_CustomAttributes_sl_CustomAttributes
         /// </summary>
-        [Association(ThisKey="IaAttributeId", OtherKey="CatId", CanBeNull=false, Relationship=Relationship.ManyToOne, KeyName="FK_it_CustomAttributes_sl_CustomAttributes", BackReferenceName="ItCustomAttributesslCustomAttributes")]
+        [Association(ThisKey="IaAttributeId", OtherKey="CatId", CanBeNull=false)]
         public SlCustomAttribute IaAttribute { get; set; }
 
         /// <summary>
         /// FK_it_CustomAttributes_it__Item
         /// </summary>
-        [Association(ThisKey="IaItemId", OtherKey="ItId", CanBeNull=false, Relationship=Relationship.ManyToOne, KeyName="FK_it_CustomAttributes_it__Item", BackReferenceName="ItCustomAttributesitItems")]
+        [Association(ThisKey="IaItemId", OtherKey="ItId", CanBeNull=false)]
         public ItItem IaItem { get; set; }
         #endregion
     }

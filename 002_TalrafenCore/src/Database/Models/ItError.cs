@@ -30,7 +30,7 @@ namespace Talrafen.Core.Database.Models {
         /// <summary>
         /// FK_it_Error_it__Item
         /// </summary>
-        [Association(ThisKey="IeParentId", OtherKey="ItId", CanBeNull=false, Relationship=Relationship.ManyToOne, KeyName="FK_it_Error_it__Item", BackReferenceName="ItErroritItems")]
+        [Association(ThisKey="IeParentId", OtherKey="ItId", CanBeNull=false)]
         public ItItem IeParent { get; set; }
         #endregion
     }

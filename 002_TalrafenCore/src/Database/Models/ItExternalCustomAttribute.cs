@@ -31,13 +31,13 @@ namespace Talrafen.Core.Database.Models {
         /// <summary>
         /// FK_it_ExternalCustomAttributes_it_ExternalCustomAttributesDict
         /// </summary>
-        [Association(ThisKey="EcaAttributeId", OtherKey="EcdId", CanBeNull=false, Relationship=Relationship.ManyToOne, KeyName="FK_it_ExternalCustomAttributes_it_ExternalCustomAttributesDict", BackReferenceName="ItExternalCustomAttributesitExternalCustomAttributesDicts")]
+        [Association(ThisKey="EcaAttributeId", OtherKey="EcdId", CanBeNull=false)]
         public ItExternalCustomAttributesDict EcaAttribute { get; set; }
 
         /// <summary>
         /// FK_it_ExternalCustomAttributes_it__Item
         /// </summary>
-        [Association(ThisKey="EcaItemId", OtherKey="ItId", CanBeNull=false, Relationship=Relationship.ManyToOne, KeyName="FK_it_ExternalCustomAttributes_it__Item", BackReferenceName="ItExternalCustomAttributesitItems")]
+        [Association(ThisKey="EcaItemId", OtherKey="ItId", CanBeNull=false)]
         public ItItem EcaItem { get; set; }
         #endregion
     }

@@ -37,7 +37,7 @@ namespace Talrafen.Core.Database.Models {
         /// <summary>
         /// FK_it_ExternalCustomAttributes_it_ExternalCustomAttributesDict_BackReference
         /// </summary>
-        [Association(ThisKey="EcdId", OtherKey="EcaAttributeId", CanBeNull=true, Relationship=Relationship.OneToMany, IsBackReference=true)]
+        [Association(ThisKey="EcdId", OtherKey="EcaAttributeId", CanBeNull=true)]
         public IEnumerable<ItExternalCustomAttribute> ItExternalCustomAttributesitExternalCustomAttributesDicts { get; set; }
         #endregion
     }

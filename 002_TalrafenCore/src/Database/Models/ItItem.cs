@@ -66,65 +66,65 @@ namespace Talrafen.Core.Database.Models
 		/// Back-reference collections like this one are filled only when a query loads them, and
 		/// are never written by an insert of the item.
 		/// </summary>
-		[Association(ThisKey="ItId", OtherKey="AuProductId", CanBeNull=true, Relationship = Relationship.OneToMany, IsBackReference = true)]
+		[Association(ThisKey="ItId", OtherKey="AuProductId", CanBeNull=true)]
 		public IEnumerable<AuAuction    > AuAuctionitItems       { get; set; }
 
 		/// <summary>
 		/// Keys on IaItemId, the same column name as the custom-attribute association below, but
 		/// each belongs to its own table.
 		/// </summary>
-		[Association(ThisKey="ItId", OtherKey="IaItemId", CanBeNull=true, Relationship = Relationship.OneToMany, IsBackReference = true)]
+		[Association(ThisKey="ItId", OtherKey="IaItemId", CanBeNull=true)]
 		public IEnumerable<ItAuctionTemplate> ItAuctionTemplateitItems { get; set; }
 
-		[Association(ThisKey="ItId", OtherKey="IaItemId", CanBeNull=true, Relationship = Relationship.OneToMany, IsBackReference = true)]
+		[Association(ThisKey="ItId", OtherKey="IaItemId", CanBeNull=true)]
 		public IEnumerable<ItCustomAttribute  > ItCustomAttributesitItems { get; set; }
 
 		/// <summary>
 		/// Errors are keyed by IeParentId, so every error row whose parent id equals ItId is listed
 		/// here.
 		/// </summary>
-		[Association(ThisKey="ItId", OtherKey="IeParentId", CanBeNull=true, Relationship = Relationship.OneToMany, IsBackReference = true)]
+		[Association(ThisKey="ItId", OtherKey="IeParentId", CanBeNull=true)]
 		public IEnumerable<ItError           > ItErroritItems         { get; set; }
 
-		[Association(ThisKey="ItId", OtherKey="EcaItemId", CanBeNull=true, Relationship = Relationship.OneToMany, IsBackReference = true)]
+		[Association(ThisKey="ItId", OtherKey="EcaItemId", CanBeNull=true)]
 		public IEnumerable<ItExternalCustomAttribute> ItExternalCustomAttributesitItems { get; set; }
 
 		/// <summary>
 		/// FK_it__Item_sl_ItemGroup
 		/// </summary>
-		[Association(ThisKey="ItGroupId", OtherKey="IgId", CanBeNull=true, Relationship=Relationship.ManyToOne, KeyName="FK_it__Item_sl_ItemGroup", BackReferenceName=nameof(SlItemGroup.ItItemslItemGroups))]
+		[Association(ThisKey="ItGroupId", OtherKey="IgId", CanBeNull=true)]
 		public SlItemGroup       ItGroup                  { get; set; }
 
 		/// <summary>
 		/// Picture order is not applied by this association; sort by PcPictureOrder when it
 		/// matters.
 		/// </summary>
-		[Association(ThisKey="ItId", OtherKey="PcItemId", CanBeNull=true, Relationship = Relationship.OneToMany, IsBackReference = true)]
+		[Association(ThisKey="ItId", OtherKey="PcItemId", CanBeNull=true)]
 		public IEnumerable<ItItemPicture      > ItItemPicturesitItems  { get; set; }
 
-		[Association(ThisKey="ItId", OtherKey="IpItemId", CanBeNull=true, Relationship = Relationship.OneToMany, IsBackReference = true)]
+		[Association(ThisKey="ItId", OtherKey="IpItemId", CanBeNull=true)]
 		public IEnumerable<ItItemProp         > ItItemPropitItems      { get; set; }
 
-		[Association(ThisKey="ItId", OtherKey="IsItemId", CanBeNull=true, Relationship = Relationship.OneToMany, IsBackReference = true)]
+		[Association(ThisKey="ItId", OtherKey="IsItemId", CanBeNull=true)]
 		public IEnumerable<ItItemSite         > ItItemSiteitItems      { get; set; }
 
 		/// <summary>
 		/// FK_it__Item_ep__Registration
 		/// </summary>
-		[Association(ThisKey="ItRegistrationId", OtherKey="PrId", CanBeNull=true, Relationship=Relationship.ManyToOne, KeyName="FK_it__Item_ep__Registration", BackReferenceName=nameof(EpRegistration.ItItemepRegistrations))]
+		[Association(ThisKey="ItRegistrationId", OtherKey="PrId", CanBeNull=true)]
 		public EpRegistration    ItRegistration           { get; set; }
 
 		/// <summary>
 		/// Keys on PtItemId, although PcItem's name suggests a pc_ prefix; the column name is what
 		/// counts.
 		/// </summary>
-		[Association(ThisKey="ItId", OtherKey="PtItemId", CanBeNull=true, Relationship = Relationship.OneToMany, IsBackReference = true)]
+		[Association(ThisKey="ItId", OtherKey="PtItemId", CanBeNull=true)]
 		public IEnumerable<PcItem             > PcItemitItems          { get; set; }
 
 		/// <summary>
 		/// Lists TrItem rows whose TtItemId equals ItId.
 		/// </summary>
-		[Association(ThisKey="ItId", OtherKey="TtItemId", CanBeNull=true, Relationship = Relationship.OneToMany, IsBackReference = true)]
+		[Association(ThisKey="ItId", OtherKey="TtItemId", CanBeNull=true)]
 		public IEnumerable<TrItem             > TrTowartwTowars        { get; set; }
 
 		#endregion

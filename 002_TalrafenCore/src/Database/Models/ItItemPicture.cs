@@ -27,13 +27,13 @@ namespace Talrafen.Core.Database.Models
 		/// <summary>
 		/// FK_it_ItemPictures_it__Item
 		/// </summary>
-		[Association(ThisKey="PcItemId", OtherKey="ItId", CanBeNull=false, Relationship=Relationship.ManyToOne, KeyName="FK_it_ItemPictures_it__Item", BackReferenceName=nameof(ItItem.ItItemPicturesitItems))]
+		[Association(ThisKey="PcItemId", OtherKey="ItId", CanBeNull=false)]
 		public ItItem  PcItem    { get; set; }
 
 		/// <summary>
 		/// FK_it_ItemPictures_im__Image
 		/// </summary>
-		[Association(ThisKey="PcPictureId", OtherKey="ImId", CanBeNull=false, Relationship=Relationship.ManyToOne, KeyName="FK_it_ItemPictures_im__Image", BackReferenceName=nameof(ImImage.ItItemPicturesimImages))]
+		[Association(ThisKey="PcPictureId", OtherKey="ImId", CanBeNull=false)]
 		public ImImage PcPicture { get; set; }
 
 		#endregion

@@ -24,13 +24,13 @@ namespace Talrafen.Core.Database.Models
 		/// <summary>
 		/// FK_it_ItemProp_it__Item
 		/// </summary>
-		[Association(ThisKey="IpItemId", OtherKey="ItId", CanBeNull=false, Relationship=Relationship.ManyToOne, KeyName="FK_it_ItemProp_it__Item", BackReferenceName=nameof(ItItem.ItItemPropitItems))]
+		[Association(ThisKey="IpItemId", OtherKey="ItId", CanBeNull=false)]
 		public ItItem         IpItem     { get; set; }
 
 		/// <summary>
 		/// FK_it_ItemProp_sl_ItemProperty
 		/// </summary>
-		[Association(ThisKey="IpPropertyId", OtherKey="IpId", CanBeNull=false, Relationship=Relationship.ManyToOne, KeyName="FK_it_ItemProp_sl_ItemProperty", BackReferenceName=nameof(SlItemProperty.ItItemPropslItemProperties))]
+		[Association(ThisKey="IpPropertyId", OtherKey="IpId", CanBeNull=false)]
 		public SlItemProperty IpProperty { get; set; }
 
 		#endregion

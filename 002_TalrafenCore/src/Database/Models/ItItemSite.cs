@@ -48,19 +48,19 @@ namespace Talrafen.Core.Database.Models
 		/// <summary>
 		/// FK_it_ItemSite_sl_CurrencyBank
 		/// </summary>
-		[Association(ThisKey="IsAcExchangeRateBankId", OtherKey="CbId", CanBeNull=true, Relationship=Relationship.ManyToOne, KeyName="FK_it_ItemSite_sl_CurrencyBank", BackReferenceName=nameof(SlCurrencyBank.ItItemSiteslCurrencyBanks))]
+		[Association(ThisKey="IsAcExchangeRateBankId", OtherKey="CbId", CanBeNull=true)]
 		public SlCurrencyBank IsAcExchangeRateBank { get; set; }
 
 		/// <summary>
 		/// FK_it_ItemSite_it__Item
 		/// </summary>
-		[Association(ThisKey="IsItemId", OtherKey="ItId", CanBeNull=false, Relationship=Relationship.ManyToOne, KeyName="FK_it_ItemSite_it__Item", BackReferenceName=nameof(ItItem.ItItemSiteitItems))]
+		[Association(ThisKey="IsItemId", OtherKey="ItId", CanBeNull=false)]
 		public ItItem         IsItem             { get; set; }
 
 		/// <summary>
 		/// FK_it_ItemSite_st__Site
 		/// </summary>
-		[Association(ThisKey="IsSiteId", OtherKey="StId", CanBeNull=true, Relationship=Relationship.ManyToOne, KeyName="FK_it_ItemSite_st__Site", BackReferenceName=nameof(StSite.ItItemSitestSites))]
+		[Association(ThisKey="IsSiteId", OtherKey="StId", CanBeNull=true)]
 		public StSite         IsSite             { get; set; }
 
 		#endregion

@@ -35,7 +35,7 @@ namespace Talrafen.Core.Database.Models
 		/// <summary>
 		/// FK_jb__Job_sl_User
 		/// </summary>
-		[Association(ThisKey="LgUserId", OtherKey="UsrId", CanBeNull=false, Relationship=Relationship.ManyToOne, KeyName="FK_jb__Job_sl_User", BackReferenceName=nameof(SlUser.JbJobslUsers))]
+		[Association(ThisKey="LgUserId", OtherKey="UsrId", CanBeNull=false)]
 		public SlUser LgUser { get; set; }
 
 		#endregion

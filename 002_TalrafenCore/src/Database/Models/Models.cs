@@ -336,7 +336,7 @@ namespace Talrafen.Core.Database.Models
 		/// <summary>
 		/// FK_xcs_Szum_insx_Parametr
 		/// </summary>
-		[Association(ThisKey="SzcsParamId", OtherKey="IxpId", CanBeNull=false, Relationship=Relationship.ManyToOne, KeyName="FK_xcs_Szum_insx_Parametr", BackReferenceName="XcsSzuminsxParametrs")]
+		[Association(ThisKey="SzcsParamId", OtherKey="IxpId", CanBeNull=false)]
 		public InsxParametr SzcsParam { get; set; }
 
 		#endregion

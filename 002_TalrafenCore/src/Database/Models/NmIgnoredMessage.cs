@@ -24,7 +24,7 @@ namespace Talrafen.Core.Database.Models
 		/// <summary>
 		/// FK_nm_IgnoredMessages_nm_NotifierMessage
 		/// </summary>
-		[Association(ThisKey="NmMessageId", OtherKey="NmId", CanBeNull=false, Relationship=Relationship.ManyToOne, KeyName="FK_nm_IgnoredMessages_nm_NotifierMessage", BackReferenceName=nameof(NmNotifierMessage.NmIgnoredMessagesnmNotifierMessages))]
+		[Association(ThisKey="NmMessageId", OtherKey="NmId", CanBeNull=false)]
 		public NmNotifierMessage NmMessage { get; set; }
 
 		#endregion

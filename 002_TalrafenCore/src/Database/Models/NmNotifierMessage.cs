@@ -35,7 +35,7 @@ namespace Talrafen.Core.Database.Models
 		/// Joins this row's NmId to NmIgnoredMessage.NmMessageId, so the collection lists every
 		/// ignore record for the message.
 		/// </summary>
-		[Association(ThisKey="NmId", OtherKey="NmMessageId", CanBeNull=true, Relationship = Relationship.OneToMany, IsBackReference = true)]
+		[Association(ThisKey="NmId", OtherKey="NmMessageId", CanBeNull=true)]
 		public IEnumerable<NmIgnoredMessage> NmIgnoredMessagesnmNotifierMessages { get; set; }
 
 		#endregion

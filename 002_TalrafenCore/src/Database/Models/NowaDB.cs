@@ -1,3 +1,5 @@
+using LinqToDB;
+
 namespace Talrafen.Core.Database.Models
 {
     /// <summary>

@@ -38,7 +38,7 @@ namespace Talrafen.Core.Database.Models
 		/// <summary>
 		/// FK_nt_Note_sl_User
 		/// </summary>
-		[LinqToDB.Mapping.AssociationAttribute(ThisKey="NeUserId", OtherKey="UsrId", CanBeNull=true, Relationship=LinqToDB.Mapping.Relationship.ManyToOne, KeyName="FK_nt_Note_sl_User", BackReferenceName="NtNoteslUsers")]
+		[LinqToDB.Mapping.AssociationAttribute(ThisKey="NeUserId", OtherKey="UsrId", CanBeNull=true)]
 		public SlUser NeUser { get; set; }
 		#endregion
     }

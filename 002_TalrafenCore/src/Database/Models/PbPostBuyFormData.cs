@@ -47,25 +47,25 @@ namespace Talrafen.Core.Database.Models
 		/// <summary>
 		/// BackReference: FK_pb__PostBuyFormData_ad_Adress
 		/// </summary>
-		[Association(ThisKey="PbId", OtherKey="AdrPostBuyFormId", CanBeNull=true, Relationship=Relationship.OneToMany, IsBackReference=true)]
+		[Association(ThisKey="PbId", OtherKey="AdrPostBuyFormId", CanBeNull=true)]
 		public IEnumerable<AdrAddress> AdrAddresspbPostBuyFormData { get; set; }
 
 		/// <summary>
 		/// FK_pb__PostBuyFormData_pb__PostBuyFormData
 		/// </summary>
-		[LinqToDB.Mapping.AssociationAttribute(ThisKey="PbId", OtherKey="PbId", CanBeNull=false, Relationship=LinqToDB.Mapping.Relationship.OneToOne, KeyName="FK_pb__PostBuyFormData_pb__PostBuyFormData", BackReferenceName="PbPostBuyFormDatapbPostBuyFormData")]
+		[LinqToDB.Mapping.AssociationAttribute(ThisKey="PbId", OtherKey="PbId", CanBeNull=false)]
 		public PbPostBuyFormData Pb { get; set; }
 
 		/// <summary>
 		/// BackReference: FK_pb__PostBuyFormData_pb__PostBuyFormData
 		/// </summary>
-		[LinqToDB.Mapping.AssociationAttribute(ThisKey="PbId", OtherKey="PbId", CanBeNull=true, Relationship=LinqToDB.Mapping.Relationship.OneToOne, IsBackReference=true)]
+		[LinqToDB.Mapping.AssociationAttribute(ThisKey="PbId", OtherKey="PbId", CanBeNull=true)]
 		public PbPostBuyFormData PbPostBuyFormDatapbPostBuyFormData { get; set; }
 
 		/// <summary>
 		/// BackReference: FK_pb_PostBuyFormTransaction_pb__PostBuyFormData
 		/// </summary>
-		[Association(ThisKey="PbId", OtherKey="PtPostBuyFormDataId", CanBeNull=true, Relationship=Relationship.OneToMany, IsBackReference=true)]
+		[Association(ThisKey="PbId", OtherKey="PtPostBuyFormDataId", CanBeNull=true)]
 		public IEnumerable<PbPostBuyFormTransaction> PbPostBuyFormTransactionspbPostBuyFormData { get; set; }
 		#endregion
     }

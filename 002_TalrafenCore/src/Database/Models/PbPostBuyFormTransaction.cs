@@ -23,13 +23,13 @@ namespace Talrafen.Core.Database.Models
 		/// <summary>
 		/// FK_pb_PostBuyFormTransactions_pb__PostBuyFormData
 		/// </summary>
-		[LinqToDB.Mapping.AssociationAttribute(ThisKey="PtPostBuyFormDataId", OtherKey="PbId", CanBeNull=false, Relationship=LinqToDB.Mapping.Relationship.ManyToOne, KeyName="FK_pb_PostBuyFormTransactions_pb__PostBuyFormData", BackReferenceName="PbPostBuyFormTransactionspbPostBuyFormData")]
+		[LinqToDB.Mapping.AssociationAttribute(ThisKey="PtPostBuyFormDataId", OtherKey="PbId", CanBeNull=false)]
 		public PbPostBuyFormData PtPostBuyFormData { get; set; }
 
 		/// <summary>
 		/// FK_pb_PostBuyFormTransactions_tr__Transaction
 		/// </summary>
-		[LinqToDB.Mapping.AssociationAttribute(ThisKey="PtTransactionId", OtherKey="TrId", CanBeNull=false, Relationship=LinqToDB.Mapping.Relationship.ManyToOne, KeyName="FK_pb_PostBuyFormTransactions_tr__Transaction", BackReferenceName="PbPostBuyFormTransactionstrTransactions")]
+		[LinqToDB.Mapping.AssociationAttribute(ThisKey="PtTransactionId", OtherKey="TrId", CanBeNull=false)]
 		public TrTransaction PtTransaction { get; set; }
 		#endregion
     }

@@ -22,7 +22,7 @@ namespace Talrafen.Core.Database.Models
 		/// <summary>
 		/// FK_pc_Error_pc__Package
 		/// </summary>
-		[LinqToDB.Mapping.AssociationAttribute(ThisKey="PeParentId", OtherKey="PcId", CanBeNull=false, Relationship=LinqToDB.Mapping.Relationship.ManyToOne, KeyName="FK_pc_Error_pc__Package", BackReferenceName="PcErrorpcPackages")]
+		[LinqToDB.Mapping.AssociationAttribute(ThisKey="PeParentId", OtherKey="PcId", CanBeNull=false)]
 		public PcPackage PeParent { get; set; }
 		#endregion
     }

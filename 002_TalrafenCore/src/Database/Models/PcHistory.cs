@@ -21,7 +21,7 @@ namespace Talrafen.Core.Database.Models
 		/// <summary>
 		/// FK_pc_History_pc__Package
 		/// </summary>
-		[LinqToDB.Mapping.AssociationAttribute(ThisKey="PhPackageId", OtherKey="PcId", CanBeNull=false, Relationship=LinqToDB.Mapping.Relationship.ManyToOne, KeyName="FK_pc_History_pc__Package", BackReferenceName="PcHistorypcPackages")]
+		[LinqToDB.Mapping.AssociationAttribute(ThisKey="PhPackageId", OtherKey="PcId", CanBeNull=false)]
 		public PcPackage PhPackage { get; set; }
 		#endregion
     }

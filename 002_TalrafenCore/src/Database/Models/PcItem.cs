@@ -28,19 +28,19 @@ namespace Talrafen.Core.Database.Models
 		/// <summary>
 		/// FK_pc_Item_it__Item
 		/// </summary>
-		[LinqToDB.Mapping.AssociationAttribute(ThisKey="PtItemId", OtherKey="ItId", CanBeNull=true, Relationship=LinqToDB.Mapping.Relationship.ManyToOne, KeyName="FK_pc_Item_it__Item", BackReferenceName="PcItemitItems")]
+		[LinqToDB.Mapping.AssociationAttribute(ThisKey="PtItemId", OtherKey="ItId", CanBeNull=true)]
 		public ItItem PtItem { get; set; }
 
 		/// <summary>
 		/// FK_pc_TransPaczki_pc__Paczka
 		/// </summary>
-		[LinqToDB.Mapping.AssociationAttribute(ThisKey="PtPackageId", OtherKey="PcId", CanBeNull=false, Relationship=LinqToDB.Mapping.Relationship.ManyToOne, KeyName="FK_pc_TransPaczki_pc__Paczka", BackReferenceName="PcTransPaczkipcPaczkas")]
+		[LinqToDB.Mapping.AssociationAttribute(ThisKey="PtPackageId", OtherKey="PcId", CanBeNull=false)]
 		public PcPackage PtPackage { get; set; }
 
 		/// <summary>
 		/// FK_pc_Item_tr_Item
 		/// </summary>
-		[LinqToDB.Mapping.AssociationAttribute(ThisKey="PtTransItemId", OtherKey="TtId", CanBeNull=true, Relationship=LinqToDB.Mapping.Relationship.ManyToOne, KeyName="FK_pc_Item_tr_Item", BackReferenceName="PcItemtrItems")]
+		[LinqToDB.Mapping.AssociationAttribute(ThisKey="PtTransItemId", OtherKey="TtId", CanBeNull=true)]
 		public TrItem PtTransItem { get; set; }
 		#endregion
     }

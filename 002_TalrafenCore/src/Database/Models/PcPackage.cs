@@ -276,64 +276,64 @@ namespace Talrafen.Core.Database.Models
 		/// This is a back reference with no foreign key name; it lists the address rows whose
 		/// AdrPackageId equals this parcel's id.
 		/// </summary>
-		[Association(ThisKey=nameof(PcId), OtherKey=nameof(AdrAddress.AdrPackageId), CanBeNull=true, Relationship=Relationship.OneToMany, IsBackReference=true)]
+		[Association(ThisKey=nameof(PcId), OtherKey=nameof(AdrAddress.AdrPackageId), CanBeNull=true)]
 		public IEnumerable<AdrAddress> AdrAddresspcPackages { get; set; }
 
-		[Association(ThisKey=nameof(PcId), OtherKey=nameof(EmEmail.EmPackageId), CanBeNull=true, Relationship=Relationship.OneToMany, IsBackReference=true)]
+		[Association(ThisKey=nameof(PcId), OtherKey=nameof(EmEmail.EmPackageId), CanBeNull=true)]
 		public IEnumerable<EmEmail> EmEmailpcPackages { get; set; }
 
 		/// <summary>
 		/// CanBeNull=false makes linq2db use an inner join for this association, so a customer id
 		/// with no matching customer row drops the parcel from query results.
 		/// </summary>
-		[Association(ThisKey=nameof(PcCustomerId), OtherKey=nameof(CsCustomer.CsId), CanBeNull=false, Relationship=Relationship.ManyToOne, KeyName="FK_pc__Paczka_cs__Customer", BackReferenceName=nameof(CsCustomer.PcPaczkacsCustomers))]
+		[Association(ThisKey=nameof(PcCustomerId), OtherKey=nameof(CsCustomer.CsId), CanBeNull=false)]
 		public CsCustomer PcCustomer { get; set; }
 
-		[Association(ThisKey=nameof(PcDelivererId), OtherKey=nameof(SlDeliverer.DrId), CanBeNull=true, Relationship=Relationship.ManyToOne, KeyName="FK_pc__Package_sl_Deliverer", BackReferenceName=nameof(SlDeliverer.PcPackageslDeliverers))]
+		[Association(ThisKey=nameof(PcDelivererId), OtherKey=nameof(SlDeliverer.DrId), CanBeNull=true)]
 		public SlDeliverer PcDeliverer { get; set; }
 
-		[Association(ThisKey=nameof(PcDeliveryId), OtherKey=nameof(SlDelivery.DmId), CanBeNull=true, Relationship=Relationship.ManyToOne, KeyName="FK_pc__Package_sl_Delivery", BackReferenceName=nameof(SlDelivery.PcPackageslDeliveries))]
+		[Association(ThisKey=nameof(PcDeliveryId), OtherKey=nameof(SlDelivery.DmId), CanBeNull=true)]
 		public SlDelivery PcDelivery { get; set; }
 
-		[Association(ThisKey=nameof(PcId), OtherKey=nameof(PcError.PeParentId), CanBeNull=true, Relationship=Relationship.OneToMany, IsBackReference=true)]
+		[Association(ThisKey=nameof(PcId), OtherKey=nameof(PcError.PeParentId), CanBeNull=true)]
 		public IEnumerable<PcError> PcErrorpcPackages { get; set; }
 
-		[Association(ThisKey=nameof(PcId), OtherKey=nameof(PcHistory.PhPackageId), CanBeNull=true, Relationship=Relationship.OneToMany, IsBackReference=true)]
+		[Association(ThisKey=nameof(PcId), OtherKey=nameof(PcHistory.PhPackageId), CanBeNull=true)]
 		public IEnumerable<PcHistory> PcHistorypcPackages { get; set; }
 
-		[Association(ThisKey=nameof(PcOwnerId), OtherKey=nameof(SlUser.UsrId), CanBeNull=true, Relationship=Relationship.ManyToOne, KeyName="FK_pc__Package_sl_User", BackReferenceName=nameof(SlUser.PcPackageslUsers))]
+		[Association(ThisKey=nameof(PcOwnerId), OtherKey=nameof(SlUser.UsrId), CanBeNull=true)]
 		public SlUser PcOwner { get; set; }
 
 		/// <summary>
 		/// This uses the same PcDeliveryId key as PcDelivery but under a different foreign key
 		/// name, so both properties load the same SlDelivery row.
 		/// </summary>
-		[Association(ThisKey=nameof(PcDeliveryId), OtherKey=nameof(SlDelivery.DmId), CanBeNull=true, Relationship=Relationship.ManyToOne, KeyName="FK_pc__Package_sl_PrzekazanieTowaru", BackReferenceName=nameof(SlDelivery.PcPackageslPrzekazanieTowarus))]
+		[Association(ThisKey=nameof(PcDeliveryId), OtherKey=nameof(SlDelivery.DmId), CanBeNull=true)]
 		public SlDelivery PcPackageslPrzekazanieTowaru { get; set; }
 
 		/// <summary>
 		/// The registration id is required, and the inner join from CanBeNull=false drops parcels
 		/// whose registration row is missing.
 		/// </summary>
-		[Association(ThisKey=nameof(PcRegId), OtherKey=nameof(RegRegistration.RegId), CanBeNull=false, Relationship=Relationship.ManyToOne, KeyName="FK_pc__Package_reg__Registration", BackReferenceName=nameof(RegRegistration.PcPackageregRegistrations))]
+		[Association(ThisKey=nameof(PcRegId), OtherKey=nameof(RegRegistration.RegId), CanBeNull=false)]
 		public RegRegistration PcReg { get; set; }
 
-		[Association(ThisKey=nameof(PcId), OtherKey=nameof(PcSendingListPackage.PpPackageId), CanBeNull=true, Relationship=Relationship.OneToMany, IsBackReference=true)]
+		[Association(ThisKey=nameof(PcId), OtherKey=nameof(PcSendingListPackage.PpPackageId), CanBeNull=true)]
 		public IEnumerable<PcSendingListPackage> PcSendingListPackagepcPackages { get; set; }
 
-		[Association(ThisKey=nameof(PcSendingNumberPoolId), OtherKey=nameof(SlSendingNumbersPool.NpId), CanBeNull=true, Relationship=Relationship.ManyToOne, KeyName="FK_pc__Package_sl_SendingNumbersPool", BackReferenceName=nameof(SlSendingNumbersPool.PcPackageslSendingNumbersPools))]
+		[Association(ThisKey=nameof(PcSendingNumberPoolId), OtherKey=nameof(SlSendingNumbersPool.NpId), CanBeNull=true)]
 		public SlSendingNumbersPool PcSendingNumberPool { get; set; }
 
-		[Association(ThisKey=nameof(PcSiteId), OtherKey=nameof(RegSite.RsId), CanBeNull=true, Relationship=Relationship.ManyToOne, KeyName="FK_pc__Package_reg_Site", BackReferenceName=nameof(RegSite.PcPackageregSites))]
+		[Association(ThisKey=nameof(PcSiteId), OtherKey=nameof(RegSite.RsId), CanBeNull=true)]
 		public RegSite PcSite { get; set; }
 
-		[Association(ThisKey=nameof(PcTransId), OtherKey=nameof(TrTransaction.TrId), CanBeNull=true, Relationship=Relationship.ManyToOne, KeyName="FK_pc__Package_tr__Transaction", BackReferenceName=nameof(TrTransaction.PcPackagetrTransactions))]
+		[Association(ThisKey=nameof(PcTransId), OtherKey=nameof(TrTransaction.TrId), CanBeNull=true)]
 		public TrTransaction PcTran { get; set; }
 
 		/// <summary>
 		/// These are the item rows whose PtPackageId equals this parcel's id.
 		/// </summary>
-		[Association(ThisKey=nameof(PcId), OtherKey=nameof(PcItem.PtPackageId), CanBeNull=true, Relationship=Relationship.OneToMany, IsBackReference=true)]
+		[Association(ThisKey=nameof(PcId), OtherKey=nameof(PcItem.PtPackageId), CanBeNull=true)]
 		public IEnumerable<PcItem> PcTransPaczkipcPaczkas { get; set; }
 
 		#endregion

@@ -49,7 +49,7 @@ namespace Talrafen.Core.Database.Models
 
 		#region foreign keys
 
-		[Association(ThisKey=nameof(PlDelivererId), OtherKey=nameof(SlDeliverer.DrId), CanBeNull=true, Relationship=Relationship.ManyToOne, KeyName="FK_pc_SendingList_sl_Deliverer", BackReferenceName=nameof(SlDeliverer.PcSendingListslDeliverers))]
+		[Association(ThisKey=nameof(PlDelivererId), OtherKey=nameof(SlDeliverer.DrId), CanBeNull=true)]
 		public SlDeliverer PlDeliverer { get; set; }
 
 		#endregion

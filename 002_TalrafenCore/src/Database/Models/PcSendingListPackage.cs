@@ -44,7 +44,7 @@ namespace Talrafen.Core.Database.Models
 		/// CanBeNull=false gives an inner join, so link rows that point to a missing parcel are
 		/// dropped.
 		/// </summary>
-		[Association(ThisKey=nameof(PpPackageId), OtherKey=nameof(PcPackage.PcId), CanBeNull=false, Relationship=Relationship.ManyToOne, KeyName="FK_pc_SendingListPackage_pc__Package", BackReferenceName=nameof(PcPackage.PcSendingListPackagepcPackages))]
+		[Association(ThisKey=nameof(PpPackageId), OtherKey=nameof(PcPackage.PcId), CanBeNull=false)]
 		public PcPackage PpPackage { get; set; }
 
 		#endregion

@@ -341,7 +341,7 @@ namespace Talrafen.Core.Database.Models
         /// <summary>
         /// Backreference: FK_pd_AutoSyncParams_sl_User
         /// </summary>
-        [Association(ThisKey = nameof(PaServerUserId), OtherKey = nameof(SlUser.UsrId), CanBeNull = true, Relationship = Relationship.ManyToOne, KeyName = "FK_pd_AutoSyncParams_sl_User", BackReferenceName = "PdAutoSyncParamsslUsers")]
+        [Association(ThisKey = nameof(PaServerUserId), OtherKey = nameof(SlUser.UsrId), CanBeNull = true)]
         public SlUser PaServerUser { get; set; }
     }
 }

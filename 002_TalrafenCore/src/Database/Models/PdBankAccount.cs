@@ -43,7 +43,7 @@ namespace Talrafen.Core.Database.Models
         /// <summary>
         /// Backreference: FK_pd_BankAccounts_pd__Podmiot
         /// </summary>
-        [Association(ThisKey = nameof(PdEntityId), OtherKey = nameof(PdPodmiot.PdId), CanBeNull = false, Relationship = Relationship.ManyToOne, KeyName = "FK_pd_BankAccounts_pd__Podmiot", BackReferenceName = "PdBankAccountspdPodmiots")]
+        [Association(ThisKey = nameof(PdEntityId), OtherKey = nameof(PdPodmiot.PdId), CanBeNull = false)]
         public PdPodmiot PdEntity { get; set; }
     }
 }

@@ -219,7 +219,7 @@ namespace Talrafen.Core.Database.Models
         /// Back reference:
         /// - PdBankAccountspdPodmiots
         /// </summary>
-        [Association(ThisKey="PdId", OtherKey="PdEntityId", CanBeNull=true, Relationship=Relationship.OneToMany, IsBackReference=true)]
+        [Association(ThisKey="PdId", OtherKey="PdEntityId", CanBeNull=true)]
         public IEnumerable<PdBankAccount>? PdBankAccountspdPodmiots { get; set; }
 
         #endregion

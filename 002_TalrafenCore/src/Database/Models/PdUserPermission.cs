@@ -36,7 +36,7 @@ namespace Talrafen.Core.Database.Models
         /// Back reference:
         /// - PdUserPermissionslUsers
         /// </summary>
-        [Association(ThisKey="UpUserId", OtherKey="UsrId", CanBeNull=false, Relationship=Relationship.ManyToOne, KeyName="FK_pd_UserPermission_sl_User", BackReferenceName="PdUserPermissionslUsers")]
+        [Association(ThisKey="UpUserId", OtherKey="UsrId", CanBeNull=false)]
         public SlUser UpUser { get; set; } = null!;
 
         #endregion

@@ -36,7 +36,7 @@ namespace Talrafen.Core.Database.Models
         /// Back reference:
         /// - PfDeliveryslDeliveries
         /// </summary>
-        [Association(ThisKey="PdDeliveryId", OtherKey="DmId", CanBeNull=false, Relationship=Relationship.ManyToOne, KeyName="FK_pf_Delivery_sl_Delivery", BackReferenceName="PfDeliveryslDeliveries")]
+        [Association(ThisKey="PdDeliveryId", OtherKey="DmId", CanBeNull=false)]
         public SlDelivery PdDelivery { get; set; } = null!;
 
         /// <summary>
@@ -44,7 +44,7 @@ namespace Talrafen.Core.Database.Models
         /// Back reference:
         /// - PfDeliverypfPrintForms
         /// </summary>
-        [Association(ThisKey="PdPrintFormId", OtherKey="PfId", CanBeNull=false, Relationship=Relationship.ManyToOne, KeyName="FK_pf_Delivery_pf_PrintForm", BackReferenceName="PfDeliverypfPrintForms")]
+        [Association(ThisKey="PdPrintFormId", OtherKey="PfId", CanBeNull=false)]
         public PfPrintForm PdPrintForm { get; set; } = null!;
 
         #endregion

@@ -86,7 +86,7 @@ namespace Talrafen.Core.Database.Models
         /// Back reference:
         /// - PfDeliverypfPrintForms
         /// </summary>
-        [Association(ThisKey="PfId", OtherKey="PdPrintFormId", CanBeNull=true, Relationship=Relationship.OneToMany, IsBackReference=true)]
+        [Association(ThisKey="PfId", OtherKey="PdPrintFormId", CanBeNull=true)]
         public IEnumerable<PfDelivery>? PfDeliverypfPrintForms { get; set; }
 
         #endregion

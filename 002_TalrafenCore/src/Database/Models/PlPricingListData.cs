@@ -57,7 +57,7 @@ namespace Talrafen.Core.Database.Models
         /// Back reference:
         /// - PlPricingListDatastShippings
         /// </summary>
-        [Association(ThisKey="PdOptionId", OtherKey="SsId", CanBeNull=false, Relationship=Relationship.ManyToOne, KeyName="FK_pl_PricingListData_st_Shipping", BackReferenceName="PlPricingListDatastShippings")]
+        [Association(ThisKey="PdOptionId", OtherKey="SsId", CanBeNull=false)]
         public StShipping PdOption { get; set; } = null!;
 
         /// <summary>
@@ -65,7 +65,7 @@ namespace Talrafen.Core.Database.Models
         /// Back reference:
         /// - PlPricingListDataslPricingLists
         /// </summary>
-        [Association(ThisKey="PdPricingListId", OtherKey="PlId", CanBeNull=false, Relationship=Relationship.ManyToOne, KeyName="FK_pl_PricingListData_sl_PricingList", BackReferenceName="PlPricingListDataslPricingLists")]
+        [Association(ThisKey="PdPricingListId", OtherKey="PlId", CanBeNull=false)]
         public SlPricingList PdPricingList { get; set; } = null!;
 
         #endregion

@@ -50,7 +50,7 @@ namespace Talrafen.Core.Database.Models
         /// Back reference:
         /// - RegAfterSalesServiceConditionsregRegistrations
         /// </summary>
-        [Association(ThisKey="AsscRegId", OtherKey="RegId", CanBeNull=false, Relationship=Relationship.ManyToOne, KeyName="FK_reg_AfterSalesServiceConditions_reg__Registration", BackReferenceName="RegAfterSalesServiceConditionsregRegistrations")]
+        [Association(ThisKey="AsscRegId", OtherKey="RegId", CanBeNull=false)]
         public RegRegistration AsscReg { get; set; } = null!;
 
         #endregion

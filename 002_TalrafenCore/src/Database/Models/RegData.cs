@@ -78,7 +78,7 @@ namespace Talrafen.Core.Database.Models
         /// Back reference:
         /// - RegDataregRegistrations
         /// </summary>
-        [Association(ThisKey="RdRegId", OtherKey="RegId", CanBeNull=false, Relationship=Relationship.ManyToOne, KeyName="FK_reg_Data_reg__Registration", BackReferenceName="RegDataregRegistrations")]
+        [Association(ThisKey="RdRegId", OtherKey="RegId", CanBeNull=false)]
         public RegRegistration RdReg { get; set; } = null!;
 
         #endregion

@@ -57,7 +57,7 @@ namespace Talrafen.Core.Database.Models
         /// Back reference:
         /// - RegOrderEventTrackerFailsregRegistrations
         /// </summary>
-        [Association(ThisKey="OetfRegId", OtherKey="RegId", CanBeNull=false, Relationship=Relationship.ManyToOne, KeyName="FK_reg_OrderEventTrackerFails_reg__Registration", BackReferenceName="RegOrderEventTrackerFailsregRegistrations")]
+        [Association(ThisKey="OetfRegId", OtherKey="RegId", CanBeNull=false)]
         public RegRegistration OetfReg { get; set; } = null!;
 
         /// <summary>
@@ -65,7 +65,7 @@ namespace Talrafen.Core.Database.Models
         /// Back reference:
         /// - RegOrderEventTrackerFailsstSites
         /// </summary>
-        [Association(ThisKey="OetfSiteId", OtherKey="StId", CanBeNull=false, Relationship=Relationship.ManyToOne, KeyName="FK_reg_OrderEventTrackerFails_st__Site", BackReferenceName="RegOrderEventTrackerFailsstSites")]
+        [Association(ThisKey="OetfSiteId", OtherKey="StId", CanBeNull=false)]
         public StSite OetfSite { get; set; } = null!;
 
         #endregion

@@ -86,7 +86,7 @@ namespace Talrafen.Core.Database.Models
         /// Back reference:
         /// - AuAuctionregRegistrations
         /// </summary>
-        [Association(ThisKey="RegId", OtherKey="AuRegId", CanBeNull=true, Relationship=Relationship.OneToMany, IsBackReference=true)]
+        [Association(ThisKey="RegId", OtherKey="AuRegId", CanBeNull=true)]
         public IEnumerable<AuAuction>? AuAuctionregRegistrations { get; set; }
 
         /// <summary>
@@ -94,7 +94,7 @@ namespace Talrafen.Core.Database.Models
         /// Back reference:
         /// - PcPackageregRegistrations
         /// </summary>
-        [Association(ThisKey="RegId", OtherKey="PcRegId", CanBeNull=true, Relationship=Relationship.OneToMany, IsBackReference=true)]
+        [Association(ThisKey="RegId", OtherKey="PcRegId", CanBeNull=true)]
         public IEnumerable<PcPackage>? PcPackageregRegistrations { get; set; }
 
         /// <summary>
@@ -102,7 +102,7 @@ namespace Talrafen.Core.Database.Models
         /// Back reference:
         /// - RegAfterSalesServiceConditionsregRegistrations
         /// </summary>
-        [Association(ThisKey="RegId", OtherKey="AsscRegId", CanBeNull=true, Relationship=Relationship.OneToMany, IsBackReference=true)]
+        [Association(ThisKey="RegId", OtherKey="AsscRegId", CanBeNull=true)]
         public IEnumerable<RegAfterSalesServiceCondition>? RegAfterSalesServiceConditionsregRegistrations { get; set; }
 
         /// <summary>
@@ -110,7 +110,7 @@ namespace Talrafen.Core.Database.Models
         /// Back reference:
         /// - RegDataregRegistrations
         /// </summary>
-        [Association(ThisKey="RegId", OtherKey="RdRegId", CanBeNull=true, Relationship=Relationship.OneToMany, IsBackReference=true)]
+        [Association(ThisKey="RegId", OtherKey="RdRegId", CanBeNull=true)]
         public IEnumerable<RegData>? RegDataregRegistrations { get; set; }
 
         /// <summary>
@@ -118,7 +118,7 @@ namespace Talrafen.Core.Database.Models
         /// Back reference:
         /// - RegOrderEventTrackerFailsregRegistrations
         /// </summary>
-        [Association(ThisKey="RegId", OtherKey="OetfRegId", CanBeNull=true, Relationship=Relationship.OneToMany, IsBackReference=true)]
+        [Association(ThisKey="RegId", OtherKey="OetfRegId", CanBeNull=true)]
         public IEnumerable<RegOrderEventTrackerFail>? RegOrderEventTrackerFailsregRegistrations { get; set; }
 
         /// <summary>
@@ -126,7 +126,7 @@ namespace Talrafen.Core.Database.Models
         /// Back reference:
         /// - RegSiteregRegistrations
         /// </summary>
-        [Association(ThisKey="RegId", OtherKey="RsRegId", CanBeNull=true, Relationship=Relationship.OneToMany, IsBackReference=true)]
+        [Association(ThisKey="RegId", OtherKey="RsRegId", CanBeNull=true)]
         public IEnumerable<RegSite>? RegSiteregRegistrations { get; set; }
 
         /// <summary>
@@ -134,7 +134,7 @@ namespace Talrafen.Core.Database.Models
         /// Back reference:
         /// - SlPricingListregRegistrations
         /// </summary>
-        [Association(ThisKey="RegId", OtherKey="PlRegId", CanBeNull=true, Relationship=Relationship.OneToMany, IsBackReference=true)]
+        [Association(ThisKey="RegId", OtherKey="PlRegId", CanBeNull=true)]
         public IEnumerable<SlPricingList>? SlPricingListregRegistrations { get; set; }
 
         /// <summary>
@@ -142,7 +142,7 @@ namespace Talrafen.Core.Database.Models
         /// Back reference:
         /// - StCategoryregRegistrations
         /// </summary>
-        [Association(ThisKey="RegId", OtherKey="CatRegId", CanBeNull=true, Relationship=Relationship.OneToMany, IsBackReference=true)]
+        [Association(ThisKey="RegId", OtherKey="CatRegId", CanBeNull=true)]
         public IEnumerable<StCategory>? StCategoryregRegistrations { get; set; }
 
         /// <summary>
@@ -150,7 +150,7 @@ namespace Talrafen.Core.Database.Models
         /// Back reference:
         /// - TrTransactionregRegistrations
         /// </summary>
-        [Association(ThisKey="RegId", OtherKey="TrRegId", CanBeNull=true, Relationship=Relationship.OneToMany, IsBackReference=true)]
+        [Association(ThisKey="RegId", OtherKey="TrRegId", CanBeNull=true)]
         public IEnumerable<TrTransaction>? TrTransactionregRegistrations { get; set; }
 
         #endregion

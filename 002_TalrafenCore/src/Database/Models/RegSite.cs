@@ -44,7 +44,7 @@ namespace Talrafen.Core.Database.Models
         /// Back reference:
         /// - PcPackageregSites
         /// </summary>
-        [Association(ThisKey="RsId", OtherKey="PcSiteId", CanBeNull=true, Relationship=Relationship.OneToMany, IsBackReference=true)]
+        [Association(ThisKey="RsId", OtherKey="PcSiteId", CanBeNull=true)]
         public IEnumerable<PcPackage>? PcPackageregSites { get; set; }
 
         /// <summary>
@@ -52,7 +52,7 @@ namespace Talrafen.Core.Database.Models
         /// Back reference:
         /// - PdUserSiteregSites
         /// </summary>
-        [Association(ThisKey="RsId", OtherKey="CusRegSiteId", CanBeNull=true, Relationship=Relationship.OneToMany, IsBackReference=true)]
+        [Association(ThisKey="RsId", OtherKey="CusRegSiteId", CanBeNull=true)]
         public IEnumerable<CtxUserSite>? PdUserSiteregSites { get; set; }
 
         /// <summary>
@@ -60,7 +60,7 @@ namespace Talrafen.Core.Database.Models
         /// Back reference:
         /// - RegSiteregRegistrations
         /// </summary>
-        [Association(ThisKey="RsRegId", OtherKey="RegId", CanBeNull=false, Relationship=Relationship.ManyToOne, KeyName="FK_reg_Site_reg__Registration", BackReferenceName="RegSiteregRegistrations")]
+        [Association(ThisKey="RsRegId", OtherKey="RegId", CanBeNull=false)]
         public RegRegistration RsReg { get; set; } = null!;
 
         /// <summary>
@@ -68,7 +68,7 @@ namespace Talrafen.Core.Database.Models
         /// Back reference:
         /// - RegSitestSites
         /// </summary>
-        [Association(ThisKey="RsSiteId", OtherKey="StId", CanBeNull=false, Relationship=Relationship.ManyToOne, KeyName="FK_reg_Site_st__Site", BackReferenceName="RegSitestSites")]
+        [Association(ThisKey="RsSiteId", OtherKey="StId", CanBeNull=false)]
         public StSite RsSite { get; set; } = null!;
 
         /// <summary>
@@ -76,7 +76,7 @@ namespace Talrafen.Core.Database.Models
         /// Back reference:
         /// - TrTransactionregSites
         /// </summary>
-        [Association(ThisKey="RsId", OtherKey="TrSiteId", CanBeNull=true, Relationship=Relationship.OneToMany, IsBackReference=true)]
+        [Association(ThisKey="RsId", OtherKey="TrSiteId", CanBeNull=true)]
         public IEnumerable<TrTransaction>? TrTransactionregSites { get; set; }
 
         #endregion

@@ -36,7 +36,7 @@ namespace Talrafen.Core.Database.Models
         /// Back reference:
         /// - RnReturnedNumberslSendingNumbersPools
         /// </summary>
-        [Association(ThisKey="RnSendingNumbersPoolId", OtherKey="NpId", CanBeNull=false, Relationship=Relationship.ManyToOne, KeyName="FK_rn_ReturnedNumber_sl_SendingNumbersPool", BackReferenceName="RnReturnedNumberslSendingNumbersPools")]
+        [Association(ThisKey="RnSendingNumbersPoolId", OtherKey="NpId", CanBeNull=false)]
         public SlSendingNumbersPool RnSendingNumbersPool { get; set; } = null!;
 
         #endregion

@@ -25,7 +25,7 @@ namespace Talrafen.Core.Database.Models
 		/// <summary>
 		/// FK_au_Auction_sl_AuctionGroup_BackReference
 		/// </summary>
-		[Association(ThisKey = "AgId", OtherKey = "AuGroupId", CanBeNull = true, Relationship = Relationship.OneToMany, IsBackReference = true)]
+		[Association(ThisKey = "AgId", OtherKey = "AuGroupId", CanBeNull = true)]
 		public IEnumerable<AuAuction> AuAuctionslAuctionGroups { get; set; }
 
 		#endregion Associations

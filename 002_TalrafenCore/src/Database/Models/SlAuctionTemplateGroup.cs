@@ -25,7 +25,7 @@ namespace Talrafen.Core.Database.Models
 		/// <summary>
 		/// FK_au_Auction_sl_AuctionTemplateGroup_BackReference
 		/// </summary>
-		[Association(ThisKey = "AtgId", OtherKey = "AuTemplGroupId", CanBeNull = true, Relationship = Relationship.OneToMany, IsBackReference = true)]
+		[Association(ThisKey = "AtgId", OtherKey = "AuTemplGroupId", CanBeNull = true)]
 		public IEnumerable<AuAuction> AuAuctionslAuctionTemplateGroups { get; set; }
 
 		#endregion Associations

@@ -30,13 +30,13 @@ namespace Talrafen.Core.Database.Models
 		/// <summary>
 		/// FK_it_ItemSite_sl_CurrencyBank_BackReference
 		/// </summary>
-		[Association(ThisKey = "CbId", OtherKey = "IsAcExchangeRateBankId", CanBeNull = true, Relationship = Relationship.OneToMany, IsBackReference = true)]
+		[Association(ThisKey = "CbId", OtherKey = "IsAcExchangeRateBankId", CanBeNull = true)]
 		public IEnumerable<ItItemSite> ItItemSiteslCurrencyBanks { get; set; }
 
 		/// <summary>
 		/// FK_sl_CurrencyExchangeRates_sl_CurrencyBank_BackReference
 		/// </summary>
-		[Association(ThisKey = "CbId", OtherKey = "ErBankId", CanBeNull = true, Relationship = Relationship.OneToMany, IsBackReference = true)]
+		[Association(ThisKey = "CbId", OtherKey = "ErBankId", CanBeNull = true)]
 		public IEnumerable<SlCurrencyExchangeRate> SlCurrencyExchangeRatesslCurrencyBanks { get; set; }
 
 		#endregion Associations

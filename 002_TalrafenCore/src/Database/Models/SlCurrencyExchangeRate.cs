@@ -35,13 +35,13 @@ namespace Talrafen.Core.Database.Models
 		/// <summary>
 		/// FK_sl_CurrencyExchangeRates_sl_CurrencyBank
 		/// </summary>
-		[Association(ThisKey = "ErBankId", OtherKey = "CbId", CanBeNull = false, Relationship = Relationship.ManyToOne, KeyName = "FK_sl_CurrencyExchangeRates_sl_CurrencyBank", BackReferenceName = "SlCurrencyExchangeRatesslCurrencyBanks")]
+		[Association(ThisKey = "ErBankId", OtherKey = "CbId", CanBeNull = false)]
 		public SlCurrencyBank ErBank { get; set; }
 
 		/// <summary>
 		/// FK_sl_CurrencyExchangeRatesEntry_sl_CurrencyExchangeRates_BackReference
 		/// </summary>
-		[Association(ThisKey = "ErId", OtherKey = "EreExchangeRatesId", CanBeNull = true, Relationship = Relationship.OneToMany, IsBackReference = true)]
+		[Association(ThisKey = "ErId", OtherKey = "EreExchangeRatesId", CanBeNull = true)]
 		public IEnumerable<SlCurrencyExchangeRatesEntry> SlCurrencyExchangeRatesEntryslCurrencyExchangeRates { get; set; }
 
 		#endregion Associations

@@ -44,7 +44,7 @@ namespace Talrafen.Core.Database.Models
 		/// <summary>
 		/// FK_sl_CurrencyExchangeRatesEntry_sl_CurrencyExchangeRates
 		/// </summary>
-		[Association(ThisKey = "EreExchangeRatesId", OtherKey = "ErId", CanBeNull = false, Relationship = Relationship.ManyToOne, KeyName = "FK_sl_CurrencyExchangeRatesEntry_sl_CurrencyExchangeRates", BackReferenceName = "SlCurrencyExchangeRatesEntryslCurrencyExchangeRates")]
+		[Association(ThisKey = "EreExchangeRatesId", OtherKey = "ErId", CanBeNull = false)]
 		public SlCurrencyExchangeRate EreExchangeRate { get; set; }
 
 		#endregion Associations

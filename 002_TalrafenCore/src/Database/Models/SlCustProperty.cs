@@ -25,7 +25,7 @@ namespace Talrafen.Core.Database.Models
 		/// <summary>
 		/// FK_cs_CustomerProp_sl_CustProperty_BackReference
 		/// </summary>
-		[Association(ThisKey = "CpId", OtherKey = "CpPropId", CanBeNull = true, Relationship = Relationship.OneToMany, IsBackReference = true)]
+		[Association(ThisKey = "CpId", OtherKey = "CpPropId", CanBeNull = true)]
 		public IEnumerable<CsCustomerProp> CsCustomerPropslCustProperties { get; set; }
 
 		#endregion Associations

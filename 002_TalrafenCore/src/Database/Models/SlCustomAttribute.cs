@@ -30,7 +30,7 @@ namespace Talrafen.Core.Database.Models
 		/// <summary>
 		/// FK_it_CustomAttribute_sl_CustomAttributes_BackReference
 		/// </summary>
-		[Association(ThisKey = "CatId", OtherKey = "IaAttributeId", CanBeNull = true, Relationship = Relationship.OneToMany, IsBackReference = true)]
+		[Association(ThisKey = "CatId", OtherKey = "IaAttributeId", CanBeNull = true)]
 		public IEnumerable<ItCustomAttribute> ItCustomAttributesslCustomAttributes { get; set; }
 
 		#endregion Associations

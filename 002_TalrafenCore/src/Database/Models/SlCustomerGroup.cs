@@ -25,7 +25,7 @@ namespace Talrafen.Core.Database.Models
 		/// <summary>
 		/// FK_cs_Customer_sl_CustomerGroup_BackReference
 		/// </summary>
-		[Association(ThisKey = "CgId", OtherKey = "CsGroupId", CanBeNull = true, Relationship = Relationship.OneToMany, IsBackReference = true)]
+		[Association(ThisKey = "CgId", OtherKey = "CsGroupId", CanBeNull = true)]
 		public IEnumerable<CsCustomer> CsCustomerslCustomerGroups { get; set; }
 
 		#endregion Associations

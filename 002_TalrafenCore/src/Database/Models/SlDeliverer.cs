@@ -40,37 +40,37 @@ namespace Talrafen.Core.Database.Models
 		/// <summary>
 		/// FK_TR_Default_sl_Deliverer_BackReference
 		/// </summary>
-		[Association(ThisKey = "DrId", OtherKey = "TdDelivererIdPOD", CanBeNull = true, Relationship = Relationship.OneToMany, IsBackReference = true)]
+		[Association(ThisKey = "DrId", OtherKey = "TdDelivererIdPOD", CanBeNull = true)]
 		public IEnumerable<TrDefault> FkTrDefaultSlDeliverer1BackReferences { get; set; }
 
 		/// <summary>
 		/// FK_pc_Package_sl_Deliverer_BackReference
 		/// </summary>
-		[Association(ThisKey = "DrId", OtherKey = "PcDelivererId", CanBeNull = true, Relationship = Relationship.OneToMany, IsBackReference = true)]
+		[Association(ThisKey = "DrId", OtherKey = "PcDelivererId", CanBeNull = true)]
 		public IEnumerable<PcPackage> PcPackageslDeliverers { get; set; }
 
 		/// <summary>
 		/// FK_pc_SendingList_sf_Deliverer_BackReference
 		/// </summary>
-		[Association(ThisKey = "DrId", OtherKey = "PlDelivererId", CanBeNull = true, Relationship = Relationship.OneToMany, IsBackReference = true)]
+		[Association(ThisKey = "DrId", OtherKey = "PlDelivererId", CanBeNull = true)]
 		public IEnumerable<PcSendingList> PcSendingListslDeliverers { get; set; }
 
 		/// <summary>
 		/// FK_sl_Delivery_sl_Deliverer_BackReference
 		/// </summary>
-		[Association(ThisKey = "DrId", OtherKey = "DmDelivererId", CanBeNull = true, Relationship = Relationship.OneToMany, IsBackReference = true)]
+		[Association(ThisKey = "DrId", OtherKey = "DmDelivererId", CanBeNull = true)]
 		public IEnumerable<SlDelivery> SlDeliveryslDeliverers { get; set; }
 
 		/// <summary>
 		/// FK_TR_Default_sl_Deliverer_BackReference
 		/// </summary>
-		[Association(ThisKey = "DrId", OtherKey = "TdDelivererId", CanBeNull = true, Relationship = Relationship.OneToMany, IsBackReference = true)]
+		[Association(ThisKey = "DrId", OtherKey = "TdDelivererId", CanBeNull = true)]
 		public IEnumerable<TrDefault> TrDefaultslDeliverers { get; set; }
 
 		/// <summary>
 		/// FK_tr_Transaction_sl_Deliverer_BackReference
 		/// </summary>
-		[Association(ThisKey = "DrId", OtherKey = "TrDelivererId", CanBeNull = true, Relationship = Relationship.OneToMany, IsBackReference = true)]
+		[Association(ThisKey = "DrId", OtherKey = "TrDelivererId", CanBeNull = true)]
 		public IEnumerable<TrTransaction> TrTransactionslDeliverers { get; set; }
 
 		#endregion Associations

@@ -85,61 +85,61 @@ namespace Talrafen.Core.Database.Models
 		/// <summary>
 		/// FK_sl_Delivery_sl_Deliverer
 		/// </summary>
-		[Association(ThisKey = "DmDelivererId", OtherKey = "DrId", CanBeNull = false, Relationship = Relationship.ManyToOne, KeyName = "FK_sl_Delivery_sl_Deliverer", BackReferenceName = "SlDeliveryslDeliverers")]
+		[Association(ThisKey = "DmDelivererId", OtherKey = "DrId", CanBeNull = false)]
 		public SlDeliverer DmDeliverer { get; set; }
 
 		/// <summary>
 		/// FK_sl_Delivery_sl_SendingNumbersPoolType
 		/// </summary>
-		[Association(ThisKey = "DmSendingNumbersPoolTypeId", OtherKey = "NptId", CanBeNull = true, Relationship = Relationship.ManyToOne, KeyName = "FK_sl_Delivery_sl_SendingNumbersPoolType", BackReferenceName = "SlDeliveryslSendingNumbersPoolTypes")]
+		[Association(ThisKey = "DmSendingNumbersPoolTypeId", OtherKey = "NptId", CanBeNull = true)]
 		public SlSendingNumbersPoolType DmSendingNumbersPoolType { get; set; }
 
 		/// <summary>
 		/// FK_ds_DeliveryToShippingMap_sl_Delivery_BackReference
 		/// </summary>
-		[Association(ThisKey = "DmId", OtherKey = "DsDeliveryId", CanBeNull = true, Relationship = Relationship.OneToMany, IsBackReference = true)]
+		[Association(ThisKey = "DmId", OtherKey = "DsDeliveryId", CanBeNull = true)]
 		public IEnumerable<DsDeliveryToShippingMap> DsDeliveryToShippingMapslDeliveries { get; set; }
 
 		/// <summary>
 		/// FK_TR_Transaction_sl_Delivery_1_BackReference
 		/// </summary>
-		[Association(ThisKey = "DmId", OtherKey = "TrDeliveryId", CanBeNull = true, Relationship = Relationship.OneToMany, IsBackReference = true)]
+		[Association(ThisKey = "DmId", OtherKey = "TrDeliveryId", CanBeNull = true)]
 		public IEnumerable<TrTransaction> FkTrTransactionSlDelivery1BackReferences { get; set; }
 
 		/// <summary>
 		/// FK_pc_Package_sl_Delivery_BackReference
 		/// </summary>
-		[Association(ThisKey = "DmId", OtherKey = "PcDeliveryId", CanBeNull = true, Relationship = Relationship.OneToMany, IsBackReference = true)]
+		[Association(ThisKey = "DmId", OtherKey = "PcDeliveryId", CanBeNull = true)]
 		public IEnumerable<PcPackage> PcPackageslDeliveries { get; set; }
 
 		/// <summary>
 		/// FK_pc_Package_sl_Delivery_1_BackReference
 		/// </summary>
-		[Association(ThisKey = "DmId", OtherKey = "PcDeliveryId", CanBeNull = true, Relationship = Relationship.OneToMany, IsBackReference = true)]
+		[Association(ThisKey = "DmId", OtherKey = "PcDeliveryId", CanBeNull = true)]
 		public IEnumerable<PcPackage> PcPackageslPrzekazanieTowarus { get; set; }
 
 		/// <summary>
 		/// FK_pf_Delivery_sl_Delivery_BackReference
 		/// </summary>
-		[Association(ThisKey = "DmId", OtherKey = "PdDeliveryId", CanBeNull = true, Relationship = Relationship.OneToMany, IsBackReference = true)]
+		[Association(ThisKey = "DmId", OtherKey = "PdDeliveryId", CanBeNull = true)]
 		public IEnumerable<PfDelivery> PfDeliveryslDeliveries { get; set; }
 
 		/// <summary>
 		/// FK_TR_Default_sl_Delivery_1_BackReference
 		/// </summary>
-		[Association(ThisKey = "DmId", OtherKey = "TdDeliveryId", CanBeNull = true, Relationship = Relationship.OneToMany, IsBackReference = true)]
+		[Association(ThisKey = "DmId", OtherKey = "TdDeliveryId", CanBeNull = true)]
 		public IEnumerable<TrDefault> TdDefaultslDeliveries { get; set; }
 
 		/// <summary>
 		/// FK_TR_Default_sl_Delivery_2_BackReference
 		/// </summary>
-		[Association(ThisKey = "DmId", OtherKey = "TdDeliveryIdPOD", CanBeNull = true, Relationship = Relationship.OneToMany, IsBackReference = true)]
+		[Association(ThisKey = "DmId", OtherKey = "TdDeliveryIdPOD", CanBeNull = true)]
 		public IEnumerable<TrDefault> TrDefaultslDeliveries { get; set; }
 
 		/// <summary>
 		/// FK_tr_Transaction_sl_Delivery_BackReference
 		/// </summary>
-		[Association(ThisKey = "DmId", OtherKey = "TrDeliveryId", CanBeNull = true, Relationship = Relationship.OneToMany, IsBackReference = true)]
+		[Association(ThisKey = "DmId", OtherKey = "TrDeliveryId", CanBeNull = true)]
 		public IEnumerable<TrTransaction> TrTransactionslDeliveries { get; set; }
 
 		#endregion Associations

@@ -25,13 +25,13 @@ namespace Talrafen.Core.Database.Models
 		/// <summary>
 		/// FK_em_Email_sl_EMailGroup_BackReference
 		/// </summary>
-		[Association(ThisKey = "EgId", OtherKey = "EmGroupId", CanBeNull = true, Relationship = Relationship.OneToMany, IsBackReference = true)]
+		[Association(ThisKey = "EgId", OtherKey = "EmGroupId", CanBeNull = true)]
 		public IEnumerable<EmEmail> EmEmailslEmailGroups { get; set; }
 
 		/// <summary>
 		/// FK_em_Rule_sl_EMailGroup_BackReference
 		/// </summary>
-		[Association(ThisKey = "EgId", OtherKey = "ErGroupId", CanBeNull = true, Relationship = Relationship.OneToMany, IsBackReference = true)]
+		[Association(ThisKey = "EgId", OtherKey = "ErGroupId", CanBeNull = true)]
 		public IEnumerable<EmRule> EmRuleslEmailGroups { get; set; }
 
 		#endregion Associations

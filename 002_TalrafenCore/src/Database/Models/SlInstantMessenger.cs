@@ -25,7 +25,7 @@ namespace Talrafen.Core.Database.Models
 		/// <summary>
 		/// FK_cs_CustIM_sl_InstantMessenger_BackReference
 		/// </summary>
-		[Association(ThisKey = "ImId", OtherKey = "CmIMTypeId", CanBeNull = true, Relationship = Relationship.OneToMany, IsBackReference = true)]
+		[Association(ThisKey = "ImId", OtherKey = "CmIMTypeId", CanBeNull = true)]
 		public IEnumerable<CsCustIM> CsCustIMslInstantMessengers { get; set; }
 
 		#endregion Associations

@@ -25,7 +25,7 @@ namespace Talrafen.Core.Database.Models
 		/// <summary>
 		/// FK_it_Item_sl_ItemGroup_BackReference
 		/// </summary>
-		[Association(ThisKey = "IgId", OtherKey = "ItGroupId", CanBeNull = true, Relationship = Relationship.OneToMany, IsBackReference = true)]
+		[Association(ThisKey = "IgId", OtherKey = "ItGroupId", CanBeNull = true)]
 		public IEnumerable<ItItem> ItItemslItemGroups { get; set; }
 
 		#endregion Associations

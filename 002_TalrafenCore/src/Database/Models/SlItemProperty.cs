@@ -25,7 +25,7 @@ namespace Talrafen.Core.Database.Models
 		/// <summary>
 		/// FK_it_ItemProp_sl_ItemProperty_BackReference
 		/// </summary>
-		[Association(ThisKey = "IpId", OtherKey = "IpPropertyId", CanBeNull = true, Relationship = Relationship.OneToMany, IsBackReference = true)]
+		[Association(ThisKey = "IpId", OtherKey = "IpPropertyId", CanBeNull = true)]
 		public IEnumerable<ItItemProp> ItItemPropslItemProperties { get; set; }
 
 		#endregion Associations

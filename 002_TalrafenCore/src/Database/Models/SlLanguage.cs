@@ -30,7 +30,7 @@ namespace Talrafen.Core.Database.Models
 		/// <summary>
 		/// FK_tp_HtmlTemplate_sl_Language_BackReference
 		/// </summary>
-		[Association(ThisKey = "LnId", OtherKey = "TpLanguageId", CanBeNull = true, Relationship = Relationship.OneToMany, IsBackReference = true)]
+		[Association(ThisKey = "LnId", OtherKey = "TpLanguageId", CanBeNull = true)]
 		public IEnumerable<TpHtmlTemplate> TpHtmlTemplateslLanguages { get; set; }
 
 		#endregion Associations

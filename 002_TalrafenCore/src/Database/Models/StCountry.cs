@@ -55,7 +55,7 @@ namespace Talrafen.Core.Database.Models
 		/// <summary>
 		/// FK_au__Auction_st_Country_BackReference
 		/// </summary>
-		[LinqToDB.Mapping.AssociationAttribute(ThisKey="ScId", OtherKey="AuCountryId", CanBeNull=true, Relationship=LinqToDB.Mapping.Relationship.OneToMany, IsBackReference=true)]
+		[LinqToDB.Mapping.AssociationAttribute(ThisKey="ScId", OtherKey="AuCountryId", CanBeNull=true)]
 		public IEnumerable<AuAuction> AuAuctionstCountries { get; set; }
 
 		#endregion

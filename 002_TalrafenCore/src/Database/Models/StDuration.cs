@@ -55,7 +55,7 @@ namespace Talrafen.Core.Database.Models
 		/// <summary>
 		/// FK_au__Auction_st_Duration_BackReference
 		/// </summary>
-		[LinqToDB.Mapping.AssociationAttribute(ThisKey="SdId", OtherKey="AuDurationId", CanBeNull=true, Relationship=LinqToDB.Mapping.Relationship.OneToMany, IsBackReference=true)]
+		[LinqToDB.Mapping.AssociationAttribute(ThisKey="SdId", OtherKey="AuDurationId", CanBeNull=true)]
 		public IEnumerable<AuAuction> AuAuctionstDurations { get; set; }
 
 		#endregion

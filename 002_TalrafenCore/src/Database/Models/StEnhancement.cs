@@ -55,7 +55,7 @@ namespace Talrafen.Core.Database.Models
 		/// <summary>
 		/// FK_au__Enhancement_st_Enhancement_BackReference
 		/// </summary>
-		[LinqToDB.Mapping.AssociationAttribute(ThisKey="SeId", OtherKey="AeOptionId", CanBeNull=true, Relationship=LinqToDB.Mapping.Relationship.OneToMany, IsBackReference=true)]
+		[LinqToDB.Mapping.AssociationAttribute(ThisKey="SeId", OtherKey="AeOptionId", CanBeNull=true)]
 		public IEnumerable<AuEnhancement> AuEnhancementstEnhancements { get; set; }
 
 		#endregion

@@ -55,13 +55,13 @@ namespace Talrafen.Core.Database.Models
 		/// <summary>
 		/// FK_au_eBay_st_Insurance_Dom_BackReference
 		/// </summary>
-		[LinqToDB.Mapping.AssociationAttribute(ThisKey="SiId", OtherKey="AebInsuranceDomId", CanBeNull=true, Relationship=LinqToDB.Mapping.Relationship.OneToMany, IsBackReference=true)]
+		[LinqToDB.Mapping.AssociationAttribute(ThisKey="SiId", OtherKey="AebInsuranceDomId", CanBeNull=true)]
 		public IEnumerable<AuEbay> AuEbaystInsuranceDoms { get; set; }
 
 		/// <summary>
 		/// FK_au_eBay_st_Insurance_Intl_BackReference
 		/// </summary>
-		[LinqToDB.Mapping.AssociationAttribute(ThisKey="SiId", OtherKey="AebInsuranceIntlId", CanBeNull=true, Relationship=LinqToDB.Mapping.Relationship.OneToMany, IsBackReference=true)]
+		[LinqToDB.Mapping.AssociationAttribute(ThisKey="SiId", OtherKey="AebInsuranceIntlId", CanBeNull=true)]
 		public IEnumerable<AuEbay> AuEbaystInsuranceIntls { get; set; }
 
 		#endregion

@@ -55,7 +55,7 @@ namespace Talrafen.Core.Database.Models
 		/// <summary>
 		/// FK_au__Payment_st_Payment_BackReference
 		/// </summary>
-		[LinqToDB.Mapping.AssociationAttribute(ThisKey="SpId", OtherKey="ApOptionId", CanBeNull=true, Relationship=LinqToDB.Mapping.Relationship.OneToMany, IsBackReference=true)]
+		[LinqToDB.Mapping.AssociationAttribute(ThisKey="SpId", OtherKey="ApOptionId", CanBeNull=true)]
 		public IEnumerable<AuPayment> AuPaymentstPayments { get; set; }
 
 		#endregion

@@ -55,7 +55,7 @@ namespace Talrafen.Core.Database.Models
 		/// <summary>
 		/// FK_au__Auction_st_Region_BackReference
 		/// </summary>
-		[LinqToDB.Mapping.AssociationAttribute(ThisKey="SrId", OtherKey="AuRegionId", CanBeNull=true, Relationship=LinqToDB.Mapping.Relationship.OneToMany, IsBackReference=true)]
+		[LinqToDB.Mapping.AssociationAttribute(ThisKey="SrId", OtherKey="AuRegionId", CanBeNull=true)]
 		public IEnumerable<AuAuction> AuAuctionstRegions { get; set; }
 
 		#endregion

@@ -85,13 +85,13 @@ namespace Talrafen.Core.Database.Models
 		/// <summary>
 		/// FK_au__Shipping_st_Shipping_BackReference
 		/// </summary>
-		[LinqToDB.Mapping.AssociationAttribute(ThisKey="SsId", OtherKey="AsOptionId", CanBeNull=true, Relationship=LinqToDB.Mapping.Relationship.OneToMany, IsBackReference=true)]
+		[LinqToDB.Mapping.AssociationAttribute(ThisKey="SsId", OtherKey="AsOptionId", CanBeNull=true)]
 		public IEnumerable<AuShipping> AuShippingstShippings { get; set; }
 
 		/// <summary>
 		/// FK_pl_PricingListData_st_Shipping_BackReference
 		/// </summary>
-		[LinqToDB.Mapping.AssociationAttribute(ThisKey="SsId", OtherKey="PdOptionId", CanBeNull=true, Relationship=LinqToDB.Mapping.Relationship.OneToMany, IsBackReference=true)]
+		[LinqToDB.Mapping.AssociationAttribute(ThisKey="SsId", OtherKey="PdOptionId", CanBeNull=true)]
 		public IEnumerable<PlPricingListData> PlPricingListDatastShippings { get; set; }
 
 		#endregion

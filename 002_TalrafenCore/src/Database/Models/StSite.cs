@@ -37,37 +37,37 @@ namespace Talrafen.Core.Database.Models
 		/// <summary>
 		/// FK_au__Auction_st__Site_BackReference
 		/// </summary>
-		[LinqToDB.Mapping.AssociationAttribute(ThisKey="StId", OtherKey="AuSiteId", CanBeNull=true, Relationship=LinqToDB.Mapping.Relationship.OneToMany, IsBackReference=true)]
+		[LinqToDB.Mapping.AssociationAttribute(ThisKey="StId", OtherKey="AuSiteId", CanBeNull=true)]
 		public IEnumerable<AuAuction> AuAuctionstSites { get; set; }
 
 		/// <summary>
 		/// FK_it_ItemSite_st__Site_BackReference
 		/// </summary>
-		[LinqToDB.Mapping.AssociationAttribute(ThisKey="StId", OtherKey="IsSiteId", CanBeNull=true, Relationship=LinqToDB.Mapping.Relationship.OneToMany, IsBackReference=true)]
+		[LinqToDB.Mapping.AssociationAttribute(ThisKey="StId", OtherKey="IsSiteId", CanBeNull=true)]
 		public IEnumerable<ItItemSite> ItItemSitestSites { get; set; }
 
 		/// <summary>
 		/// FK_reg_OrderEventTrackerFail_st__Site_BackReference
 		/// </summary>
-		[LinqToDB.Mapping.AssociationAttribute(ThisKey="StId", OtherKey="OetfSiteId", CanBeNull=true, Relationship=LinqToDB.Mapping.Relationship.OneToMany, IsBackReference=true)]
+		[LinqToDB.Mapping.AssociationAttribute(ThisKey="StId", OtherKey="OetfSiteId", CanBeNull=true)]
 		public IEnumerable<RegOrderEventTrackerFail> RegOrderEventTrackerFailsstSites { get; set; }
 
 		/// <summary>
 		/// FK_reg_Site_st__Site_BackReference
 		/// </summary>
-		[LinqToDB.Mapping.AssociationAttribute(ThisKey="StId", OtherKey="RsSiteId", CanBeNull=true, Relationship=LinqToDB.Mapping.Relationship.OneToMany, IsBackReference=true)]
+		[LinqToDB.Mapping.AssociationAttribute(ThisKey="StId", OtherKey="RsSiteId", CanBeNull=true)]
 		public IEnumerable<RegSite> RegSitestSites { get; set; }
 
 		/// <summary>
 		/// FK_st_Category_st__Site_BackReference
 		/// </summary>
-		[LinqToDB.Mapping.AssociationAttribute(ThisKey="StId", OtherKey="CatSiteId", CanBeNull=true, Relationship=LinqToDB.Mapping.Relationship.OneToMany, IsBackReference=true)]
+		[LinqToDB.Mapping.AssociationAttribute(ThisKey="StId", OtherKey="CatSiteId", CanBeNull=true)]
 		public IEnumerable<StCategory> StCategoriesstSites { get; set; }
 
 		/// <summary>
 		/// FK_st_SiteData_st__Site_BackReference
 		/// </summary>
-		[LinqToDB.Mapping.AssociationAttribute(ThisKey="StId", OtherKey="SdSiteId", CanBeNull=true, Relationship=LinqToDB.Mapping.Relationship.OneToMany, IsBackReference=true)]
+		[LinqToDB.Mapping.AssociationAttribute(ThisKey="StId", OtherKey="SdSiteId", CanBeNull=true)]
 		public IEnumerable<StSiteData> StSiteDatastSites { get; set; }
 
 		#endregion

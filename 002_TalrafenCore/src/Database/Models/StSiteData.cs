@@ -67,7 +67,7 @@ namespace Talrafen.Core.Database.Models
 		/// <summary>
 		/// FK_st_SiteData_st__Site
 		/// </summary>
-		[LinqToDB.Mapping.AssociationAttribute(ThisKey="SdSiteId", OtherKey="StId", CanBeNull=false, Relationship=LinqToDB.Mapping.Relationship.ManyToOne, KeyName="FK_st_SiteData_st__Site", BackReferenceName="StSiteDatastSites")]
+		[LinqToDB.Mapping.AssociationAttribute(ThisKey="SdSiteId", OtherKey="StId", CanBeNull=false)]
 		public StSite SdSite { get; set; }
 
 		#endregion

@@ -68,19 +68,19 @@ namespace Talrafen.Core.Database.Models
 		/// <summary>
 		/// FK_au__Auction_tp__HtmlTemplate_BackReference
 		/// </summary>
-		[LinqToDB.Mapping.AssociationAttribute(ThisKey="TpId", OtherKey="AuHtmlTemplateId", CanBeNull=true, Relationship=LinqToDB.Mapping.Relationship.OneToMany, IsBackReference=true)]
+		[LinqToDB.Mapping.AssociationAttribute(ThisKey="TpId", OtherKey="AuHtmlTemplateId", CanBeNull=true)]
 		public IEnumerable<AuAuction> AuAuctiontpHtmlTemplates { get; set; }
 
 		/// <summary>
 		/// FK_tp_Image_tp__HtmlTemplate_BackReference
 		/// </summary>
-		[LinqToDB.Mapping.AssociationAttribute(ThisKey="TpId", OtherKey="TiHtmlTemplateId", CanBeNull=true, Relationship=LinqToDB.Mapping.Relationship.OneToMany, IsBackReference=true)]
+		[LinqToDB.Mapping.AssociationAttribute(ThisKey="TpId", OtherKey="TiHtmlTemplateId", CanBeNull=true)]
 		public IEnumerable<TpImage> TpImagetpHtmlTemplates { get; set; }
 
 		/// <summary>
 		/// FK_tp__HtmlTemplate_sl_Language
 		/// </summary>
-		[LinqToDB.Mapping.AssociationAttribute(ThisKey="TpLanguageId", OtherKey="LnId", CanBeNull=false, Relationship=LinqToDB.Mapping.Relationship.ManyToOne, KeyName="FK_tp__HtmlTemplate_sl_Language", BackReferenceName="TpHtmlTemplateslLanguages")]
+		[LinqToDB.Mapping.AssociationAttribute(ThisKey="TpLanguageId", OtherKey="LnId", CanBeNull=false)]
 		public SlLanguage TpLanguage { get; set; }
 
 		#endregion

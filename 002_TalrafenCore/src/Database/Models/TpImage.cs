@@ -29,13 +29,13 @@ namespace Talrafen.Core.Database.Models
 		/// <summary>
 		/// FK_tp_Image_tp__HtmlTemplate
 		/// </summary>
-		[LinqToDB.Mapping.AssociationAttribute(ThisKey="TiHtmlTemplateId", OtherKey="TpId", CanBeNull=false, Relationship=LinqToDB.Mapping.Relationship.ManyToOne, KeyName="FK_tp_Image_tp__HtmlTemplate", BackReferenceName="TpImagetpHtmlTemplates")]
+		[LinqToDB.Mapping.AssociationAttribute(ThisKey="TiHtmlTemplateId", OtherKey="TpId", CanBeNull=false)]
 		public TpHtmlTemplate TiHtmlTemplate { get; set; }
 
 		/// <summary>
 		/// FK_tp_Image_im__Image
 		/// </summary>
-		[LinqToDB.Mapping.AssociationAttribute(ThisKey="TiRepositoryId", OtherKey="ImId", CanBeNull=false, Relationship=LinqToDB.Mapping.Relationship.ManyToOne, KeyName="FK_tp_Image_im__Image", BackReferenceName="TpImageimImages")]
+		[LinqToDB.Mapping.AssociationAttribute(ThisKey="TiRepositoryId", OtherKey="ImId", CanBeNull=false)]
 		public ImImage TiRepository { get; set; }
 
 		#endregion

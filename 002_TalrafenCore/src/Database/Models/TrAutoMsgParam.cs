@@ -53,27 +53,27 @@ namespace Talrafen.Core.Database.Models
         /// The numbered suffixes in these association names do not follow column order: suffix 1 is
         /// on-delivery payment, 8 is address change, and the unsuffixed one is tm_TransPayment.
         /// </summary>
-        [Association(ThisKey = "TmTransOnDeliveryPayment", OtherKey = "EtId", CanBeNull = true, Relationship = Relationship.ManyToOne, KeyName = "FK_tr_AutoMsgParams_em_Template1", BackReferenceName = "FkTrAutoMsgParamsEmTemplate1BackReferences")]
+        [Association(ThisKey = "TmTransOnDeliveryPayment", OtherKey = "EtId", CanBeNull = true)]
         public EmTemplate FkTrAutoMsgParamsEmTemplate1 { get; set; }
-        [Association(ThisKey = "TmPackageSent", OtherKey = "EtId", CanBeNull = true, Relationship = Relationship.ManyToOne, KeyName = "FK_tr_AutoMsgParams_em_Template2", BackReferenceName = "FkTrAutoMsgParamsEmTemplate2BackReferences")]
+        [Association(ThisKey = "TmPackageSent", OtherKey = "EtId", CanBeNull = true)]
         public EmTemplate FkTrAutoMsgParamsEmTemplate2 { get; set; }
-        [Association(ThisKey = "TmTransBegin", OtherKey = "EtId", CanBeNull = true, Relationship = Relationship.ManyToOne, KeyName = "FK_tr_AutoMsgParams_em_Template3", BackReferenceName = "FkTrAutoMsgParamsEmTemplate3BackReferences")]
+        [Association(ThisKey = "TmTransBegin", OtherKey = "EtId", CanBeNull = true)]
         public EmTemplate FkTrAutoMsgParamsEmTemplate3 { get; set; }
-        [Association(ThisKey = "TmTransGroupCreated", OtherKey = "EtId", CanBeNull = true, Relationship = Relationship.ManyToOne, KeyName = "FK_tr_AutoMsgParams_em_Template4", BackReferenceName = "FkTrAutoMsgParamsEmTemplate4BackReferences")]
+        [Association(ThisKey = "TmTransGroupCreated", OtherKey = "EtId", CanBeNull = true)]
         public EmTemplate FkTrAutoMsgParamsEmTemplate4 { get; set; }
-        [Association(ThisKey = "TmPackageOnDeliverySent", OtherKey = "EtId", CanBeNull = true, Relationship = Relationship.ManyToOne, KeyName = "FK_tr_AutoMsgParams_em_Template5", BackReferenceName = "FkTrAutoMsgParamsEmTemplate5BackReferences")]
+        [Association(ThisKey = "TmPackageOnDeliverySent", OtherKey = "EtId", CanBeNull = true)]
         public EmTemplate FkTrAutoMsgParamsEmTemplate5 { get; set; }
-        [Association(ThisKey = "TmPackageCreated", OtherKey = "EtId", CanBeNull = true, Relationship = Relationship.ManyToOne, KeyName = "FK_tr_AutoMsgParams_em_Template6", BackReferenceName = "FkTrAutoMsgParamsEmTemplate6BackReferences")]
+        [Association(ThisKey = "TmPackageCreated", OtherKey = "EtId", CanBeNull = true)]
         public EmTemplate FkTrAutoMsgParamsEmTemplate6 { get; set; }
-        [Association(ThisKey = "TmTransOverdue", OtherKey = "EtId", CanBeNull = true, Relationship = Relationship.ManyToOne, KeyName = "FK_tr_AutoMsgParams_em_Template7", BackReferenceName = "FkTrAutoMsgParamsEmTemplate7BackReferences")]
+        [Association(ThisKey = "TmTransOverdue", OtherKey = "EtId", CanBeNull = true)]
         public EmTemplate FkTrAutoMsgParamsEmTemplate7 { get; set; }
-        [Association(ThisKey = "TmTransDeliveryAddressChanged", OtherKey = "EtId", CanBeNull = true, Relationship = Relationship.ManyToOne, KeyName = "FK_tr_AutoMsgParams_em_Template8", BackReferenceName = "FkTrAutoMsgParamsEmTemplate8BackReferences")]
+        [Association(ThisKey = "TmTransDeliveryAddressChanged", OtherKey = "EtId", CanBeNull = true)]
         public EmTemplate FkTrAutoMsgParamsEmTemplate8 { get; set; }
         /// <summary>
         /// Its back reference name breaks the Fk...BackReferences pattern of the other template
         /// links, so search by key name when renaming.
         /// </summary>
-        [Association(ThisKey = "TmTransPayment", OtherKey = "EtId", CanBeNull = true, Relationship = Relationship.ManyToOne, KeyName = "FK_tr_AutoMsgParams_em_Template", BackReferenceName = "TrAutoMsgParamsemTemplates")]
+        [Association(ThisKey = "TmTransPayment", OtherKey = "EtId", CanBeNull = true)]
         public EmTemplate TrAutoMsgParamsemTemplate { get; set; }
     }
 }

@@ -33,7 +33,7 @@ namespace Talrafen.Core.Database.Models
         /// CanBeNull false lets linq2db use an inner join, so a comment whose tc_TransId has no
         /// transaction row drops out of queries that touch TcTran.
         /// </summary>
-        [Association(ThisKey = "TcTransId", OtherKey = "TrId", CanBeNull = false, Relationship = Relationship.ManyToOne, KeyName = "FK_tr_Comment_tr__Transaction", BackReferenceName = "TrCommenttrTransactions")]
+        [Association(ThisKey = "TcTransId", OtherKey = "TrId", CanBeNull = false)]
         public TrTransaction TcTran { get; set; }
     }
 }

@@ -71,26 +71,26 @@ namespace Talrafen.Core.Database.Models
         /// As with the delivery links, numbering in key names is uneven: property 1 is the last
         /// association and has no suffix on its property name.
         /// </summary>
-        [Association(ThisKey = "TdManualTransactionProperty2", OtherKey = "TpId", CanBeNull = true, Relationship = Relationship.ManyToOne, KeyName = "FK_tr_Default_sl_TransProperty2", BackReferenceName = "FkTrDefaultSlTransProperty2BackReferences")]
+        [Association(ThisKey = "TdManualTransactionProperty2", OtherKey = "TpId", CanBeNull = true)]
         public SlTransProperty FkTrDefaultSlTransProperty2 { get; set; }
-        [Association(ThisKey = "TdManualTransactionProperty3", OtherKey = "TpId", CanBeNull = true, Relationship = Relationship.ManyToOne, KeyName = "FK_tr_Default_sl_TransProperty3", BackReferenceName = "FkTrDefaultSlTransProperty3BackReferences")]
+        [Association(ThisKey = "TdManualTransactionProperty3", OtherKey = "TpId", CanBeNull = true)]
         public SlTransProperty FkTrDefaultSlTransProperty3 { get; set; }
-        [Association(ThisKey = "TdDelivererId", OtherKey = "DrId", CanBeNull = true, Relationship = Relationship.ManyToOne, KeyName = "FK_tr_Default_sl_Deliverer", BackReferenceName = "TrDefaultslDeliverers")]
+        [Association(ThisKey = "TdDelivererId", OtherKey = "DrId", CanBeNull = true)]
         public SlDeliverer TdDeliverer { get; set; }
         /// <summary>
         /// The key name starts with td_ rather than tr_, and FK_tr_Default_sl_Delivery is taken by
         /// the POD delivery link below; match on ThisKey, not on key name.
         /// </summary>
-        [Association(ThisKey = "TdDeliveryId", OtherKey = "DmId", CanBeNull = true, Relationship = Relationship.ManyToOne, KeyName = "FK_td_Default_sl_Delivery", BackReferenceName = "TdDefaultslDeliveries")]
+        [Association(ThisKey = "TdDeliveryId", OtherKey = "DmId", CanBeNull = true)]
         public SlDelivery TdDelivery { get; set; }
-        [Association(ThisKey = "TdDelivererIdPOD", OtherKey = "DrId", CanBeNull = true, Relationship = Relationship.ManyToOne, KeyName = "FK_tr_Default_sl_Deliverer1", BackReferenceName = "FkTrDefaultSlDeliverer1BackReferences")]
+        [Association(ThisKey = "TdDelivererIdPOD", OtherKey = "DrId", CanBeNull = true)]
         public SlDeliverer TrDefaultslDeliverer { get; set; }
         /// <summary>
         /// Links td_DeliveryIdPOD despite the generic property name TrDefaultslDelivery.
         /// </summary>
-        [Association(ThisKey = "TdDeliveryIdPOD", OtherKey = "DmId", CanBeNull = true, Relationship = Relationship.ManyToOne, KeyName = "FK_tr_Default_sl_Delivery", BackReferenceName = "TrDefaultslDeliveries")]
+        [Association(ThisKey = "TdDeliveryIdPOD", OtherKey = "DmId", CanBeNull = true)]
         public SlDelivery TrDefaultslDelivery { get; set; }
-        [Association(ThisKey = "TdManualTransactionProperty1", OtherKey = "TpId", CanBeNull = true, Relationship = Relationship.ManyToOne, KeyName = "FK_tr_Default_sl_TransProperty1", BackReferenceName = "TrDefaultslTransProperties")]
+        [Association(ThisKey = "TdManualTransactionProperty1", OtherKey = "TpId", CanBeNull = true)]
         public SlTransProperty TrDefaultslTransProperty { get; set; }
     }
 }

@@ -24,7 +24,7 @@ namespace Talrafen.Core.Database.Models
         /// <summary>
         /// Required link; inner joins hide errors whose te_ParentId has no transaction.
         /// </summary>
-        [Association(ThisKey = "TeParentId", OtherKey = "TrId", CanBeNull = false, Relationship = Relationship.ManyToOne, KeyName = "FK_tr_Error_tr__Transaction", BackReferenceName = "TrErrortrTransactions")]
+        [Association(ThisKey = "TeParentId", OtherKey = "TrId", CanBeNull = false)]
         public TrTransaction TeParent { get; set; }
     }
 }

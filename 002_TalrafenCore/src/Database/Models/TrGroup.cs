@@ -22,9 +22,9 @@ namespace Talrafen.Core.Database.Models
         /// Two associations to TrTransaction; pick by ThisKey, since TgPrimaryTran and TgTran
         /// differ only in which column they follow.
         /// </summary>
-        [Association(ThisKey = "TgPrimaryTransId", OtherKey = "TrId", CanBeNull = false, Relationship = Relationship.ManyToOne, KeyName = "FK_tr_Group_tr__Transaction1", BackReferenceName = "FkTrGroupTrTransaction1BackReferences")]
+        [Association(ThisKey = "TgPrimaryTransId", OtherKey = "TrId", CanBeNull = false)]
         public TrTransaction TgPrimaryTran { get; set; }
-        [Association(ThisKey = "TgTransId", OtherKey = "TrId", CanBeNull = false, Relationship = Relationship.ManyToOne, KeyName = "FK_tr_Group_tr__Transaction", BackReferenceName = "TrGrouptrTransactions")]
+        [Association(ThisKey = "TgTransId", OtherKey = "TrId", CanBeNull = false)]
         public TrTransaction TgTran { get; set; }
     }
 }

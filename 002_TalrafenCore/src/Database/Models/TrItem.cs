@@ -41,16 +41,16 @@ namespace Talrafen.Core.Database.Models
         /// Back reference only: PcItem rows hold the key in PtTransItemId, and an item with none
         /// gives an empty sequence.
         /// </summary>
-        [Association(ThisKey = "TtId", OtherKey = "PtTransItemId", CanBeNull = true, Relationship = Relationship.OneToMany, IsBackReference = true)]
+        [Association(ThisKey = "TtId", OtherKey = "PtTransItemId", CanBeNull = true)]
         public IEnumerable<PcItem> PcItemtrItems { get; set; }
         /// <summary>
         /// Key names keep older table names; match associations by ThisKey and OtherKey.
         /// </summary>
-        [Association(ThisKey = "TtItemId", OtherKey = "ItId", CanBeNull = true, Relationship = Relationship.ManyToOne, KeyName = "FK_tr_Towar_tw__Towar", BackReferenceName = "TrTowartwTowars")]
+        [Association(ThisKey = "TtItemId", OtherKey = "ItId", CanBeNull = true)]
         public ItItem TtItem { get; set; }
-        [Association(ThisKey = "TtOrigTransId", OtherKey = "TrId", CanBeNull = true, Relationship = Relationship.ManyToOne, KeyName = "FK_tr_Item_tr__Transaction", BackReferenceName = "TrItemtrTransactions")]
+        [Association(ThisKey = "TtOrigTransId", OtherKey = "TrId", CanBeNull = true)]
         public TrTransaction TtOrigTran { get; set; }
-        [Association(ThisKey = "TtTransId", OtherKey = "TrId", CanBeNull = false, Relationship = Relationship.ManyToOne, KeyName = "FK_tr_Towar_tr__Transakcja", BackReferenceName = "TrTowartrTransakcjas")]
+        [Association(ThisKey = "TtTransId", OtherKey = "TrId", CanBeNull = false)]
         public TrTransaction TtTran { get; set; }
     }
 }

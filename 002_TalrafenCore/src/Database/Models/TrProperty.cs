@@ -19,13 +19,13 @@ namespace Talrafen.Core.Database.Models
         /// OtherKey TpId here is SlTransProperty's own key, not this table's tp_Id of the same
         /// name.
         /// </summary>
-        [Association(ThisKey = "TpPropId", OtherKey = "TpId", CanBeNull = false, Relationship = Relationship.ManyToOne, KeyName = "FK_tr_Property_sl_TransProperty", BackReferenceName = "TrPropertyslTransProperties")]
+        [Association(ThisKey = "TpPropId", OtherKey = "TpId", CanBeNull = false)]
         public SlTransProperty TpProp { get; set; }
         /// <summary>
         /// Both links are required, so inner joins drop rows whose transaction or property row is
         /// absent.
         /// </summary>
-        [Association(ThisKey = "TpTransId", OtherKey = "TrId", CanBeNull = false, Relationship = Relationship.ManyToOne, KeyName = "FK_tr_Property_tr__Transaction", BackReferenceName = "TrPropertytrTransactions")]
+        [Association(ThisKey = "TpTransId", OtherKey = "TrId", CanBeNull = false)]
         public TrTransaction TpTran { get; set; }
     }
 }

@@ -325,115 +325,115 @@ namespace Talrafen.Core.Database.Models
 		/// <summary>
 		/// FK_tr__Transaction_adr_Address_tr__Transaction
 		/// </summary>
-		[Association(ThisKey="TrId", OtherKey="AdrTransId", CanBeNull=true, Relationship=Relationship.OneToMany, IsBackReference=true)]
+		[Association(ThisKey="TrId", OtherKey="AdrTransId", CanBeNull=true)]
 		public System.Collections.Generic.IEnumerable<Models.AdrAddress> AdrAddresstrTransactions { get; set; } // FK_tr__Transaction_adr_Address_tr__Transaction
 
 		/// <summary>
 		/// FK_tr__Transaction_em_Email_tr__Transaction
 		/// </summary>
-		[Association(ThisKey="TrId", OtherKey="EmTransId", CanBeNull=true, Relationship=Relationship.OneToMany, IsBackReference=true)]
+		[Association(ThisKey="TrId", OtherKey="EmTransId", CanBeNull=true)]
 		public System.Collections.Generic.IEnumerable<Models.EmEmail> EmEmailtrTransactions { get; set; } // FK_tr__Transaction_em_Email_tr__Transaction
 
 		/// <summary>
 		/// FK_em__Email_tr__Transaction1
 		/// </summary>
-		[Association(ThisKey="TrId", OtherKey="EmPrevTransId", CanBeNull=true, Relationship=Relationship.OneToMany, IsBackReference=true)]
+		[Association(ThisKey="TrId", OtherKey="EmPrevTransId", CanBeNull=true)]
 		public System.Collections.Generic.IEnumerable<Models.EmEmail> FkEmEmailTrTransaction1BackReferences { get; set; } // FK_em__Email_tr__Transaction1
 
 		/// <summary>
 		/// FK_tr__Group_tr__Transaction1
 		/// </summary>
-		[Association(ThisKey="TrId", OtherKey="TgPrimaryTransId", CanBeNull=true, Relationship=Relationship.OneToMany, IsBackReference=true)]
+		[Association(ThisKey="TrId", OtherKey="TgPrimaryTransId", CanBeNull=true)]
 		public System.Collections.Generic.IEnumerable<Models.TrGroup> FkTrGroupTrTransaction1BackReferences { get; set; } // FK_tr__Group_tr__Transaction1
 
 		/// <summary>
 		/// FK_pbpft__PostBuyFormTransaction_tr__Transaction
 		/// </summary>
-		[Association(ThisKey="TrId", OtherKey="PtTransactionId", CanBeNull=true, Relationship=Relationship.OneToMany, IsBackReference=true)]
+		[Association(ThisKey="TrId", OtherKey="PtTransactionId", CanBeNull=true)]
 		public System.Collections.Generic.IEnumerable<Models.PbPostBuyFormTransaction> PbPostBuyFormTransactionstrTransactions { get; set; } // FK_pbpft__PostBuyFormTransaction_tr__Transaction
 
 		/// <summary>
 		/// FK_pc__Package_tr__Transaction
 		/// </summary>
-		[Association(ThisKey="TrId", OtherKey="PcTransId", CanBeNull=true, Relationship=Relationship.OneToMany, IsBackReference=true)]
+		[Association(ThisKey="TrId", OtherKey="PcTransId", CanBeNull=true)]
 		public System.Collections.Generic.IEnumerable<Models.PcPackage> PcPackagetrTransactions { get; set; } // FK_pc__Package_tr__Transaction
 
 		/// <summary>
 		/// FK_tr__Transaction_au__Auction
 		/// </summary>
-		[Association(ThisKey="TrAuctionId", OtherKey="AuId", CanBeNull=true, Relationship=Relationship.ManyToOne, KeyName="FK_tr__Transaction_au__Auction", BackReferenceName="TrTransactionauAuctions")]
+		[Association(ThisKey="TrAuctionId", OtherKey="AuId", CanBeNull=true)]
 		public Models.AuAuction TrAuction { get; set; } // FK_tr__Transaction_au__Auction
 
 		/// <summary>
 		/// FK_tc_TrComment_tr__Transaction
 		/// </summary>
-		[Association(ThisKey="TrId", OtherKey="TcTransId", CanBeNull=true, Relationship=Relationship.OneToMany, IsBackReference=true)]
+		[Association(ThisKey="TrId", OtherKey="TcTransId", CanBeNull=true)]
 		public System.Collections.Generic.IEnumerable<Models.TrComment> TrCommenttrTransactions { get; set; } // FK_tc_TrComment_tr__Transaction
 
 		/// <summary>
 		/// FK_tr__Transaction_cs__Customer
 		/// </summary>
-		[Association(ThisKey="TrCustomerId", OtherKey="CsId", CanBeNull=false, Relationship=Relationship.ManyToOne, KeyName="FK_tr__Transaction_cs__Customer", BackReferenceName="TrTransactioncsCustomers")]
+		[Association(ThisKey="TrCustomerId", OtherKey="CsId", CanBeNull=false)]
 		public Models.CsCustomer TrCustomer { get; set; } // FK_tr__Transaction_cs__Customer
 
 		/// <summary>
 		/// FK_tr__Transaction_sl_Deliverer
 		/// </summary>
-		[Association(ThisKey="TrDelivererId", OtherKey="DrId", CanBeNull=true, Relationship=Relationship.ManyToOne, KeyName="FK_tr__Transaction_sl_Deliverer", BackReferenceName="TrTransactionslDeliverers")]
+		[Association(ThisKey="TrDelivererId", OtherKey="DrId", CanBeNull=true)]
 		public Models.SlDeliverer TrDeliverer { get; set; } // FK_tr__Transaction_sl_Deliverer
 
 		/// <summary>
 		/// FK_tr__Transaction_sl_Delivery
 		/// </summary>
-		[Association(ThisKey="TrDeliveryId", OtherKey="DmId", CanBeNull=true, Relationship=Relationship.ManyToOne, KeyName="FK_tr__Transaction_sl_Delivery", BackReferenceName="TrTransactionslDeliveries")]
+		[Association(ThisKey="TrDeliveryId", OtherKey="DmId", CanBeNull=true)]
 		public Models.SlDelivery TrDelivery { get; set; } // FK_tr__Transaction_sl_Delivery
 
 		/// <summary>
 		/// FK_te_TrError_tr__Transaction
 		/// </summary>
-		[Association(ThisKey="TrId", OtherKey="TeParentId", CanBeNull=true, Relationship=Relationship.OneToMany, IsBackReference=true)]
+		[Association(ThisKey="TrId", OtherKey="TeParentId", CanBeNull=true)]
 		public System.Collections.Generic.IEnumerable<Models.TrError> TrErrortrTransactions { get; set; } // FK_te_TrError_tr__Transaction
 
 		/// <summary>
 		/// FK_tr__Group_tr__Transaction
 		/// </summary>
-		[Association(ThisKey="TrId", OtherKey="TgTransId", CanBeNull=true, Relationship=Relationship.OneToMany, IsBackReference=true)]
+		[Association(ThisKey="TrId", OtherKey="TgTransId", CanBeNull=true)]
 		public System.Collections.Generic.IEnumerable<Models.TrGroup> TrGrouptrTransactions { get; set; } // FK_tr__Group_tr__Transaction
 
 		/// <summary>
 		/// FK_tr__Item_tr__Transaction
 		/// </summary>
-		[Association(ThisKey="TrId", OtherKey="TtOrigTransId", CanBeNull=true, Relationship=Relationship.OneToMany, IsBackReference=true)]
+		[Association(ThisKey="TrId", OtherKey="TtOrigTransId", CanBeNull=true)]
 		public System.Collections.Generic.IEnumerable<Models.TrItem> TrItemtrTransactions { get; set; } // FK_tr__Item_tr__Transaction
 
 		/// <summary>
 		/// FK_tr__Property_tr__Transaction
 		/// </summary>
-		[Association(ThisKey="TrId", OtherKey="TpTransId", CanBeNull=true, Relationship=Relationship.OneToMany, IsBackReference=true)]
+		[Association(ThisKey="TrId", OtherKey="TpTransId", CanBeNull=true)]
 		public System.Collections.Generic.IEnumerable<Models.TrProperty> TrPropertytrTransactions { get; set; } // FK_tr__Property_tr__Transaction
 
 		/// <summary>
 		/// FK_tr__Transaction_reg__Registration
 		/// </summary>
-		[Association(ThisKey="TrRegId", OtherKey="RegId", CanBeNull=false, Relationship=Relationship.ManyToOne, KeyName="FK_tr__Transaction_reg__Registration", BackReferenceName="TrTransactionregRegistrations")]
+		[Association(ThisKey="TrRegId", OtherKey="RegId", CanBeNull=false)]
 		public Models.RegRegistration TrReg { get; set; } // FK_tr__Transaction_reg__Registration
 
 		/// <summary>
 		/// FK_tr__Transaction_reg_Site
 		/// </summary>
-		[Association(ThisKey="TrSiteId", OtherKey="RsId", CanBeNull=false, Relationship=Relationship.ManyToOne, KeyName="FK_tr__Transaction_reg_Site", BackReferenceName="TrTransactionregSites")]
+		[Association(ThisKey="TrSiteId", OtherKey="RsId", CanBeNull=false)]
 		public Models.RegSite TrSite { get; set; } // FK_tr__Transaction_reg_Site
 
 		/// <summary>
 		/// FK_tr__Item_tr__Transaction1
 		/// </summary>
-		[Association(ThisKey="TrId", OtherKey="TtTransId", CanBeNull=true, Relationship=Relationship.OneToMany, IsBackReference=true)]
+		[Association(ThisKey="TrId", OtherKey="TtTransId", CanBeNull=true)]
 		public System.Collections.Generic.IEnumerable<Models.TrItem> TrTowartrTransakcjas { get; set; } // FK_tr__Item_tr__Transaction1
 
 		/// <summary>
 		/// FK_tr__Transaction_sl_Delivery1
 		/// </summary>
-		[Association(ThisKey="TrDeliveryId", OtherKey="DmId", CanBeNull=true, Relationship=Relationship.ManyToOne, KeyName="FK_tr__Transaction_sl_Delivery1", BackReferenceName="FkTrTransactionSlDelivery1BackReferences")]
+		[Association(ThisKey="TrDeliveryId", OtherKey="DmId", CanBeNull=true)]
 		public Models.SlDelivery TrTransactionslDelivery { get; set; } // FK_tr__Transaction_sl_Delivery1
 
 		#endregion

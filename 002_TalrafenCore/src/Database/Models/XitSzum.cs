@@ -24,7 +24,7 @@ namespace Talrafen.Core.Database.Models
 		/// <summary>
 		/// FK_xit_Szum_insx_Parametr
 		/// </summary>
-		[Association(ThisKey="SzitParamId", OtherKey="IxpId", CanBeNull=false, Relationship=Relationship.ManyToOne, KeyName="FK_xit_Szum_insx_Parametr", BackReferenceName="XitSzuminsxParametrs")]
+		[Association(ThisKey="SzitParamId", OtherKey="IxpId", CanBeNull=false)]
 		public InsxParametr SzitParam { get; set; }
 
 		#endregion

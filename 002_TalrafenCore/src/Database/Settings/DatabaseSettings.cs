@@ -15,15 +15,9 @@ namespace Talrafen.Core.Database.Settings
 		private const string DEFAULT_CONFIGURATION = "SqlServer";
 		private const string DEFAULT_PROVIDER = "SqlServer";
 
-		static DatabaseSettings()
-		{
-			// Set once for the type, before any query runs.
-			LinqToDB.Common.Configuration.Linq.AllowMultipleQuery = true;
-		}
-
 		private readonly IConnectionStringSettings[] _connectionStrings;
 
-		public DatabaseSettings(string connectionString)
+		public DatabaseSettings(string connectionString, string providerName = null)
 		{
 			_connectionStrings = new IConnectionStringSettings[]
 			{
@@ -31,7 +25,7 @@ namespace Talrafen.Core.Database.Settings
 				{
 					// Name of the single connection string that the database context uses.
 					Name = "nowa",
-					ProviderName = DefaultDataProvider,
+					ProviderName = providerName ?? DefaultDataProvider,
 					ConnectionString = connectionString
 				}
 			};

@@ -16,15 +16,15 @@ namespace Talrafen.Core.Database.Settings
 		{
 			// The default settings must be set before the check, since the connection is built
 			// from them.
-			ConfigureDatabaseSettings(_config.ConnectionString);
+			ConfigureDatabaseSettings(_config.ConnectionString, _config.DatabaseProvider);
 
 			return new DatabaseValidation(DatabaseSettings.CheckDbConnection());
 		}
 
-		private void ConfigureDatabaseSettings(string connectionString)
+		private void ConfigureDatabaseSettings(string connectionString, string providerName)
 		{
 			// Sets the process-wide default that every later DataConnection reads.
-			DataConnection.DefaultSettings = new DatabaseSettings(connectionString);
+			DataConnection.DefaultSettings = new DatabaseSettings(connectionString, providerName);
 		}
 	}
 }

@@ -1,8 +1,9 @@
-using Talrafen.Core.Download.Kentext.ParserModels;
+using Talrafen.Core.Download.Kentex.ParseModels;
 using Talrafen.Core.ProductInformation;
 using Serilog;
+using System.Collections.Generic;
+using System.Linq;
 using ProductData = Talrafen.Core.ProductInformation.ProductData;
-using ProductVariant = Talrafen.Core.ProductInformation.ProductVariant;
 
 namespace Talrafen.Core.Download.Kentex
 {
@@ -26,6 +27,19 @@ namespace Talrafen.Core.Download.Kentex
             }
 
             return dashSplit[0] + "-" + dashSplit[1];
+        }
+
+        /// <summary>
+        /// A new group takes the first variant's name, description and producer, with no products
+        /// and no images yet.
+        /// </summary>
+        private static KentexProductGroup GetKentexProductGroup(O product, string groupCode)
+        {
+            var manufacturer = product.Attrs?.A?.Where(x => x.Name == ParseModels.KentexModelConstant.Producer)
+                .Select(x => x.Text).FirstOrDefault() ?? "";
+            return new KentexProductGroup(product.Name ?? "", groupCode, new List<KentexProduct>(),
+                new Dictionary<string, List<ProductDownloadImageRequest>>(), new List<ProductDownloadedImage>(),
+                product.Desc ?? "", manufacturer);
         }
     }
 }

@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
-using Talrafen.Core.Download.Kentext.ParserModels;
+using Talrafen.Core.Download.Kentex.ParseModels;
 using Talrafen.Core.ProductInformation;
 
 namespace Talrafen.Core.Download.Kentex

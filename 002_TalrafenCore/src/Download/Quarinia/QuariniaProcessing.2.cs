@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
 using System.Text.RegularExpressions;
+using Talrafen.Core.ProductInformation;
 
 namespace Talrafen.Core.Download.Quarinia
 {
@@ -32,6 +33,20 @@ namespace Talrafen.Core.Download.Quarinia
 			resultEan = (color == "-") ? resultEan : $"{resultEan}-{color}";
 
 			return resultEan;
+		}
+
+		/// <summary>
+		/// Every gallery image of the product page, in page order, as a Product image request;
+		/// the links are made absolute with _hostUrl. The page carries no downloaded images.
+		/// </summary>
+		private void GetImages(HtmlNode panelBody, out List<ProductDownloadImageRequest> imageRequests, out List<ProductDownloadedImage> imagesDownloaded)
+		{
+			imageRequests = (panelBody.SelectNodes("//div[contains(@class, 'product-gallery')]//img") ?? Enumerable.Empty<HtmlNode>())
+				.Select(img => img.GetAttributeValue("src", ""))
+				.Where(src => src != "")
+				.Select((src, order) => new ProductDownloadImageRequest(_hostUrl + src, ImageType.Product, order))
+				.ToList();
+			imagesDownloaded = new List<ProductDownloadedImage>();
 		}
 
 		private static decimal GetPrice(HtmlNode options)

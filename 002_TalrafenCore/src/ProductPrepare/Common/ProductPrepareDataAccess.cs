@@ -1,6 +1,6 @@
 using LinqToDB;
+using LinqToDB.Async;
 using Talrafen.Core.Database.Models;
-using Talrafen.Core.LinqExtensions;
 using Talrafen.Core.ProductInformation;
 using Talrafen.Core.TalrafenWrapper;
 using System.Collections.Generic;

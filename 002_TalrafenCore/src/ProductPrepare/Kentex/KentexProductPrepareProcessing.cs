@@ -89,21 +89,21 @@ namespace Talrafen.Core.ProductPrepare.Kentex
                     // example, 40.00 * 1.35 = 54.00 gives 53.99, and 40.10 * 1.35 = 54.135 gives
                     // 54.99.
                     var updatedProduct = new ProductUpdated(
-                        name: $"{subProduct.Name} {subProduct.Manufacturer}".ToUpper(),
-                        nameBefore: nameBefore,
+                        productOverallName: $"{subProduct.Name} {subProduct.Manufacturer}".ToUpper(),
+                        productName: nameBefore,
                         ean: subProduct.Ean,
                         category: subProduct.Category,
                         size: subProduct.Size,
-                        fabricColor: subProduct.Color,
+                        color: subProduct.Color,
                         price: Math.Ceiling(subProduct.Price * markup) - 0.01M,
-                        priceNetto: subProduct.Price,
+                        costPrice: subProduct.Price,
                         symbol: symbol,
                         material: subProduct.Material,
                         description: formattedDescription,
                         manufacturer: subProduct.Manufacturer,
                         url: subProduct.Url,
                         available: subProduct.Available,
-                        store: StoreEnum.Kentex
+                        storeProvided: StoreEnum.Kentex
                     );
 
                     processedProduct.Updated = updatedProduct;
@@ -112,22 +112,22 @@ namespace Talrafen.Core.ProductPrepare.Kentex
                 {
                     var formattedName = GetProductName(subProduct);
                     var duplicateImported = new ProductDuplicateImported(
-                        name: $"{subProduct.Name} {subProduct.Manufacturer}".ToUpper(),
-                        nameOriginal: formattedName,
+                        productOverallName: $"{subProduct.Name} {subProduct.Manufacturer}".ToUpper(),
+                        productTemplateName: formattedName,
                         category: subProduct.Category,
                         size: subProduct.Size,
-                        fabricColor: subProduct.Color,
+                        color: subProduct.Color,
                         price: Math.Ceiling(subProduct.Price * markup) - 0.01M,
-                        priceNetto: subProduct.Price,
+                        costPrice: subProduct.Price,
                         symbol: prepareSource.Symbol,
                         material: subProduct.Material,
-                        nameFromDb: prepareSource.Name,
+                        name: prepareSource.Name,
                         description: formattedDescription,
                         manufacturer: subProduct.Manufacturer,
                         url: subProduct.Url,
                         ean: subProduct.Ean,
                         available: subProduct.Available,
-                        store: StoreEnum.Kentex
+                        storeProvided: StoreEnum.Kentex
                     );
 
                     processedProduct.DuplicateImported = duplicateImported;
@@ -136,22 +136,22 @@ namespace Talrafen.Core.ProductPrepare.Kentex
                 {
                     var formattedName = GetProductName(subProduct);
                     var imported = new ProductImported(
-                        name: $"{subProduct.Name} {subProduct.Manufacturer}".ToUpper(),
-                        nameOriginal: formattedName,
+                        productOverallName: $"{subProduct.Name} {subProduct.Manufacturer}".ToUpper(),
+                        productTemplateName: formattedName,
                         category: subProduct.Category,
                         size: subProduct.Size,
-                        fabricColor: subProduct.Color,
+                        color: subProduct.Color,
                         price: Math.Ceiling(subProduct.Price * markup) - 0.01M,
-                        priceNetto: subProduct.Price,
+                        costPrice: subProduct.Price,
                         symbol: subProduct.Symbol,
                         material: subProduct.Material,
-                        nameFromDb: formattedName,
+                        name: formattedName,
                         description: formattedDescription,
                         manufacturer: subProduct.Manufacturer,
                         url: subProduct.Url,
                         ean: subProduct.Ean,
                         available: subProduct.Available,
-                        store: StoreEnum.Kentex
+                        storeProvided: StoreEnum.Kentex
                     );
 
                     processedProduct.Imported = imported;

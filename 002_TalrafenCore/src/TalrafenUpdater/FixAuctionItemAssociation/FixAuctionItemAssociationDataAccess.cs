@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
 using LinqToDB;
+using LinqToDB.Async;
 using Talrafen.Core.Database.Models;
 
 namespace Talrafen.Core.TalrafenUpdater.FixAuctionItemAssociation

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
 using HtmlAgilityPack;
-using Talrafen.Core.Helpers;
+using Talrafen.Core.Helper;
 using Serilog;
 using Sharprompt;
 

@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
 using LinqToDB;
+using LinqToDB.Async;
 using Talrafen.Core.Database.Extensions;
 using Talrafen.Core.Database.Models;
 using Talrafen.Core.TalrafenWrapper;

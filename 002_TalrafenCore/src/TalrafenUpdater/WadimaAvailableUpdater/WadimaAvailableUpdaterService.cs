@@ -3,6 +3,7 @@ using System.Linq;
 using System.Reflection.Metadata;
 using System.Threading.Tasks;
 using LinqToDB;
+using LinqToDB.Async;
 using Talrafen.Core.Database.Extensions;
 using Talrafen.Core.Database.Models;
 using Talrafen.Core.TalrafenWrapper;

@@ -1,0 +1,10 @@
+namespace Talrafen.Core.ProductInformation
+{
+    public enum ImageType
+    {
+        Product,
+        Main,
+        SizeTable,
+        Logo
+    }
+}

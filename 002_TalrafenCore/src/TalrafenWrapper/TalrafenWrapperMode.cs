@@ -1,0 +1,9 @@
+namespace Talrafen.Core.TalrafenWrapper
+{
+    public enum TalrafenWrapperMode
+    {
+        SelectManually,
+        OnlyUpdate,
+        AddAndUpdateAll
+    }
+}
