@@ -130,7 +130,7 @@ namespace Talrafen.Core.TalrafenTools.AuctionSpecificationUpdater
                             productSelectorModal.FindElementsByName("WYBIERZ").FirstOrDefault()?.Click();
                             // The search dialog closing is the sign the pick took effect; until
                             // then the click is retried.
-                            if (!modal.FindElementsByName("Wyszukaj produkt Allegro").Any())
+                            if (modal.FindElementsByName("Wyszukaj produkt Allegro").Any())
                             {
                                 throw new InvalidOperationException("Still loading");
                             }

@@ -28,16 +28,14 @@ namespace Talrafen.Core.TalrafenUpdater.EanToAttribute
         }
 
         /// <summary>
-        /// Reads existing EAN attribute values, so the source and the "already has it" list come
-        /// from the same rows.
+        /// Reads every item with its EAN from it__Item.
         /// </summary>
         public async Task<List<EanToAttributeSource>> GetProducts()
         {
             using var db = new NowaDB();
 
-            var query = db.ItCustomAttributes
-                .Where(a => a.IaAttribute.CatName == CUSTOM_ATTRIBUTE.EAN_NAME)
-                .Select(i => new EanToAttributeSource(i.IaItem.ItId, i.IaAttributeValue));
+            var query = db.ItItems
+                .Select(i => new EanToAttributeSource(i.ItId, i.ItEan));
 
             return await query.ToListAsync();
         }

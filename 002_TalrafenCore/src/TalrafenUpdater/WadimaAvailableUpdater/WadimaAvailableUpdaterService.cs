@@ -126,8 +126,9 @@ namespace Talrafen.Core.TalrafenUpdater.WadimaAvailableUpdater
                 }
                 
                 // Not restored if an exception is thrown earlier, but the connection is disposed
-                // anyway.
-                db.CommandTimeout = currentTimeout;
+                // anyway. linq2db 6 keeps an unset timeout as -1, which only ResetCommandTimeout
+                // restores.
+                if (currentTimeout < 0) db.ResetCommandTimeout(); else db.CommandTimeout = currentTimeout;
             }
         }
     }
