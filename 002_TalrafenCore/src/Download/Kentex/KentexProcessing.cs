@@ -79,7 +79,7 @@ namespace Talrafen.Core.Download.Kentex
                     product.Price,
                     productGroup.GroupCode,
                     product.Material,
-                    product.Name,
+                    productGroup.Name,
                     productGroup.Description,
                     productGroup.Manufacturer,
                     product.Url,
