@@ -83,7 +83,7 @@ namespace Talrafen.Tests
             Directory.Delete(FeedsDir, true);
         }
 
-        private static void WaitForPort(int port)
+        public static void WaitForPort(int port)
         {
             for (var i = 0; i < 100; i++)
             {
