@@ -136,7 +136,9 @@ namespace Talrafen.Tests
             await Run(Shop("Wadima"), AddAll);
 
             using var db = new NowaDB();
-            Assert.Equal(3, db.ItItems.Count(i => i.ItProducer == "Wadima" && i.ItDescr.Contains("skład: 100% bawełna") || i.ItDescr.Contains("skład: 100% poliester")));
+            Assert.Equal(new[] { "<p>skład: 100% bawełna</p>", "<p>skład: 100% bawełna</p>", "<p>skład: 100% poliester</p>" },
+                db.ItItems.OrderBy(i => i.ItId).Select(i => i.ItDescr).ToList()
+                    .Select(d => System.Text.RegularExpressions.Regex.Match(d, "<p>skład: [^<]*</p>").Value));
             AssertItemsWritten(new[] { "5903000000011", "5903000000012", "5903000000021" }, 2);
         }
 
