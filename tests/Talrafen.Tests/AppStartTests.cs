@@ -44,12 +44,7 @@ namespace Talrafen.Tests
         public void A_missing_shop_configuration_stops_the_app_with_code_1()
         {
             var folder = Path.Combine(Path.GetTempPath(), "talrafen-app-" + Guid.NewGuid().ToString("N"));
-            foreach (var file in Directory.GetFiles(AppFolder, "*", SearchOption.AllDirectories))
-            {
-                var target = Path.Combine(folder, Path.GetRelativePath(AppFolder, file));
-                Directory.CreateDirectory(Path.GetDirectoryName(target));
-                File.Copy(file, target);
-            }
+            StandIns.CopyDirectory(AppFolder, folder);
             var settings = Path.Combine(folder, "appsettings.json");
             File.WriteAllText(settings, File.ReadAllText(settings).Replace("\"Name\": \"Vmb\"", "\"Name\": \"Inny\""));
 

@@ -100,7 +100,7 @@ namespace Talrafen.Tests
             throw new InvalidOperationException("Feed server did not start");
         }
 
-        private static void CopyDirectory(string from, string to)
+        public static void CopyDirectory(string from, string to)
         {
             foreach (var file in Directory.GetFiles(from, "*", SearchOption.AllDirectories))
             {
