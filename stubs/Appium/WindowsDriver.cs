@@ -19,10 +19,6 @@ namespace OpenQA.Selenium.Appium.Windows
         }
 
         public new W FindElementByName(string name) => (W)base.FindElementByName(name);
-
-        public new ReadOnlyCollection<W> FindElementsByName(string name) =>
-            base.FindElementsByName(name).Cast<W>().ToList().AsReadOnly();
-
     }
 
     internal class WindowsElementFactory : RemoteWebElementFactory

@@ -1,6 +1,7 @@
 // Stand-in for the EasyConsole package, which no registry here serves: only the members the app's
-// pages call. Pages are kept by type; NavigateTo shows a page and remembers the way back. All input
-// comes from Console.In, and at its end the program stops instead of asking again.
+// pages call. Pages are kept by type; NavigateTo shows a page and remembers the way back. Run is the
+// page loop: it shows the current page again whenever a page returns. All input comes from
+// Console.In, and at its end the program stops instead of asking again.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -59,7 +60,8 @@ namespace EasyConsole
         public virtual void Run()
         {
             Console.Title = Title;
-            CurrentPage.Display();
+            while (true)
+                CurrentPage.Display();
         }
     }
 

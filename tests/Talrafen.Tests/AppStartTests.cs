@@ -30,14 +30,16 @@ namespace Talrafen.Tests
         [Fact]
         public void Menu_opens_its_lists_shows_the_filters_and_exits()
         {
-            // Aktualizacja bazy and back, Inne funkcje and back, Aktywne filtry, Zakończ.
-            var (exitCode, output) = RunApp(AppFolder, "1\n8\n2\n9\n3\n\n4\n");
+            // Aktualizacja bazy and back, Inne funkcje and back, Aktywne filtry, Zakończ; the last
+            // line would open Aktualizacja bazy again if Zakończ did not end the program.
+            var (exitCode, output) = RunApp(AppFolder, "1\n8\n2\n9\n3\n\n4\n1\n");
 
             Assert.Equal(0, exitCode);
             Assert.Contains("1. Aktualizacja bazy\n2. Inne funkcje\n3. Aktywne filtry\n4. Zakończ", output);
-            Assert.Contains("7. Kentex\n8. Powrót", output);
-            Assert.Contains("8. Aktualizacja specyficznych wartości aukcji\n9. Powrót", output);
+            Assert.Contains("7. Kentex", output);
+            Assert.Contains("8. Aktualizacja specyficznych wartości aukcji", output);
             Assert.Contains("Konfiguracja: Wadima\nBrak filtrow kategorii\nBrak filtrow producentow", output);
+            Assert.DoesNotContain("7. Kentex", output.Substring(output.LastIndexOf("4. Zakończ")));
         }
 
         [Fact]

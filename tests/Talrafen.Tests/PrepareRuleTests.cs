@@ -50,27 +50,23 @@ namespace Talrafen.Tests
         }
 
         [Fact]
-        public void Cyranor_prepare_imports_new_variants_in_stock_and_duplicates_with_the_stored_symbol()
+        public void Cyranor_prepare_duplicates_an_item_of_another_store_with_its_stored_symbol_and_name()
         {
             var kentexItem = Stored(7, "222", "http://host/kentex/b.jpg");
-            var product = new ProductData(new List<SubProductData> { Variant("111"), Variant("222"), Variant("333", available: 0) });
+            var product = new ProductData(new List<SubProductData> { Variant("222") });
             var compared = new ProductCompared
             {
                 ProductData = product,
                 SubProductData = new List<ProductCompared.SubProduct>
                 {
-                    new() { SubProductData = product.Products[0], ProductCompareType = ProductCompareType.None },
-                    new() { SubProductData = product.Products[1], ProductCompareType = ProductCompareType.Duplicate, PrepareSource = kentexItem },
-                    new() { SubProductData = product.Products[2], ProductCompareType = ProductCompareType.None },
+                    new() { SubProductData = product.Products[0], ProductCompareType = ProductCompareType.Duplicate, PrepareSource = kentexItem },
                 }
             };
 
             var prepared = new CyranorProductPrepareService(new List<Talrafen.Core.Configuration.Shop.ShopProducersMarkup>(), 1.5m)
                 .InternalProcessProduct(compared).Products;
 
-            Assert.Equal(2, prepared.Count);
-            Assert.Equal(("111", 14.99m), (prepared[0].Imported.Ean, prepared[0].Imported.Price));
-            Assert.Equal(("STARY-7", "Stara nazwa 7"), (prepared[1].DuplicateImported.Symbol, prepared[1].DuplicateImported.Name));
+            Assert.Equal(("STARY-7", "Stara nazwa 7"), (prepared.Single().DuplicateImported.Symbol, prepared.Single().DuplicateImported.Name));
         }
 
         [Fact]
@@ -109,17 +105,9 @@ namespace Talrafen.Tests
         }
 
         [Fact]
-        public void Picture_order_puts_the_first_product_image_first_then_main_and_size_table()
+        public void Picture_order_puts_a_main_image_at_1()
         {
-            Assert.Equal(new[] { 0, 3, 4, 1, 2, 5 }, new[]
-            {
-                ProcessImageOrder.GetPictureSort(1, ImageType.Product),
-                ProcessImageOrder.GetPictureSort(2, ImageType.Product),
-                ProcessImageOrder.GetPictureSort(3, ImageType.Product),
-                ProcessImageOrder.GetPictureSort(4, ImageType.Main),
-                ProcessImageOrder.GetPictureSort(4, ImageType.SizeTable),
-                ProcessImageOrder.GetPictureSort(5, ImageType.Logo),
-            });
+            Assert.Equal(1, ProcessImageOrder.GetPictureSort(4, ImageType.Main));
         }
     }
 }

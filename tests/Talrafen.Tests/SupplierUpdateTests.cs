@@ -45,6 +45,15 @@ namespace Talrafen.Tests
             await service.Run();
         }
 
+        private static (string, int)[] FirstItemPictures()
+        {
+            using var db = new NowaDB();
+            var first = db.ItItems.OrderBy(i => i.ItId).First().ItId;
+            return db.ItItemPictures.Where(p => p.PcItemId == first).OrderBy(p => p.PcId)
+                .Select(p => new { p.PcPicture.ImName, p.PcPictureOrder }).ToList()
+                .Select(p => (Path.GetFileName(p.ImName), p.PcPictureOrder)).ToArray();
+        }
+
         private static string[] ItemNames()
         {
             using var db = new NowaDB();
@@ -85,12 +94,10 @@ namespace Talrafen.Tests
             }, db.ItItems.OrderBy(i => i.ItId).Select(i => new { i.ItName, i.ItPrice, i.ItCostPrice, i.ItStock }).ToList()
                 .Select(i => (i.ItName, i.ItPrice, i.ItCostPrice, i.ItStock)));
             AssertItemsWritten(new[] { "5900000000011", "5900000000012", "5900000000021" }, 6);
+            Assert.Contains("<p>bawełna 100%</p>", db.ItItems.OrderBy(i => i.ItId).First().ItDescr);
             // Main image first, size table at 2, further product images after it.
-            var first = db.ItItems.OrderBy(i => i.ItId).First().ItId;
-            Assert.Equal(new[] { ("p1-main.jpg", 0), ("p1-red.jpg", 3), ("p1-2.jpg", 4), ("size-chart.jpg", 2) },
-                db.ItItemPictures.Where(p => p.PcItemId == first).OrderBy(p => p.PcId).Take(4)
-                    .Select(p => new { p.PcPicture.ImName, p.PcPictureOrder }).ToList()
-                    .Select(p => (Path.GetFileName(p.ImName), p.PcPictureOrder)));
+            Assert.Equal(new[] { ("p1-main.jpg", 0), ("p1-red.jpg", 3), ("p1-2.jpg", 4), ("size-chart.jpg", 2), ("logo.jpg", 4) },
+                FirstItemPictures());
         }
 
         [Fact]
@@ -100,6 +107,7 @@ namespace Talrafen.Tests
 
             Assert.Equal(new[] { "ZZZ BLUZKA LENA VMB S BIAŁY", "ZZZ BLUZKA LENA VMB M BIAŁY", "ZZZ BLUZKA LENA VMB S GRANATOWY", "ZZZ SPÓDNICA OLA INNA L CZARNY" }, ItemNames());
             AssertItemsWritten(new[] { "5901000000011", "5901000000012", "5901000000021", "5901000000031" }, 5);
+            Assert.Equal(new[] { ("m1-1.jpg", 0), ("m1-2.jpg", 3), ("sizes.jpg", 2), ("logo.jpg", 3) }, FirstItemPictures());
         }
 
         [Fact]
@@ -109,6 +117,9 @@ namespace Talrafen.Tests
 
             Assert.Equal(new[] { "KEN SPODNIE DRESOWE KENTEX KENTEX S CZARNY", "KEN SPODNIE DRESOWE KENTEX KENTEX M CZARNY", "KEN CZAPKA ZIMOWA KENTEX U SZARY" }, ItemNames());
             AssertItemsWritten(new[] { "5902000000011", "5902000000012", "5902000000021" }, 3);
+            using var db = new NowaDB();
+            Assert.Equal("<div><p>Spodnie dresowe z kieszeniami, rozmiar M.</p><p>kolor: czarny</p><p>rozmiary: S, M</p></div>",
+                db.ItItems.OrderBy(i => i.ItId).First().ItDescr);
         }
 
         [Fact]

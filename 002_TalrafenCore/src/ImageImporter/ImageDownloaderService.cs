@@ -1,5 +1,4 @@
 using LinqToDB;
-using LinqToDB.Async;
 using Talrafen.Core.Database.Models;
 using Talrafen.Core.ImageDownload;
 using Talrafen.Core.ProductInformation;

@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 using System.Threading.Tasks;
 using LinqToDB;
-using LinqToDB.Async;
 using Talrafen.Core.Database.Models;
 
 namespace Talrafen.Core.TalrafenTools.ImageImport

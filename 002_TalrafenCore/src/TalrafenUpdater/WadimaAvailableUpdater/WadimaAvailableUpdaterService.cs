@@ -128,7 +128,14 @@ namespace Talrafen.Core.TalrafenUpdater.WadimaAvailableUpdater
                 // Not restored if an exception is thrown earlier, but the connection is disposed
                 // anyway. linq2db 6 keeps an unset timeout as -1, which only ResetCommandTimeout
                 // restores.
-                if (currentTimeout < 0) db.ResetCommandTimeout(); else db.CommandTimeout = currentTimeout;
+                if (currentTimeout < 0)
+                {
+                    db.ResetCommandTimeout();
+                }
+                else
+                {
+                    db.CommandTimeout = currentTimeout;
+                }
             }
         }
     }
