@@ -39,78 +39,84 @@ namespace Talrafen.App
                 return;
             isRunning = true;
             
-            Log.Information("Pobieranie danych z Cyranor zostalo rozpoczete");
-            CyranorService cyranorService = new CyranorService();
-            var cyranorData = await cyranorService.GetParsedData(_config.CyranorUrl);
-            var filteredData = _filterService.GetFilteredData(cyranorData);
-
-            Log.Information("Ilosc produktow do dodania lub zaaktualizowania: " + filteredData.Count().ToString());
-            Log.Information("Produkty do filtrowania: \n\ty-dodaj\n\tn-nie dodawaj\n\th - dodaj wszystkie pozostale\n\tj - zakoncz dodawanie, pozostale produkty nie zostana dodane");
-            List<string> allowedInput = new List<string>() { "y", "n", "h", "j" };
-            int numberRecordsAdded = 0;
-            int numberRecordsUpdated = 0;
-
-            bool dodajWszystkiePozostale = false;
-
-            bool zakoncz = false;
-            foreach (var productData in filteredData)
+            try
             {
-                if (!zakoncz)
+                Log.Information("Pobieranie danych z Cyranor zostalo rozpoczete");
+                CyranorService cyranorService = new CyranorService();
+                var cyranorData = await cyranorService.GetParsedData(_config.CyranorUrl);
+                var filteredData = _filterService.GetFilteredData(cyranorData);
+
+                Log.Information("Ilosc produktow do dodania lub zaaktualizowania: " + filteredData.Count().ToString());
+                Log.Information("Produkty do filtrowania: \n\ty-dodaj\n\tn-nie dodawaj\n\th - dodaj wszystkie pozostale\n\tj - zakoncz dodawanie, pozostale produkty nie zostana dodane");
+                List<string> allowedInput = new List<string>() { "y", "n", "h", "j" };
+                int numberRecordsAdded = 0;
+                int numberRecordsUpdated = 0;
+
+                bool dodajWszystkiePozostale = false;
+
+                bool zakoncz = false;
+                foreach (var productData in filteredData)
                 {
-                    Log.Information($"Czy chcesz dodac produkt: \n{productData}\n\nTen produkt spowoduje dodanie {productData.Attributes.Count()} rekordow do bazy");
-                    // Reads whole lines while HandleInput polls ReadKey on another task, so both
-                    // read the same console at once.
-                    string choice = System.Console.ReadLine();
-                    // Only exact lowercase y, n, h or j are accepted; a null from a closed input
-                    // also keeps the prompt repeating.
-                    while (!allowedInput.Contains(choice))
+                    if (!zakoncz)
                     {
-                        Log.Information("Mozliwe opjce:\n\ty-dodaj\n\tn-nie dodawaj\n\th - dodaj wszystkie pozostale\n\tj - zakoncz dodawanie, pozostale produkty nie zostana dodane");
-                        choice = System.Console.ReadLine();
+                        Log.Information($"Czy chcesz dodac produkt: \n{productData}\n\nTen produkt spowoduje dodanie {productData.Attributes.Count()} rekordow do bazy");
+                        // Reads whole lines while HandleInput polls ReadKey on another task, so both
+                        // read the same console at once.
+                        string choice = System.Console.ReadLine();
+                        // Only exact lowercase y, n, h or j are accepted; a null from a closed input
+                        // also keeps the prompt repeating.
+                        while (!allowedInput.Contains(choice))
+                        {
+                            Log.Information("Mozliwe opjce:\n\ty-dodaj\n\tn-nie dodawaj\n\th - dodaj wszystkie pozostale\n\tj - zakoncz dodawanie, pozostale produkty nie zostana dodane");
+                            choice = System.Console.ReadLine();
+                        }
+
+                        switch (choice)
+                        {
+                            case "y":
+                                TalrafenImporterResponse defaultResponse = await _talrafenImporter.AddToDatabase(productData, _config.Markup);
+                                numberRecordsAdded += defaultResponse.Added;
+                                numberRecordsUpdated += defaultResponse.Updated;
+                                continue;
+
+                            // h imports this product too, then sets both flags so the loop stops
+                            // prompting and imports every remaining product without asking.
+                            case "h":
+                                TalrafenImporterResponse allResponse = await _talrafenImporter.AddToDatabase(productData, _config.Markup);
+                                numberRecordsAdded += allResponse.Added;
+                                numberRecordsUpdated += allResponse.Updated;
+                                zakoncz = true;
+                                dodajWszystkiePozostale = true;
+                                continue;
+
+                            // j sets only zakoncz, so the remaining products are skipped silently.
+                            case "j":
+                                zakoncz = true;
+                                continue;
+
+                            default:
+                                continue;
+                        }
                     }
-
-                    switch (choice)
+                    // Reached only after h or j has set zakoncz, because each case ends with continue.
+                    // After j this flag stays false and nothing more is imported.
+                    if (dodajWszystkiePozostale)
                     {
-                        case "y":
-                            TalrafenImporterResponse defaultResponse = await _talrafenImporter.AddToDatabase(productData, _config.Markup);
-                            numberRecordsAdded += defaultResponse.Added;
-                            numberRecordsUpdated += defaultResponse.Updated;
-                            continue;
-
-                        // h imports this product too, then sets both flags so the loop stops
-                        // prompting and imports every remaining product without asking.
-                        case "h":
-                            TalrafenImporterResponse allResponse = await _talrafenImporter.AddToDatabase(productData, _config.Markup);
-                            numberRecordsAdded += allResponse.Added;
-                            numberRecordsUpdated += allResponse.Updated;
-                            zakoncz = true;
-                            dodajWszystkiePozostale = true;
-                            continue;
-
-                        // j sets only zakoncz, so the remaining products are skipped silently.
-                        case "j":
-                            zakoncz = true;
-                            continue;
-
-                        default:
-                            continue;
+                        Log.Information("Dodano: \n" + productData.ToString());
+                        TalrafenImporterResponse zakonczResponse = await _talrafenImporter.AddToDatabase(productData, _config.Markup);
+                        numberRecordsAdded += zakonczResponse.Added;
+                        numberRecordsUpdated += zakonczResponse.Updated;
                     }
                 }
-                // Reached only after h or j has set zakoncz, because each case ends with continue.
-                // After j this flag stays false and nothing more is imported.
-                if (dodajWszystkiePozostale)
-                {
-                    Log.Information("Dodano: \n" + productData.ToString());
-                    TalrafenImporterResponse zakonczResponse = await _talrafenImporter.AddToDatabase(productData, _config.Markup);
-                    numberRecordsAdded += zakonczResponse.Added;
-                    numberRecordsUpdated += zakonczResponse.Updated;
-                }
+
+                Log.Information($"Do bazy dodano {numberRecordsAdded} oraz zaaktualizowana {numberRecordsUpdated} rekordow");
             }
-
-            Log.Information($"Do bazy dodano {numberRecordsAdded} oraz zaaktualizowana {numberRecordsUpdated} rekordow");
-            // Clears the flag only on a normal finish; if the download or an import throws, it
-            // stays set and later F2 presses do nothing.
-            isRunning = false;
+            finally
+            {
+                // Cleared on every finish, also when the download or an import throws, so a later F2
+                // press can start a new export.
+                isRunning = false;
+            }
         }
     }
 }

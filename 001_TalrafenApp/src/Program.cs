@@ -70,9 +70,18 @@ namespace Talrafen.App
       System.Timers.Timer activeTimer = new System.Timers.Timer(100);
       // Runs every 100 ms on a thread-pool thread and does not wait for the previous tick, so two
       // ticks can drain the queue at once; ConcurrentQueue makes each key go to only one of them.
+      // An action that throws is logged here, because an exception leaving this async void
+      // handler would end the process.
       activeTimer.Elapsed += new ElapsedEventHandler(async (object _, ElapsedEventArgs __) =>
       {
-        await MainLoop();
+        try
+        {
+          await MainLoop();
+        }
+        catch (Exception ex)
+        {
+          Log.Error(ex, "Blad wykonania akcji");
+        }
       });
 
       activeTimer.AutoReset = true;

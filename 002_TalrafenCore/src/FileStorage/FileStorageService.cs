@@ -44,8 +44,8 @@ namespace Talrafen.Core.FileStorage
         }
 
         /// <summary>
-        /// Makes up to 5 immediate tries with no delay between them. If the last try fails, the
-        /// failure is silent.
+        /// Makes up to 5 immediate tries with no delay between them. If the last try fails, its
+        /// exception reaches WriteFile, which logs it.
         /// </summary>
         private static void SaveFile(byte[] content, string filePath, int attempts = 5)
         {
@@ -57,7 +57,7 @@ namespace Talrafen.Core.FileStorage
                     success = true;
                     File.WriteAllBytes(filePath, content);
                 }
-                catch
+                catch when (attempts > 1)
                 {
                     success = false;
                 }

@@ -26,7 +26,7 @@ namespace Talrafen.Core.ImageDownload
         /// </summary>
         public static byte[] ResizeToAllowedSize(byte[] content, int maxWidth = 2560, int maxHeight = 2560)
         {
-            var image = ImageHelpers.GetImage(content);
+            using var image = ImageHelpers.GetImage(content);
             // An image exactly 2560 wide or high is still rescaled, to the same size.
             if(image.Width < maxWidth && image.Height < maxHeight)
             {
@@ -49,7 +49,7 @@ namespace Talrafen.Core.ImageDownload
                 width = (int)((double)maxHeight * image.Width / image.Height);
             }
 
-            var thumb = image.GetThumbnailImage(width, height, null, System.IntPtr.Zero);
+            using var thumb = image.GetThumbnailImage(width, height, null, System.IntPtr.Zero);
 
             using (var stream = new MemoryStream())
             {
@@ -60,11 +60,9 @@ namespace Talrafen.Core.ImageDownload
 
         public static byte[] ResizeLogo(byte[] content, int width, int height)
         {
-            Image image = null;
-            using (var stream = new MemoryStream(content))
-            {
-                image = Image.FromStream(stream);
-            }
+            // The stream stays open while the image is in use, as GDI+ reads from it lazily.
+            using var stream = new MemoryStream(content);
+            using var image = Image.FromStream(stream);
 
             // Fits the logo inside width x height, keeping the ratio. For example, a 300x100 image
             // in 151x100 has ratio 0.333, so the logo becomes 151x50.
@@ -84,11 +82,11 @@ namespace Talrafen.Core.ImageDownload
                 height2 = height;
             }
 
-            var thumb = image.GetThumbnailImage(width2, height2, null, System.IntPtr.Zero);
+            using var thumb = image.GetThumbnailImage(width2, height2, null, System.IntPtr.Zero);
 
             // A white canvas of the full requested size, with the thumbnail centred on it; 151x50
             // gets 25 pixels of offset top and bottom.
-            Bitmap bmp = new Bitmap(width, height);
+            using Bitmap bmp = new Bitmap(width, height);
 
             for (int i = 0; i < width; i++)
             {
@@ -119,9 +117,11 @@ namespace Talrafen.Core.ImageDownload
     {
         public static Image GetImage(byte[] content)
         {
+            // A copy, because an image read from a stream needs that stream for its whole life.
             using (var stream = new MemoryStream(content))
+            using (var image = Image.FromStream(stream))
             {
-                return Image.FromStream(stream);
+                return new Bitmap(image);
             }
         }
 
@@ -132,9 +132,10 @@ namespace Talrafen.Core.ImageDownload
 
             using (var stream = new MemoryStream(imageContent))
             {
-                var image = Image.FromStream(stream);
-                // Fixed at 200 wide; the height keeps the ratio, so 800x600 becomes 200x150.
-                var thumb = image.GetThumbnailImage(Size, Size * image.Height / image.Width, null, System.IntPtr.Zero);
+                using var image = Image.FromStream(stream);
+                // Fixed at 200 wide; the height keeps the ratio, so 800x600 becomes 200x150, and is
+                // at least 1.
+                using var thumb = image.GetThumbnailImage(Size, System.Math.Max(1, Size * image.Height / image.Width), null, System.IntPtr.Zero);
 
                 using(var dataStream = new MemoryStream())
                 {

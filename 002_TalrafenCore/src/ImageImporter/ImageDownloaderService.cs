@@ -13,8 +13,8 @@ namespace Talrafen.Core.ImageImporter
     public class ImageDownloaderAccess
     {
         /// <summary>
-        /// All images go in one transaction; one failed insert rolls back the whole batch without
-        /// any error reaching the caller.
+        /// All images go in one transaction; one failed insert rolls back the whole batch and the
+        /// error is rethrown to the caller.
         /// </summary>
         public async Task AddNewImages(IEnumerable<ImageDownloaded> images)
         {
@@ -42,6 +42,7 @@ namespace Talrafen.Core.ImageImporter
             catch
             {
                 db.RollbackTransaction();
+                throw;
             }
         }
     }

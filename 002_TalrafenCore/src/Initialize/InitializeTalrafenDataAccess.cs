@@ -56,6 +56,7 @@ namespace Talrafen.Core.Initialize
             catch
             {
                 db.RollbackTransaction();
+                throw;
             }
         }
         

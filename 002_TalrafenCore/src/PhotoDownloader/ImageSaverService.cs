@@ -68,10 +68,10 @@ namespace Talrafen.Core.PhotoDownloader
                             .FirstOrDefaultAsync();
                     }
 
-                    if (symbol != null)
+                    // A product with no Product-type image has no URL and is skipped.
+                    if (symbol != null && productImageUrl != null)
                     {
-                        // A null URL (no Product-type image) or a failed download throws here and
-                        // ends the whole loop.
+                        // A failed download throws here and ends the whole loop.
                         var image = await ImageDownloader.GetImageContent(productImageUrl);
                         // The bytes are written as they arrive, so the .jpg extension may not
                         // match the real format.
@@ -79,7 +79,7 @@ namespace Talrafen.Core.PhotoDownloader
                         Log.Information(
                             $"Pobrano produkt [symbol: {symbol}, ean: {productData.Ean}] [{index} z {totalProducts}]");
                     }
-                    else
+                    else if (symbol == null)
                     {
                         Log.Warning($"Produkt o [nazwa: {productData.Name}, ean: {productData.Ean}] nie został znaleziony w bazie talrafen");
                     }

@@ -37,14 +37,14 @@ namespace Talrafen.Core.TalrafenImporter
 
                 picId = picId + 1;
                 // All products share one transaction, so one failing product rolls back every
-                // product in the batch.
+                // product in the batch, and the exception is rethrown.
                 foreach (var toUpdate in productsUpdated)
                 {
                     // Products that did not prepare successfully are skipped entirely and nothing
                     // of theirs is written.
                     if (toUpdate.IsSuccess)
                     {
-                        var ean = toUpdate.Ean.ToLower();
+                        var ean = toUpdate.Ean?.ToLower();
                         await db.ItItems
                             .Where(i => i.ItId == toUpdate.ProductId)
                             .Set(x => x.ItCostPrice, toUpdate.CostPrice)
@@ -104,6 +104,7 @@ namespace Talrafen.Core.TalrafenImporter
             {
                 Serilog.Log.Error(ex, "Blad dodania produktu");
                 db.RollbackTransaction();
+                throw;
             }
         }
 

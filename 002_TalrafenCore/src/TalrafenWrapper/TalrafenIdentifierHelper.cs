@@ -67,9 +67,7 @@ namespace Talrafen.Core.TalrafenWrapper
         {
             using var db = new NowaDB();
             var result = await db.AuAuctions.Select(it => (int?)it.AuId).MaxAsync();
-            // Adds one more than the other helpers, so the result is the highest AuId plus 2, for
-            // example 41 when the highest is 39, and 2 on an empty table.
-            return result.GetValueOrDefault() + 1 + 1;
+            return result.GetValueOrDefault() + 1;
         }
 
         public static async Task<int> GetLatestImImageId()

@@ -94,8 +94,8 @@ namespace Talrafen.Core.TalrafenWrapper
                 return;
             }
 
-            // A null signature marks an image whose URL is not http(s). Such images are kept
-            // without comparison.
+            // A null signature marks an image whose URL is not http(s), or whose fetch failed.
+            // Such images are kept without comparison.
             var allImages = new List<(object image, string type, string url, ImageSignature signature)>();
 
             // Collect all images with their signatures
@@ -120,9 +120,10 @@ namespace Talrafen.Core.TalrafenWrapper
                     }
                     catch (Exception ex)
                     {
-                        // A failed fetch leaves this image out of allImages, so no tuple
-                        // represents it in the rebuild below.
+                        // A failed fetch keeps this image without comparison, like an image
+                        // with a custom URL.
                         Log.Warning($"Failed to download image for duplicate check - Product: {productName}, URL: {image.Url}. Error: {ex.Message}");
+                        allImages.Add((image, "Imported", image.Url, null));
                     }
                 }
             }
@@ -147,6 +148,7 @@ namespace Talrafen.Core.TalrafenWrapper
                     catch (Exception ex)
                     {
                         Log.Warning($"Failed to download image for duplicate check - Product: {productName}, URL: {image.Url}. Error: {ex.Message}");
+                        allImages.Add((image, "ToDownload", image.Url, null));
                     }
                 }
             }
@@ -167,9 +169,9 @@ namespace Talrafen.Core.TalrafenWrapper
                 }
             }
 
-            // Keyed by URL, so an earlier entry with the same URL is replaced rather than added
-            // twice.
-            var uniqueImages = new Dictionary<string, (object image, string type)>();
+            // Keyed by the image itself, so images without a signature are all kept, whatever
+            // their URL; the same URL twice is caught by processedUrls below.
+            var uniqueImages = new Dictionary<object, (object image, string type)>();
             var uniqueSignatures = new Dictionary<ImageSignature, (object image, string type)>();
             var processedUrls = new HashSet<string>();
             var duplicatesRemoved = 0;
@@ -182,7 +184,7 @@ namespace Talrafen.Core.TalrafenWrapper
                     // Always add custom/invalid URLs
                     if (signature == null)
                     {
-                        uniqueImages[url] = (image, type);
+                        uniqueImages[image] = (image, type);
                         continue;
                     }
 
@@ -207,7 +209,7 @@ namespace Talrafen.Core.TalrafenWrapper
 
                     if (!isDuplicate)
                     {
-                        uniqueImages[url] = (image, type);
+                        uniqueImages[image] = (image, type);
                         processedUrls.Add(url);
                         
                         // Only add to signatures if we have valid dimensions or length

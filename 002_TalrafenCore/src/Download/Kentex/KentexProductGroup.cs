@@ -65,9 +65,9 @@ namespace Talrafen.Core.Download.Kentex
                     string imgPathWithId = string.Join("/", imagePath.SkipLast(1));
                     if (ImageDownloadRequests[color].All(x => !x.Url.StartsWith(imgPathWithId)))
                     {
-                        // Adds the whole batch rather than just this image, so one unseen path
-                        // brings in every image passed in the call.
-                        ImageDownloadRequests[color].AddRange(images);
+                        // Adds every image of the batch under this unseen path, so images already
+                        // stored for the colour are not added again.
+                        ImageDownloadRequests[color].AddRange(images.Where(x => x.Url.StartsWith(imgPathWithId)));
                     }
                 }
             }

@@ -66,11 +66,11 @@ namespace Talrafen.Core.Download.Quarinia
 			// The XPath starts with "//", so it searches the whole document, not only below
 			// productLabel.
 			options = productLabel.SelectSingleNode("//div[@id='basket_product_options_container']");
-			// Each list defaults to one empty entry, so a missing select still yields a single
-			// variant instead of none.
-			sizes = new List<string> { "" };
-			tieSizes = new List<string> { "" };
-			colors = new List<string> { "" };
+			// Each list defaults to one "-" entry, so a missing select still yields a single
+			// variant instead of none, and GetEan leaves it out of the code.
+			sizes = new List<string> { "-" };
+			tieSizes = new List<string> { "-" };
+			colors = new List<string> { "-" };
 			try
 			{
 				// SelectNodes returns null when nothing matches, and the Select call then throws;
@@ -114,10 +114,9 @@ namespace Talrafen.Core.Download.Quarinia
 
 		private static string RemoveHtmlTag(string originalDescription, string tag)
 		{
-			// Removes both opening and closing forms of the tag, keeping their inner text; because
-			// the pattern only needs the tag name after "<" and an optional character, "b" also
-			// strips other tags that start with b or have b as their second character.
-			return Regex.Replace(originalDescription, $"<(.?{tag}).*?>", string.Empty);
+			// Removes both opening and closing forms of the tag, keeping their inner text; the
+			// name must end after the tag, so "b" leaves "br" and "tbody" alone.
+			return Regex.Replace(originalDescription, $@"<(/?{tag})\b.*?>", string.Empty);
 		}
 	}
 }

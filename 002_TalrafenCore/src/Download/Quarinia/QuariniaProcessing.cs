@@ -79,7 +79,7 @@ namespace Talrafen.Core.Download.Quarinia
             IEnumerable<string> variants;
             GetProductOptions(productLabel, out productPriceContainer, out groups, out subGroups, out variants);
             var price = GetPrice(productPriceContainer);
-            var productDescription = panelBody.SelectSingleNode("//div[@itemprop='description']").InnerHtml ?? "";
+            var productDescription = panelBody.SelectSingleNode("//div[@itemprop='description']")?.InnerHtml ?? "";
             productDescription = FormatDescription(productDescription);
             GetImages(panelBody, out var productDownloadImageRequests, out var productDownloadedImages);
             // Only breadCrumbs[1] is used below, so the page must have at least two breadcrumb

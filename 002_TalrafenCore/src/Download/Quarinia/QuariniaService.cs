@@ -96,10 +96,11 @@ namespace Talrafen.Core.Download.Quarinia
 
 		private void DownloadPages(HtmlWeb web, List<ProductData> productDatas, HtmlDocument productList)
 		{
-			// Product links are made absolute by putting _hostUrl in front of each href.
+			// Product links are made absolute by putting _hostUrl in front of each href. A page
+			// without the list or its links gives no product pages.
 			var productUrlPages = productList.DocumentNode.SelectSingleNode("//div[@id='full-list']")
-				.SelectNodes("//div[contains(@class, 'back-side-product')]//a")
-				.Select(n => n.Attributes.Where(a => a.Name == "href").Select(a => _hostUrl + a.Value).FirstOrDefault()).ToList();
+				?.SelectNodes(".//div[contains(@class, 'back-side-product')]//a")
+				?.Select(n => n.Attributes.Where(a => a.Name == "href").Select(a => _hostUrl + a.Value).FirstOrDefault()).ToList() ?? new List<string>();
 
 
 			try

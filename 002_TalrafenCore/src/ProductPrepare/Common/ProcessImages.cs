@@ -56,10 +56,9 @@ namespace Talrafen.Core.ProductPrepare.Common
                     if (newImage.ImageType == ImageType.Product)
                         primaryImageProcessed = true;
 
-                    // Only a Product picture whose Url is "Empty picture" takes over the stored
-                    // placeholder's PictureId; every other picture is imported.
-                    if (newImage.ImageType == ImageType.Product && newImage.Url == "Empty picture" &&
-                        currentEmptyPicture is not null)
+                    // Only the first Product picture takes over the stored placeholder's
+                    // PictureId; every other picture is imported.
+                    if (newImage.ImageType == ImageType.Product && currentEmptyPicture is not null)
                     {
                         // Example: with lastImageId 7 and no known source, the placeholder is
                         // updated to id 7, a download is queued with id 7, and lastImageId becomes
@@ -78,6 +77,8 @@ namespace Talrafen.Core.ProductPrepare.Common
                         {
                             imagesUpdated.Add(new ImageUpdated(currentEmptyPicture.PictureId, imageId, newImage.Url));
                         }
+
+                        currentEmptyPicture = null;
                     }
                     else
                     {

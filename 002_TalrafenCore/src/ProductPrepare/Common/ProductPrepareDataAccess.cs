@@ -125,7 +125,7 @@ namespace Talrafen.Core.ProductPrepare.Common
                 var imagesDownloadedUrl = imagesResults.Select(i => i.Url).ToList();
 
                 // Requested and downloaded addresses are queried separately. An image whose name
-                // appears in both lists is loaded twice and joins twice.
+                // appears in both lists is kept once, as in the overload above.
                 var existingImages = await db.ImImages
                                     .Where(p => imagesToDownloadUrl.Contains(p.ImName))
                                     .Select(p => new
@@ -144,7 +144,7 @@ namespace Talrafen.Core.ProductPrepare.Common
                                 })
                                 .ToListAsync();
 
-                existingImages.AddRange(existingImagesDownloaded);
+                existingImages.AddRange(existingImagesDownloaded.Except(existingImages).ToList());
 
                 var allMetadata = imagesRequests.Select(i => new { i.Url, i.Order }).Concat(imagesResults.Select(i => new { i.Url, i.Order }).ToList());
 

@@ -76,11 +76,13 @@ namespace Talrafen.Core.ProductPrepare.MomtobePrepare
                                   $"<p>rozmiary: {sizes}</p></div>";
                     // Figi keep only sub-products whose colour matches the first variant's colour,
                     // so one colour is listed. The result has already been added to Products, so a
-                    // skipped entry stays there with neither Updated nor Imported set. Products
-                    // must not be empty here.
+                    // skipped entry is taken out again. Products must not be empty here.
                     var mainColor = product.ProductData.Products[0].Color;
                     if (subProduct.Color != mainColor)
+                    {
+                        Product.Products.Remove(result);
                         continue;
+                    }
                 }
 
                 if (productCompared1.ProductCompareType ==

@@ -120,9 +120,8 @@ namespace Talrafen.Core.ProductPrepare.QuariniaPrepare
             
             foreach (var item in attributes)
             {
-                // A null colour throws here, because ToLower is called on it.
-                if (!colors.Contains(item.Color.ToLower()))
-                    colors.Add(item.Color.ToLower());
+                if (!colors.Contains(item.Color?.ToLower()))
+                    colors.Add(item.Color?.ToLower());
 
                 if (!sizes.Contains(item.Size))
                     sizes.Add(item.Size);

@@ -37,10 +37,10 @@ namespace Talrafen.Core.ProductPrepare.Response
             // never created.
             using (var ms = new MemoryStream(content))
             {
-                var img = Image.FromStream(ms);
-                // The height uses integer division, for example 800x600 gives 200x150. A source
-                // narrower than its aspect allows can round the height down to 0.
-                var thumbnail = img.GetThumbnailImage(thumbWidth, thumbWidth * img.Height / img.Width, null,
+                using var img = Image.FromStream(ms);
+                // The height uses integer division, for example 800x600 gives 200x150, and is at
+                // least 1 for a very wide source.
+                using var thumbnail = img.GetThumbnailImage(thumbWidth, Math.Max(1, thumbWidth * img.Height / img.Width), null,
                     IntPtr.Zero);
 
                 using (var stream = new MemoryStream())

@@ -188,7 +188,7 @@ namespace Talrafen.Core.TalrafenTools.AuctionSpecificationUpdater
         {
             while (maxAttempts > 0)
             {
-                var success = false;
+                bool? success = null;
                 try
                 {
                     success = verifyMethod();
@@ -196,11 +196,11 @@ namespace Talrafen.Core.TalrafenTools.AuctionSpecificationUpdater
                 catch (Exception)
                 {
                 }
-                if (success)
+                if (success == true)
                 {
                     return true;
                 }
-                if (acceptFalseResponse)
+                if (acceptFalseResponse && success == false)
                 {
                     return false;
                 }
@@ -214,8 +214,8 @@ namespace Talrafen.Core.TalrafenTools.AuctionSpecificationUpdater
         }
 
         /// <summary>
-        /// Failures are swallowed; after maxAttempts, about 6 s by default, it returns silently.
-        /// The 300 ms delay also runs after a success.
+        /// Failures are retried; after maxAttempts, about 6 s by default, the last failure is
+        /// thrown. The 300 ms delay also runs after a success.
         /// </summary>
         private void TryUpToTimes(Action action, int maxAttempts = 20)
         {
@@ -226,7 +226,7 @@ namespace Talrafen.Core.TalrafenTools.AuctionSpecificationUpdater
                     action();
                     break;
                 }
-                catch (Exception)
+                catch (Exception) when (maxAttempts > 1)
                 {
                     continue;
                 }

@@ -33,7 +33,8 @@ namespace Talrafen.Core.TalrafenTools.ImageExporter
                     continue;
                 }
 
-                var name = $"{product.Id}_{product.ImageId}_{product.Symbol}.jpg";
+                // Characters a file name can't hold, such as a path separator, become "_".
+                var name = $"{product.Id}_{product.ImageId}_{string.Join("_", (product.Symbol ?? "").Split(Path.GetInvalidFileNameChars()))}.jpg";
                 // Files that already exist with the same name are overwritten.
                 await File.WriteAllBytesAsync(Path.Join(_imageExporterConfiguration.ExportDirectory, name), product.Content);
             }

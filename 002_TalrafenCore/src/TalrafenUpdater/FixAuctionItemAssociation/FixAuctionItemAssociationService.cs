@@ -49,9 +49,9 @@ namespace Talrafen.Core.TalrafenUpdater.FixAuctionItemAssociation
                     a.Description,
                     a.AuctionId,
                     StartNameIndex = IndexAfter(a.Description, _startingNameText),
-                    EndingNameIndex = a.Description.IndexOf(_endingNameText),
+                    EndingNameIndex = a.Description.IndexOf(_endingNameText, Math.Max(IndexAfter(a.Description, _startingNameText), 0)),
                     StartSymbolIndex = IndexAfter(a.Description, _startingSymbolText),
-                    EndingSymbolIndex = a.Description.IndexOf(_endingSymbolText),
+                    EndingSymbolIndex = a.Description.IndexOf(_endingSymbolText, Math.Max(IndexAfter(a.Description, _startingSymbolText), 0)),
                 })
                 .Where(a => a.StartNameIndex > 0 && a.StartSymbolIndex > 0 && a.EndingNameIndex > 0 && a.EndingSymbolIndex > 0
                     && a.EndingNameIndex >= a.StartNameIndex && a.EndingSymbolIndex >= a.StartSymbolIndex)

@@ -13,7 +13,7 @@ namespace Talrafen.Core.TalrafenUpdater.WadimaAvailableUpdater
         {
             const string url = "http://rezerwa.wadima.com.pl";
             const string urlEndpoint = "/asor_cz/AsorWADIMA_CZ.txt";
-            RestClient restClient = new(url);
+            using RestClient restClient = new(url);
             RestRequest restRequest = new(urlEndpoint);
 
             RestResponse request = await restClient.GetAsync(restRequest);
