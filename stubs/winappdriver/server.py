@@ -3,10 +3,10 @@
 here, so this loopback server on 127.0.0.1:4723 answers the JSON wire protocol requests that
 Selenium 3.141 sends and models the windows AuctionSpecificationUpdaterService walks: the "Filtr: "
 list whose double-click opens the next auction's "[Towar::Nazwa]" window, "Wyszukaj" opening
-"Wyszukaj produkt Allegro" with "SZUKAJ", then "WYBIERZ" (found) or an error text with "OK" (not
-found), two "Grupa szablonów:" elements (the second takes the typed group character) and "OK"
-closing the auction. It prints the group each auction got.
-Usage: server.py [AUCTIONS_FILE]  (lines "name;found" or "name;notfound"; default auctions.txt)"""
+"Wyszukaj produkt Allegro" with "SZUKAJ", then "WYBIERZ" (found; "slow": found, shown half a
+second after "SZUKAJ") or an error text with "OK" (not found), two "Grupa szablonów:" elements (the
+second takes the typed group character) and "OK" closing the auction. It prints the group each auction got.
+Usage: server.py [AUCTIONS_FILE]  (lines "name;found", "name;slow" or "name;notfound"; default auctions.txt)"""
 import http.server
 import json
 import os
@@ -15,7 +15,7 @@ import threading
 
 FILE = sys.argv[1] if len(sys.argv) > 1 else os.path.join(os.path.dirname(os.path.abspath(__file__)), "auctions.txt")
 with open(FILE, encoding="utf-8") as f:
-    AUCTIONS = [{"name": n, "found": s.strip() == "found", "group": ""}
+    AUCTIONS = [{"name": n, "found": s.strip() in ("found", "slow"), "slow": s.strip() == "slow", "group": ""}
                 for n, s in (line.rstrip("\n").split(";") for line in f if line.strip())]
 LOCK = threading.Lock()
 ELEMENTS = {}  # id -> {"name", "tag", "parent", "clicked"}
@@ -26,6 +26,11 @@ def add(name, tag, parent):
     element_id = str(len(ELEMENTS) + 1)
     ELEMENTS[element_id] = {"name": name, "tag": tag, "parent": parent, "clicked": False}
     return element_id
+
+
+def add_later(name, tag, parent):
+    with LOCK:
+        add(name, tag, parent)
 
 
 def close(element_id):
@@ -69,7 +74,9 @@ def click(element_id):
         STATE["search"] = add("Wyszukaj produkt Allegro", "ControlType.Window", window)
         add("SZUKAJ", "ControlType.Button", STATE["search"])
     elif name == "SZUKAJ":
-        if STATE["auction"]["found"]:
+        if STATE["auction"]["slow"]:
+            threading.Timer(0.5, add_later, ("WYBIERZ", "ControlType.Button", search)).start()
+        elif STATE["auction"]["found"]:
             add("WYBIERZ", "ControlType.Button", search)
         else:
             add("ONE OR MORE ERRORS OCCURRED", "ControlType.Text", search)

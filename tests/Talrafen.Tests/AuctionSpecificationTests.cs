@@ -17,7 +17,7 @@ namespace Talrafen.Tests
         public void Found_auctions_get_the_success_group_and_the_others_the_error_group()
         {
             var auctions = Path.Combine(_standIns.FeedsDir, "auctions.txt");
-            File.WriteAllText(auctions, "Aukcja 1;found\nAukcja 2;notfound\nAukcja 3;found\n");
+            File.WriteAllText(auctions, "Aukcja 1;found\nAukcja 2;notfound\nAukcja 3;slow\n");
             var groups = new List<string>();
             using var server = Process.Start(new ProcessStartInfo("python3",
                 $"\"{Path.Combine(StandIns.RepoRoot, "stubs", "winappdriver", "server.py")}\" \"{auctions}\"")

@@ -6,6 +6,7 @@ using Talrafen.Core.ProductInformation;
 using Talrafen.Core.ProductPrepare.Common;
 using Talrafen.Core.ProductPrepare.Common.CompareWithDatabase;
 using Talrafen.Core.ProductPrepare.CyranorPrepare;
+using Talrafen.Core.ProductPrepare.MomtobePrepare;
 using Talrafen.Core.ProductPrepare.Response;
 using Xunit;
 
@@ -70,6 +71,19 @@ namespace Talrafen.Tests
         }
 
         [Fact]
+        public void Momtobe_prepare_leaves_out_figi_in_another_colour_than_the_first()
+        {
+            SubProductData Figi(string ean, string color) => new SubProductData("Figi", "M", color, ean, 1, 10m, "SYM", "", "Figi", "", "Momtobe", "",
+                new List<ProductDownloadImageRequest>(), new List<ProductDownloadedImage>());
+            var product = new ProductData(new List<SubProductData> { Figi("1", "Czarny"), Figi("2", "Biały") });
+            var compared = ProductComparer.CompareProductsWithDatabase(new[] { product }, new ProductPrepareLookup(new List<PrepareSource>()), StoreEnum.Momtobe);
+
+            var prepared = new MomtobeProductPrepareService(1.5m).InternalProcessProduct(compared.ProductsCompared.Single()).Products;
+
+            Assert.Equal(new[] { "1" }, prepared.Select(p => p.SubProductData.Ean));
+        }
+
+        [Fact]
         public void Filter_keeps_whitelisted_categories_and_producers_ignoring_case()
         {
             var products = new[]
@@ -102,6 +116,27 @@ namespace Talrafen.Tests
             Assert.Equal(2, filtered.Count);
             Assert.Equal((0, 1), (filtered[0].ProductImported.Count(), filtered[0].ProductUpdated.Count()));
             Assert.Equal("Cyranor", filtered[1].ProductImported.Single().Manufacturer);
+        }
+
+        [Fact]
+        public void Update_puts_the_first_new_product_picture_in_place_of_the_stored_placeholder()
+        {
+            var variant = Variant("1");
+            variant.ImageDownloadRequests.AddRange(new[]
+            {
+                new ProductDownloadImageRequest("http://host/cyranor/a.jpg", ImageType.Product, 0),
+                new ProductDownloadImageRequest("http://host/cyranor/b.jpg", ImageType.Product, 1),
+            });
+            var lastImageId = 7;
+            var updated = new List<ImageUpdated>();
+            var imported = new List<ImageImported>();
+            var toDownload = new List<ImageToDownload>();
+
+            ProcessImages.ProcessUpdatedImage(variant, new List<PictureSource> { new(5, "Empty picture") }, new List<ImageSource>(),
+                ref lastImageId, ref updated, ref imported, ref toDownload);
+
+            Assert.Equal((5, 7), (updated.Single().PcId, updated.Single().ImageId));
+            Assert.Equal(new[] { 8 }, imported.Select(i => i.ImageId));
         }
 
         [Fact]

@@ -3,6 +3,9 @@ using System.Linq;
 using System.Threading.Tasks;
 using LinqToDB;
 using Talrafen.Core.Database.Models;
+using Talrafen.Core.Enums;
+using Talrafen.Core.ProductPrepare.Response;
+using Talrafen.Core.TalrafenImporter;
 using Talrafen.Core.TalrafenWrapper;
 using Xunit;
 
@@ -98,6 +101,8 @@ namespace Talrafen.Tests
             // Main image first, size table at 2, further product images after it.
             Assert.Equal(new[] { ("p1-main.jpg", 0), ("p1-red.jpg", 3), ("p1-2.jpg", 4), ("size-chart.jpg", 2), ("logo.jpg", 4) },
                 FirstItemPictures());
+            // New auctions follow on from the highest auction id with no gap, as the items do.
+            Assert.Equal(db.ItItems.OrderBy(i => i.ItId).Select(i => i.ItId).ToList(), db.AuAuctions.OrderBy(a => a.AuId).Select(a => a.AuId).ToList());
         }
 
         [Fact]
@@ -139,6 +144,8 @@ namespace Talrafen.Tests
 
             Assert.Equal(new[] { "ZZZ MUSZKA JEDWABNA QUARINIA S", "ZZZ MUSZKA JEDWABNA QUARINIA 40 CM", "ZZZ POSZETKA BAWEŁNIANA QUARINIA -" }, ItemNames());
             AssertItemsWritten(new[] { "QM/100-s", "QM/100-40 cm", "QP/200" }, 3);
+            using var db = new NowaDB();
+            Assert.Contains("<div>Pudełko w zestawie</div>", db.ItItems.OrderBy(i => i.ItId).First().ItDescr);
         }
 
         [Fact]
@@ -174,6 +181,29 @@ namespace Talrafen.Tests
                 db.ItItems.OrderBy(i => i.ItId).Select(i => new { i.ItPrice, i.ItCostPrice, i.ItStock }).ToList()
                     .Select(i => (i.ItPrice, i.ItCostPrice, i.ItStock)));
             Assert.Equal(3, db.AuAuctions.Count());
+        }
+
+        [Fact]
+        public async Task Update_writes_an_item_without_ean_and_rethrows_a_failed_batch()
+        {
+            await Run(Shop("Cyranor"), AddAll);
+            var access = new TalrafenImporterAccess();
+            var attributes = await access.GetCustomAttributes();
+            int firstId;
+            using (var db = new NowaDB())
+                firstId = db.ItItems.Min(i => i.ItId);
+            ProductUpdated Updated(int id, decimal price)
+            {
+                var product = new ProductUpdated("", "", null, "", "", "", price, 1, "", "", "", "Cyranor", "", 1, StoreEnum.Cyranor);
+                product.AssignWithDatabase(id, new(), new(), new(), new());
+                return product;
+            }
+
+            await access.UpdateProducts(new[] { Updated(firstId, 77m) }, attributes);
+            await Assert.ThrowsAnyAsync<System.Exception>(() => access.UpdateProducts(new[] { Updated(firstId, 88m), Updated(999, 88m) }, attributes));
+
+            using var check = new NowaDB();
+            Assert.Equal(77m, check.ItItems.Single(i => i.ItId == firstId).ItPrice);
         }
 
         [Fact]

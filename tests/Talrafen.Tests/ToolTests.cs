@@ -113,10 +113,24 @@ namespace Talrafen.Tests
         {
             Item(1, "Muszka", "QM-100");
             await EanAttribute(1, "QM/100-s");
+            Item(2, "Poszetka", "QP-200");
+            await EanAttribute(2, "QP/200");
             var shop = _standIns.Config.ServerSideShops.Single(s => s.Name == "Quarinia");
-
-            await new ImageSaverService(new QuariniaService(shop.Url.ToList(), shop.HostUrl, shop.Credentials),
-                new FileStorageService(_folder)).SaveImages();
+            var page = Path.Combine(_standIns.FeedsDir, "quarinia", "p2.html");
+            var original = File.ReadAllText(page);
+            try
+            {
+                // A product page with neither images nor description, and a listing address that
+                // gives an error page.
+                File.WriteAllText(page, System.Text.RegularExpressions.Regex.Replace(original,
+                    "<div class=\"product-gallery\">.*</ul></div>", "", System.Text.RegularExpressions.RegexOptions.Singleline));
+                await new ImageSaverService(new QuariniaService(shop.Url.Append(_standIns.Url("quarinia/brak.html")).ToList(), shop.HostUrl, shop.Credentials),
+                    new FileStorageService(_folder)).SaveImages();
+            }
+            finally
+            {
+                File.WriteAllText(page, original);
+            }
 
             Assert.Equal(new[] { "QM-100.jpg" }, Directory.GetFiles(_folder).Select(Path.GetFileName));
             Assert.Equal(File.ReadAllBytes(Path.Combine(_standIns.FeedsDir, "quarinia", "img", "q1.jpg")),
@@ -128,19 +142,26 @@ namespace Talrafen.Tests
         {
             Item(4, "SKARPETY BAWEŁNIANE", "CY-200");
             Item(5, "INNE SKARPETY", "CY-300");
+            Item(6, "SUKIENKA LETNIA", "CY-400");
             using (var db = new NowaDB())
             {
-                db.Insert(new AuAuction { AuId = 50, AuState = 3, AuType = 10, AuTitle = "", AuCatName = "", AuCurrency = "PLN", AuNote = "", AuPostalCode = "", AuLocation = "", AuEan = "", AuPublicationCommandId = "", AuExternalSignature = "" });
-                db.Insert(new AuAllegro { AalId = 50, AalAuctionId = 50, AalDescription = "<p>[NAZWA]SKARPETY[/NAZWA] [SYMBOL]CY-200[/SYMBOL]</p>", AalAdditionalInfo = "", AalBankAccount1 = "", AalBankAccount2 = "", AalImpliedWarrantyServiceId = "", AalReturnPolicyServiceId = "", AalWarrantyServiceId = "" });
+                foreach (var (id, description) in new[] { (50, "<p>[NAZWA]SKARPETY[/NAZWA] [SYMBOL]CY-200[/SYMBOL]</p>"), (51, "<p>Nazwa: <b>SUKIENKA</b> Symbol: <b>CY-400</b></p>") })
+                {
+                    db.Insert(new AuAuction { AuId = id, AuState = 3, AuType = 10, AuTitle = "", AuCatName = "", AuCurrency = "PLN", AuNote = "", AuPostalCode = "", AuLocation = "", AuEan = "", AuPublicationCommandId = "", AuExternalSignature = "" });
+                    db.Insert(new AuAllegro { AalId = id, AalAuctionId = id, AalDescription = description, AalAdditionalInfo = "", AalBankAccount1 = "", AalBankAccount2 = "", AalImpliedWarrantyServiceId = "", AalReturnPolicyServiceId = "", AalWarrantyServiceId = "" });
+                }
             }
             var config = _standIns.Config.FixAuctionItemAssociationConfiguration;
 
             StandIns.Answer("");
             await new FixAuctionItemAssociationService(new FixAuctionItemAssociationDataAccess(), config.StartingNameText,
                 config.EndingNameText, config.StartingSymbolText, config.EndingSymbolText).FixAssociation(false);
+            // Name and symbol may share their closing marker.
+            StandIns.Answer("");
+            await new FixAuctionItemAssociationService(new FixAuctionItemAssociationDataAccess(), "Nazwa: <b>", "</b>", "Symbol: <b>", "</b>").FixAssociation(false);
 
             using var check = new NowaDB();
-            Assert.Equal(4, check.AuAuctions.Single().AuProductId);
+            Assert.Equal(new int?[] { 4, 6 }, check.AuAuctions.OrderBy(a => a.AuId).Select(a => a.AuProductId));
         }
 
         [Fact]
