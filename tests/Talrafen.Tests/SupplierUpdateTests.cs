@@ -4,6 +4,7 @@ using System.Threading.Tasks;
 using LinqToDB;
 using Talrafen.Core.Database.Models;
 using Talrafen.Core.Enums;
+using Talrafen.Core.ImageImporter;
 using Talrafen.Core.ProductPrepare.Response;
 using Talrafen.Core.TalrafenImporter;
 using Talrafen.Core.TalrafenWrapper;
@@ -121,10 +122,49 @@ namespace Talrafen.Tests
             await Run(Shop("Kentex"), AddAll);
 
             Assert.Equal(new[] { "KEN SPODNIE DRESOWE KENTEX KENTEX S CZARNY", "KEN SPODNIE DRESOWE KENTEX KENTEX M CZARNY", "KEN CZAPKA ZIMOWA KENTEX U SZARY" }, ItemNames());
-            AssertItemsWritten(new[] { "5902000000011", "5902000000012", "5902000000021" }, 3);
+            // The M variant brings its own back picture beside the group's main one: each picture is stored once.
+            AssertItemsWritten(new[] { "5902000000011", "5902000000012", "5902000000021" }, 4);
             using var db = new NowaDB();
             Assert.Equal("<div><p>Spodnie dresowe z kieszeniami, rozmiar M.</p><p>kolor: czarny</p><p>rozmiary: S, M</p></div>",
                 db.ItItems.OrderBy(i => i.ItId).First().ItDescr);
+        }
+
+        [Fact]
+        public async Task Kentex_keeps_a_stored_picture_that_can_no_longer_be_fetched_when_it_drops_a_duplicate()
+        {
+            await Run(Shop("Kentex"), AddAll);
+            var img = Path.Combine(_standIns.FeedsDir, "kentex", "img");
+            var feed = Path.Combine(_standIns.FeedsDir, "kentex", "feed.xml");
+            var original = File.ReadAllText(feed);
+            var side = File.ReadAllBytes(Path.Combine(img, "k1", "side.jpg"));
+            try
+            {
+                // A new size L whose second picture repeats the main one, while the stored side
+                // picture is gone from the supplier's server.
+                Directory.CreateDirectory(Path.Combine(img, "k4"));
+                File.Copy(Path.Combine(img, "k1", "main.jpg"), Path.Combine(img, "k4", "copy.jpg"));
+                File.Delete(Path.Combine(img, "k1", "side.jpg"));
+                File.WriteAllText(feed, original.Replace("  </group>", """
+                        <o id="KX-10-L-CZARNY" url="{{HOST}}/kentex/p/10" price="40.00" stock="1">
+                          <cat>Spodnie</cat><name>Spodnie dresowe Kentex</name><desc>Spodnie dresowe.</desc>
+                          <imgs><main url="{{HOST}}/kentex/img/k1/main.jpg"/><i url="{{HOST}}/kentex/img/k4/copy.jpg"/></imgs>
+                          <attrs><a name="Kolor">Czarny</a><a name="Rozmiar">L</a><a name="EAN">5902000000013</a><a name="Producent">Kentex</a></attrs>
+                        </o>
+                      </group>
+                    """));
+                await Run(Shop("Kentex"), AddAll);
+            }
+            finally
+            {
+                File.WriteAllText(feed, original);
+                File.WriteAllBytes(Path.Combine(img, "k1", "side.jpg"), side);
+                Directory.Delete(Path.Combine(img, "k4"), true);
+            }
+
+            using var db = new NowaDB();
+            var added = db.ItItems.OrderByDescending(i => i.ItId).First().ItId;
+            Assert.Equal(new[] { "back.jpg", "main.jpg", "side.jpg" }, db.ItItemPictures.Where(p => p.PcItemId == added)
+                .Select(p => p.PcPicture.ImName).ToList().Select(Path.GetFileName).OrderBy(n => n));
         }
 
         [Fact]
@@ -184,14 +224,14 @@ namespace Talrafen.Tests
         }
 
         [Fact]
-        public async Task Update_writes_an_item_without_ean_and_rethrows_a_failed_batch()
+        public async Task Update_writes_an_item_without_ean_and_failed_writes_are_rethrown()
         {
             await Run(Shop("Cyranor"), AddAll);
             var access = new TalrafenImporterAccess();
             var attributes = await access.GetCustomAttributes();
-            int firstId;
+            int firstId, imageId;
             using (var db = new NowaDB())
-                firstId = db.ItItems.Min(i => i.ItId);
+                (firstId, imageId) = (db.ItItems.Min(i => i.ItId), db.ImImages.Min(i => i.ImId));
             ProductUpdated Updated(int id, decimal price)
             {
                 var product = new ProductUpdated("", "", null, "", "", "", price, 1, "", "", "", "Cyranor", "", 1, StoreEnum.Cyranor);
@@ -201,6 +241,10 @@ namespace Talrafen.Tests
 
             await access.UpdateProducts(new[] { Updated(firstId, 77m) }, attributes);
             await Assert.ThrowsAnyAsync<System.Exception>(() => access.UpdateProducts(new[] { Updated(firstId, 88m), Updated(999, 88m) }, attributes));
+            // An image whose id is taken already.
+            var image = File.ReadAllBytes(Path.Combine(_standIns.FeedsDir, "cyranor", "img", "logo.jpg"));
+            await Assert.ThrowsAnyAsync<System.Exception>(() => new ImageDownloaderService(new ImageDownloaderAccess()).DownloadImages(
+                new() { new ImageDownloaded(imageId, "http://host/cyranor/inne.jpg", image, Talrafen.Core.ProductInformation.ImageType.Product, 0) }, new()));
 
             using var check = new NowaDB();
             Assert.Equal(77m, check.ItItems.Single(i => i.ItId == firstId).ItPrice);

@@ -8,6 +8,7 @@ using System.Net.Http;
 using System.Threading.Tasks;
 using LinqToDB;
 using Talrafen.Core.Configuration;
+using Talrafen.Core.Database.Extensions;
 using Talrafen.Core.Database.Models;
 using Talrafen.Core.Download.Quarinia;
 using Talrafen.Core.FileStorage;
@@ -106,6 +107,8 @@ namespace Talrafen.Tests
             Assert.Equal(new[] { (1, "5905555555555"), (2, "5906666666666") },
                 db.ItCustomAttributes.OrderBy(a => a.IaItemId).Select(a => new { a.IaItemId, a.IaAttributeValue }).ToList()
                     .Select(a => (a.IaItemId, a.IaAttributeValue)));
+            // The text comparison runs on the server.
+            Assert.Equal(1, db.ItCustomAttributes.Count(a => a.IaAttributeValue.Equal("5905555555555")));
         }
 
         [Fact]

@@ -14,8 +14,8 @@ namespace Talrafen.Core.Database.Extensions
         /// The text is written into SQL as-is, so linq2db runs this comparison on the server; the
         /// C# body applies only when evaluated in memory.
         /// </summary>
-        [Sql.Expression("CAST({0} as nvarchar(max)) = {1}", PreferServerSide = true)]
-        [Sql.Expression(ProviderName.PostgreSQL, "CAST({0} as text) = {1}", PreferServerSide = true)]
+        [Sql.Expression("CAST({0} as nvarchar(max)) = {1}", PreferServerSide = true, IsPredicate = true)]
+        [Sql.Expression(ProviderName.PostgreSQL, "CAST({0} as text) = {1}", PreferServerSide = true, IsPredicate = true)]
         public static bool Equal(this string left, string right) { return left == right; }
         /// <summary>
         /// Casts to nvarchar(max) so text-typed columns can take part in string comparisons on the
