@@ -5,8 +5,10 @@ Selenium 3.141 sends and models the windows AuctionSpecificationUpdaterService w
 list whose double-click opens the next auction's "[Towar::Nazwa]" window, "Wyszukaj" opening
 "Wyszukaj produkt Allegro" with "SZUKAJ", then "WYBIERZ" (found; "slow": found, shown half a
 second after "SZUKAJ") or an error text with "OK" (not found), two "Grupa szablonów:" elements (the
-second takes the typed group character) and "OK" closing the auction. It prints the group each auction got.
-Usage: server.py [AUCTIONS_FILE]  (lines "name;found", "name;slow" or "name;notfound"; default auctions.txt)"""
+second takes the typed group character) and "OK" closing the auction. It prints the group each
+auction got.
+Usage: server.py [AUCTIONS_FILE]  (lines "name;found", "name;slow" or "name;notfound";
+default auctions.txt)"""
 import http.server
 import json
 import os
