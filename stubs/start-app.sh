@@ -11,5 +11,5 @@ trap 'kill $(jobs -p) 2>/dev/null || true' EXIT
 port_open 18080 || { python3 "$here/feeds/server.py" 18080 >/tmp/talrafen-feeds.log 2>&1 & }
 port_open 4723 || { python3 "$here/winappdriver/server.py" >/tmp/talrafen-winappdriver.log 2>&1 & }
 mkdir -p /tmp/talrafen/photos /tmp/talrafen/export /tmp/talrafen/import
-dotnet build "$here/../001_TalrafenApp" >/dev/null </dev/null
-http_proxy=http://127.0.0.1:18080 no_proxy=127.0.0.1,localhost dotnet run --no-build --project "$here/../001_TalrafenApp"
+dotnet build "$here/../Talrafen.App" >/dev/null </dev/null
+http_proxy=http://127.0.0.1:18080 no_proxy=127.0.0.1,localhost dotnet run --no-build --project "$here/../Talrafen.App"

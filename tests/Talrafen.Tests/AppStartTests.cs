@@ -11,7 +11,7 @@ namespace Talrafen.Tests
     public class AppStartTests
     {
         private static readonly string AppFolder = AppContext.BaseDirectory
-            .Replace(Path.Combine("tests", "Talrafen.Tests"), "001_TalrafenApp");
+            .Replace(Path.Combine("tests", "Talrafen.Tests"), "Talrafen.App");
 
         private static (int ExitCode, string Output) RunApp(string folder, string input)
         {

@@ -48,7 +48,7 @@ namespace Talrafen.Tests
             _server.BeginErrorReadLine();
             WaitForPort(FeedPort);
 
-            var settings = File.ReadAllText(Path.Combine(RepoRoot, "001_TalrafenApp", "appsettings.json"))
+            var settings = File.ReadAllText(Path.Combine(RepoRoot, "Talrafen.App", "appsettings.json"))
                 .Replace("127.0.0.1:18080", "127.0.0.1:" + FeedPort)
                 .Replace("/tmp/talrafen/", Path.Combine(FeedsDir, "out") + "/");
             var settingsPath = Path.Combine(FeedsDir, "appsettings.json");
