@@ -36,9 +36,9 @@ namespace Talrafen.App.Pages
                 else
                 {
                     Console.WriteLine("Aktywne filtry kategorii: ");
-                    foreach (var categoryWhiteList in shop.CategoryWhiteList)
+                    foreach (var category in shop.CategoryWhiteList)
                     {
-                        Console.WriteLine($"\t{categoryWhiteList}");
+                        Console.WriteLine($"\t{category}");
                     }
                 }
                 // Producer filters get the same null-or-empty treatment as category filters.
@@ -49,9 +49,9 @@ namespace Talrafen.App.Pages
                 else
                 {
                     Console.WriteLine("Aktywne filtry producentow: ");
-                    foreach (var producentWhiteList in shop.ProducersWhiteList)
+                    foreach (var producer in shop.ProducersWhiteList)
                     {
-                        Console.WriteLine($"\t{producentWhiteList}");
+                        Console.WriteLine($"\t{producer}");
                     }
                 }
             }

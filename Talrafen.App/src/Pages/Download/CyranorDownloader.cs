@@ -17,9 +17,9 @@ namespace Talrafen.App.Pages.Download
             var config = Startup.Configure.Config.TalrafenConfiguration;
             // The name is matched exactly and case-sensitively against Shops, and the first match
             // is used.
-            var talrafenConfiguration = Startup.Configure.Config.Shops.Where(s => s.Name == "Cyranor")
+            var shopConfiguration = Startup.Configure.Config.Shops.Where(s => s.Name == "Cyranor")
                 .FirstOrDefault();
-            if(talrafenConfiguration == null)
+            if(shopConfiguration == null)
             {
                 Log.Error("Cyranor configuration is missing");
                 // Runs at startup inside MainProgram construction, so a missing Cyranor entry ends
@@ -29,7 +29,7 @@ namespace Talrafen.App.Pages.Download
                 
 
             _downloadService =
-                TalrafenWrapperFactory.Cyranor(talrafenConfiguration, config);
+                TalrafenWrapperFactory.Cyranor(shopConfiguration, config);
         }
 
         public override void Display()

@@ -17,8 +17,8 @@ namespace Talrafen.App.Pages.Download
             var config = Startup.Configure.Config.TalrafenConfiguration;
             // The lookup uses _name, so renaming this field also changes which Shops entry is
             // matched.
-            var talrafenConfiguration = Startup.Configure.Config.Shops.Where(s => s.Name == _name).FirstOrDefault();
-            if (talrafenConfiguration == null)
+            var shopConfiguration = Startup.Configure.Config.Shops.Where(s => s.Name == _name).FirstOrDefault();
+            if (shopConfiguration == null)
             {
                 Log.Error(_name + " configuration is missing");
                 // Runs during MainProgram construction, so a missing entry stops the application
@@ -26,7 +26,7 @@ namespace Talrafen.App.Pages.Download
                 Environment.Exit(1);
             }
 
-            _downloadService = TalrafenWrapperFactory.Kentex(talrafenConfiguration, config);
+            _downloadService = TalrafenWrapperFactory.Kentex(shopConfiguration, config);
         }
 
         public override void Display()

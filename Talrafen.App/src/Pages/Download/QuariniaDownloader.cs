@@ -20,9 +20,9 @@ namespace Talrafen.App.Pages.Download
             var config = Startup.Configure.Config.TalrafenConfiguration;
             // Unlike the other downloaders, Quarinia is read from ServerSideShops rather than
             // Shops.
-            var talrafenConfiguration = Startup.Configure.Config.ServerSideShops.Where(s => s.Name == "Quarinia")
+            var shopConfiguration = Startup.Configure.Config.ServerSideShops.Where(s => s.Name == "Quarinia")
                 .FirstOrDefault();
-            if (talrafenConfiguration == null)
+            if (shopConfiguration == null)
             {
                 Log.Error("Quarinia configuration is missing");
                 // Runs during MainProgram construction, so a missing entry ends the process with
@@ -31,7 +31,7 @@ namespace Talrafen.App.Pages.Download
             }
 
             _downloadService =
-                TalrafenWrapperFactory.Quarinia(talrafenConfiguration, config);
+                TalrafenWrapperFactory.Quarinia(shopConfiguration, config);
         }
 
         public override void Display()

@@ -9,7 +9,7 @@ using Serilog;
 
 namespace Talrafen.App.Pages.Download
 {
-    partial class WadimaDownloader : EasyConsole.MenuPage
+    class WadimaDownloader : EasyConsole.MenuPage
     {
         static string _name = "Wadima";
         /// <summary>

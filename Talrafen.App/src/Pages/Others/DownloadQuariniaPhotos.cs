@@ -18,16 +18,16 @@ namespace Talrafen.App.Pages.Others
             var config = Startup.Configure.Config.DownloaderConfiguration;
             // Quarinia is looked up in ServerSideShops, not Shops. The name match is exact and
             // case-sensitive, and the first match wins.
-            var talrafenConfiguration = Startup.Configure.Config.ServerSideShops.Where(s => s.Name == "Quarinia")
+            var shopConfiguration = Startup.Configure.Config.ServerSideShops.Where(s => s.Name == "Quarinia")
                 .FirstOrDefault();
-            if (talrafenConfiguration == null)
+            if (shopConfiguration == null)
             {
                 Log.Error("Quarinia configuration is missing");
                 // This runs while MainProgram is being constructed, so a missing entry stops the
                 // whole application before any menu appears.
                 Environment.Exit(1);
             }
-            _imageSaverService = new ImageSaverService(new QuariniaService(talrafenConfiguration.Url, talrafenConfiguration.HostUrl,talrafenConfiguration.Credentials), new FileStorageService(config.DestinationPath));
+            _imageSaverService = new ImageSaverService(new QuariniaService(shopConfiguration.Url, shopConfiguration.HostUrl,shopConfiguration.Credentials), new FileStorageService(config.DestinationPath));
         }
 
         public override void Display()
