@@ -68,21 +68,21 @@ namespace Talrafen.Core.ImageDownload
             // in 151x100 has ratio 0.333, so the logo becomes 151x50.
             double ratio = (double)image.Height / image.Width;
 
-            int width2 = width;
-            int height2 = height;
+            int thumbWidth = width;
+            int thumbHeight = height;
 
             if(width * ratio <= height)
             {
-                width2 = width;
-                height2 = (int)(width * ratio);
+                thumbWidth = width;
+                thumbHeight = (int)(width * ratio);
             }
             else if(height / ratio <= width)
             {
-                width2 = (int)(height / ratio);
-                height2 = height;
+                thumbWidth = (int)(height / ratio);
+                thumbHeight = height;
             }
 
-            using var thumb = image.GetThumbnailImage(width2, height2, null, System.IntPtr.Zero);
+            using var thumb = image.GetThumbnailImage(thumbWidth, thumbHeight, null, System.IntPtr.Zero);
 
             // A white canvas of the full requested size, with the thumbnail centred on it; 151x50
             // gets 25 pixels of offset top and bottom.
@@ -96,20 +96,20 @@ namespace Talrafen.Core.ImageDownload
                 }
             }
 
-            using(var thumBmp = new Bitmap(thumb))
+            using(var thumbBitmap = new Bitmap(thumb))
             {
                 for (int i = 0; i < thumb.Width; i++)
                 {
                     for (int j = 0; j < thumb.Height; j++)
                     {
-                        bmp.SetPixel(i + (width - width2) / 2, j + (height - height2) / 2, thumBmp.GetPixel(i, j));
+                        bmp.SetPixel(i + (width - thumbWidth) / 2, j + (height - thumbHeight) / 2, thumbBitmap.GetPixel(i, j));
                     }
                 }
             }
             
-            var stream2 = new MemoryStream();
-            bmp.Save(stream2, ImageFormat.Jpeg);
-            return stream2.ToArray();
+            var jpegStream = new MemoryStream();
+            bmp.Save(jpegStream, ImageFormat.Jpeg);
+            return jpegStream.ToArray();
         }
     }
 

@@ -28,18 +28,18 @@ namespace Talrafen.Core.ImageSizeFixer
                 var content = await _dataAccess.GetImageContent(imageId);
                 var image = ImageHelpers.GetImage(content);
 
-                var max_height = 2560;
-                var max_width = 2560;
+                var maxHeight = 2560;
+                var maxWidth = 2560;
                 // Only images larger than 2560 in at least one dimension are rewritten. Smaller
                 // ones are left untouched.
-                if (image.Height > max_height || image.Width > max_width)
+                if (image.Height > maxHeight || image.Width > maxWidth)
                 {
                     // The result is saved as PNG, whatever the source format was.
-                    var resizedImage = ImageDownloader.ResizeToAllowedSize(content, max_width, max_height);
-                    var image2 = ImageHelpers.GetImage(resizedImage);
+                    var resizedImage = ImageDownloader.ResizeToAllowedSize(content, maxWidth, maxHeight);
+                    var resized = ImageHelpers.GetImage(resizedImage);
 
                     Console.WriteLine(
-                        $"Zmieniono rozmiar zdjęcia id: {imageId} z {image.Width}x{image.Height} na {image2.Width}x{image2.Height}");
+                        $"Zmieniono rozmiar zdjęcia id: {imageId} z {image.Width}x{image.Height} na {resized.Width}x{resized.Height}");
                     await _dataAccess.UpdateImage(imageId, resizedImage);
                 }
                 // The check runs before the increment, so progress prints at 0, 10, 20 and so on.

@@ -49,7 +49,7 @@ namespace Talrafen.Core.TalrafenWrapper
             return result.GetValueOrDefault() + 1;
         }
 
-        public static async Task<int> GetLatestTempateId()
+        public static async Task<int> GetLatestTemplateId()
         {
             using var db = new NowaDB();
             var result = await db.ItAuctionTemplates.Select(it => (int?)it.IaId).MaxAsync();

@@ -136,9 +136,9 @@ namespace Talrafen.Core.Download.Kentex
             // Prices are parsed with "." as the decimal separator whatever the machine culture is,
             // so "12.50" gives 12.50; a price that is not a valid number throws and ends
             // processing of the whole feed.
-            var constNum = new System.Globalization.CultureInfo("en");
-            constNum.NumberFormat.NumberDecimalSeparator = ".";
-            return new KentexProduct(product.Cat, size, color, ean, product.Stock, decimal.Parse(product.Price, constNum),
+            var priceCulture = new System.Globalization.CultureInfo("en");
+            priceCulture.NumberFormat.NumberDecimalSeparator = ".";
+            return new KentexProduct(product.Cat, size, color, ean, product.Stock, decimal.Parse(product.Price, priceCulture),
                 product.Code, "", "", product.Name, product.Url, 1);
         }
 

@@ -36,12 +36,12 @@ namespace Talrafen.Core.Download.Quarinia
         /// <summary>
         /// Initialize object with html strings
         /// </summary>
-        public QuariniaProcessing(string hmtlToParse)
+        public QuariniaProcessing(string htmlToParse)
         {
             ProductDatas = new List<ProductData>();
             var products = new ProductData(new List<SubProductData>());
             var htmlDocument = new HtmlDocument();
-            htmlDocument.LoadHtml(hmtlToParse);
+            htmlDocument.LoadHtml(htmlToParse);
             // An empty url is passed because the markup did not come from a page address.
             ProcessHtml("", products.Products, htmlDocument);
             ProductDatas.Add(products);
@@ -72,12 +72,12 @@ namespace Talrafen.Core.Download.Quarinia
             name = Regex.Replace(name, @"((?i)kod)?(.| )?(\d+/\d+|\d+)[ |\d+/\d+ ]", "");
             name = Regex.Replace(name, @" {2,}", " ");
             var productCode = productLabel.SelectSingleNode("//li[@class='code']//span[@class='product_code']").InnerText;
-            var cleanStyleIsoCode = productCode.Trim();
+            var trimmedProductCode = productCode.Trim();
             HtmlNode productPriceContainer;
-            IEnumerable<string> groups;
-            IEnumerable<string> subGroups;
-            IEnumerable<string> variants;
-            GetProductOptions(productLabel, out productPriceContainer, out groups, out subGroups, out variants);
+            IEnumerable<string> sizes;
+            IEnumerable<string> tieSizes;
+            IEnumerable<string> colors;
+            GetProductOptions(productLabel, out productPriceContainer, out sizes, out tieSizes, out colors);
             var price = GetPrice(productPriceContainer);
             var productDescription = panelBody.SelectSingleNode("//div[@itemprop='description']")?.InnerHtml ?? "";
             productDescription = FormatDescription(productDescription);
@@ -86,20 +86,20 @@ namespace Talrafen.Core.Download.Quarinia
             // names.
             var breadCrumbs = product.DocumentNode.SelectNodes("//ol[contains(@class, 'breadcrumb')]//span[@itemprop='name']").Select(b => b.InnerText).ToList();
 
-            // One record is made for each group, subgroup and variant combination. If any of the
+            // One record is made for each size, tie size and colour combination. If any of the
             // three lists is empty, the page yields no records.
-            foreach (var group in groups)
+            foreach (var size in sizes)
             {
-                foreach (var subGroup in subGroups)
+                foreach (var tieSize in tieSizes)
                 {
-                    foreach (var variant in variants)
+                    foreach (var color in colors)
                     {
                         // Each combination starts from the shared description, because GetEan can
                         // change its copy through ref.
                         var formattedDescription = productDescription;
-                        var ean = GetEan(cleanStyleIsoCode, groups, variants, @group, subGroup, variant, ref formattedDescription);
+                        var ean = GetEan(trimmedProductCode, sizes, colors, size, tieSize, color, ref formattedDescription);
                         // A slash in the product code is replaced with a dash.
-                        products.Add(new SubProductData(breadCrumbs[1], @group, variant, ean ?? "", 10, price, productCode.Replace('/', '-'), "", name, formattedDescription, "Quarinia", url, productDownloadImageRequests, productDownloadedImages, 1, ""));
+                        products.Add(new SubProductData(breadCrumbs[1], size, color, ean ?? "", 10, price, productCode.Replace('/', '-'), "", name, formattedDescription, "Quarinia", url, productDownloadImageRequests, productDownloadedImages, 1, ""));
                     }
                 }
             }

@@ -61,11 +61,11 @@ namespace Talrafen.Core.ProductPrepare.Common
 
             foreach (var product in allProducts)
             {
-                var prs = imagesData
+                var pictures = imagesData
                     .Where(im => im.PcItemId == product.ItemId)
                     .Select(im => new PictureSource(im.PcId, im.ImName)).ToList();
 
-                product.SetPictures(prs);
+                product.SetPictures(pictures);
 
                 // When an item has several templates, only the first one found is used.
                 var productTemplate = auctions

@@ -75,11 +75,11 @@ namespace Talrafen.Core.TalrafenTools.AuctionSpecificationUpdater
                 while (true)
                 {
                     TryUpToTimes(() => {
-                        var mnoz = session.FindElementByName("Filtr: ");
+                        var filterLabel = session.FindElementByName("Filtr: ");
                         // Double-clicks 50 pixels right of and below the filter label's corner,
                         // where the auction list is expected.
                         new Actions(session)
-                            .MoveToElement(mnoz, 0, 0)
+                            .MoveToElement(filterLabel, 0, 0)
                             .MoveByOffset(50, 50)
                             .DoubleClick()
                             .Build()

@@ -106,10 +106,10 @@ namespace Talrafen.Core.TalrafenUpdater.Symbol
                 return null;
             }
             
-            var bbb = name.Substring(0, startIndex);
-            var aaa = name.Substring(endIndex);
+            var beforeSymbol = name.Substring(0, startIndex);
+            var afterSymbol = name.Substring(endIndex);
             
-            name = bbb + " " + aaa;
+            name = beforeSymbol + " " + afterSymbol;
             
             // Runs of spaces left by the join collapse to one, and the ends are trimmed.
             name = System.Text.RegularExpressions.Regex.Replace(name, " {2,}", " ");

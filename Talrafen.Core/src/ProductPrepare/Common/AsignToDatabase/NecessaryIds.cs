@@ -30,7 +30,7 @@ namespace Talrafen.Core.ProductPrepare.Common.AsignToDatabase
                 LastProductId = await TalrafenIdentifierHelper.GetLatestItemId(),
                 LastAuctionId = await TalrafenIdentifierHelper.GetLatestAuctionId(),
                 LastAllegroId = await TalrafenIdentifierHelper.GetLatestAllegroAuctionId(),
-                LastTemplateId = await TalrafenIdentifierHelper.GetLatestTempateId(),
+                LastTemplateId = await TalrafenIdentifierHelper.GetLatestTemplateId(),
                 LastPictureId = await TalrafenIdentifierHelper.GetLatestApPictureId(),
                 LastImageId = await TalrafenIdentifierHelper.GetLatestImImageId()
             };
