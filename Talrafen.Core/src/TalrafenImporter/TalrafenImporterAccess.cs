@@ -85,14 +85,14 @@ namespace Talrafen.Core.TalrafenImporter
                         // stay unique across all products in this batch.
                         foreach (var image in toUpdate.ImagesImported)
                         {
-                            var ipc = new ItItemPicture
+                            var itemPicture = new ItItemPicture
                             {
                                 PcId = picId,
                                 PcItemId = toUpdate.ProductId,
                                 PcPictureId = image.ImageId,
                                 PcPictureOrder = image.PictureOrder.Value,
                             };
-                            await db.InsertAsync(ipc);
+                            await db.InsertAsync(itemPicture);
                             picId = picId + 1;
                         }
                     }
@@ -142,7 +142,6 @@ namespace Talrafen.Core.TalrafenImporter
         /// </summary>
         public async Task<int> AddProduct(TalrafenConfiguration talrafenConfiguration, int pcId, CustomAttributesSource customAttributes, ProductImported toAdd)
         {
-            var picture = -1;
             using (var db = new NowaDB())
             {
                 try
@@ -197,7 +196,7 @@ namespace Talrafen.Core.TalrafenImporter
                         AuTitle = "[Towar::Nazwa]",
                         AuSeries = false,
                         AuTypeId = 100100002,
-                        AuBINPrice = picture,
+                        AuBINPrice = -1,
                         AuCurrency = "PLN",
                         AuDurationId = talrafenConfiguration.AuDurationId,
                         AuHitCount = 1,
@@ -294,7 +293,6 @@ namespace Talrafen.Core.TalrafenImporter
             CustomAttributesSource customAttributes,
             ProductDuplicateImported toDuplicate)
         {
-            var picture = -1;
             using (var db = new NowaDB())
             {
                 try
@@ -351,7 +349,7 @@ namespace Talrafen.Core.TalrafenImporter
                             AuTitle = "[Towar::Nazwa]",
                             AuSeries = false,
                             AuTypeId = 100100002,
-                            AuBINPrice = picture,
+                            AuBINPrice = -1,
                             AuCurrency = "PLN",
                             AuDurationId = talrafenConfiguration.AuDurationId,
                             AuHitCount = 1,

@@ -340,9 +340,9 @@ namespace Talrafen.Core.TalrafenWrapper
 
             // A product fails if any failed ImageId belongs to its to-download images or to its
             // imported images.
-            var productsUpdated = item.ProductUpdated.Where(p => updatedResult.ImagesToDownloadFailed.Any(f => p.ImagesToDownload.Any(im => im.ImageId == f.ImageId) || p.ImagesImported.Any(im => im.ImageId == f.ImageId))).ToList();
+            var productsWithFailedImages = item.ProductUpdated.Where(p => updatedResult.ImagesToDownloadFailed.Any(f => p.ImagesToDownload.Any(im => im.ImageId == f.ImageId) || p.ImagesImported.Any(im => im.ImageId == f.ImageId))).ToList();
 
-            foreach (var p in productsUpdated)
+            foreach (var p in productsWithFailedImages)
             {
                 // The product is only flagged here. Its images and the other products are left as
                 // they are.
@@ -359,9 +359,9 @@ namespace Talrafen.Core.TalrafenWrapper
             );
 
             // Same failure matching as for updated products.
-            var productsDuplicateImported = item.ProductDuplicateImported.Where(p => duplicateImportedResult.ImagesToDownloadFailed.Any(f => p.ImagesToDownload.Any(im => im.ImageId == f.ImageId) || p.ImagesImported.Any(im => im.ImageId == f.ImageId))).ToList();
+            var productsWithFailedImages = item.ProductDuplicateImported.Where(p => duplicateImportedResult.ImagesToDownloadFailed.Any(f => p.ImagesToDownload.Any(im => im.ImageId == f.ImageId) || p.ImagesImported.Any(im => im.ImageId == f.ImageId))).ToList();
 
-            foreach (var p in productsDuplicateImported)
+            foreach (var p in productsWithFailedImages)
             {
                 p.IsSuccess = false;
                 Log.Warning($"Produkt {p.ProductOverallName} nie został zaaktualizowany z powodu blednego zdjecia");
@@ -377,9 +377,9 @@ namespace Talrafen.Core.TalrafenWrapper
 
             // Same failure matching. Here the log reports the product as not added, rather than
             // not updated.
-            var productsImported = item.ProductImported.Where(p => importedResult.ImagesToDownloadFailed.Any(f => p.ImagesToDownload.Any(im => im.ImageId == f.ImageId) || p.ImagesImported.Any(im => im.ImageId == f.ImageId))).ToList();
+            var productsWithFailedImages = item.ProductImported.Where(p => importedResult.ImagesToDownloadFailed.Any(f => p.ImagesToDownload.Any(im => im.ImageId == f.ImageId) || p.ImagesImported.Any(im => im.ImageId == f.ImageId))).ToList();
 
-            foreach (var p in productsImported)
+            foreach (var p in productsWithFailedImages)
             {
                 p.IsSuccess = false;
                 Log.Warning($"Produkt {p.ProductOverallName} nie został dodany do bazy z powodu blednego zdjecia");

@@ -89,17 +89,17 @@ namespace Talrafen.Core.TalrafenWrapper
 
             // A second filter runs after preparation, because some criteria depend on the prepared
             // data.
-            var preFilteredProducts = _productFilter.GetPostFilteredData(prepareData);
+            var postFilteredProducts = _productFilter.GetPostFilteredData(prepareData);
             switch (selectedMode)
             {
                 case TalrafenWrapperMode.SelectManually:
-                    await InternalRunWithPrompt(preFilteredProducts);
+                    await InternalRunWithPrompt(postFilteredProducts);
                     break;
                 case TalrafenWrapperMode.OnlyUpdate:
-                    await InternalUpdateAll(preFilteredProducts);
+                    await InternalUpdateAll(postFilteredProducts);
                     break;
                 case TalrafenWrapperMode.AddAndUpdateAll:
-                    await InternalAddAll(preFilteredProducts);
+                    await InternalAddAll(postFilteredProducts);
                     break;
             }
             
