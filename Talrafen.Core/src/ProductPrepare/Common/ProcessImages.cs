@@ -30,7 +30,7 @@ namespace Talrafen.Core.ProductPrepare.Common
             newImages.AddRange(product.ImageDownloaded.Where(i => !productImageSource.Any(pic => pic.Url == i.Url))
                 .Select(i => new ImageProcessingData(i.Url, i.ImageType, true, i.Order)).ToList());
 
-            int pictureId = 1;
+            int productPicturesAdded = 1;
 
             // && binds tighter than ||, so this block runs either when there are new pictures and
             // fewer than 3 stored pictures, or whenever an "Empty picture" is stored, even with no
@@ -47,7 +47,7 @@ namespace Talrafen.Core.ProductPrepare.Common
                 {
                     // Runs before primaryImageProcessed is set for this picture, so the sort
                     // position reflects only the pictures before it.
-                    var pictureSort = ProcessImageOrder.GetPictureSort(ref pictureId, primaryImageProcessed, newImage);
+                    var pictureSort = ProcessImageOrder.GetPictureSort(ref productPicturesAdded, primaryImageProcessed, newImage);
 
                     // FirstOrDefault gives 0 when no source has this Url; 0 means the picture gets
                     // a fresh id and must be downloaded.
@@ -120,7 +120,7 @@ namespace Talrafen.Core.ProductPrepare.Common
 
             // An inner join, so pictures with no matching source Url are left out here and handled
             // by the two lists below. A Url with several sources yields one entry per source.
-            var imagesImportedQueryable =
+            var knownImages =
                 imageSources
                     .Join(images,
                         source => source.Url,
@@ -128,21 +128,21 @@ namespace Talrafen.Core.ProductPrepare.Common
                         (source, image) => new ImageImported(source.Id, null, image.Url, image.ImageType, image.Order))
                         .ToList();
 
-            var imagesDownloadedQueryable = product.ImageDownloaded
-                .Where(i => !imagesImportedQueryable.Any(im => im.Url == i.Url))
+            var unknownDownloadedImages = product.ImageDownloaded
+                .Where(i => !knownImages.Any(im => im.Url == i.Url))
                 .ToList();
 
-            var imagesToDownloadQueryable = product.ImageDownloadRequests
-                .Where(i => !imagesImportedQueryable.Any(im => im.Url == i.Url))
+            var unknownImageRequests = product.ImageDownloadRequests
+                .Where(i => !knownImages.Any(im => im.Url == i.Url))
                 .ToList();
 
             // Replaces the caller's list outright rather than adding to it, unlike the other two
             // lists.
-            imagesImported = imagesImportedQueryable.Distinct(new ImageImportedComparer()).ToList();
+            imagesImported = knownImages.Distinct(new ImageImportedComparer()).ToList();
 
             // Downloaded pictures take ids before requested ones, so for lastImageId 10, two
             // downloaded and one requested picture get 10, 11 and 12.
-            foreach (var image in imagesDownloadedQueryable)
+            foreach (var image in unknownDownloadedImages)
             {
                 imagesDownloaded.Add(new ImageDownloaded(lastImageId, image.Url, image.Content, image.ImageType,
                     image.Order));
@@ -150,7 +150,7 @@ namespace Talrafen.Core.ProductPrepare.Common
                 lastImageId++;
             }
 
-            foreach (var image in imagesToDownloadQueryable)
+            foreach (var image in unknownImageRequests)
             {
                 imagesToDownload.Add(new ImageToDownload(lastImageId, image.Url, image.ImageType, image.Order));
 
