@@ -44,7 +44,6 @@ namespace Talrafen.Core.TalrafenImporter
                     // of theirs is written.
                     if (toUpdate.IsSuccess)
                     {
-                        var ean = toUpdate.Ean?.ToLower();
                         await db.ItItems
                             .Where(i => i.ItId == toUpdate.ProductId)
                             .Set(x => x.ItCostPrice, toUpdate.CostPrice)

@@ -67,7 +67,7 @@ namespace Talrafen.Core.TalrafenUpdater.EanToAttribute
                     // table gives 1.
                     var maxId = await db.ItCustomAttributes.OrderByDescending(c => c.IaId).Select(c => c.IaId).FirstOrDefaultAsync();
 
-                    var pageCode = new ItCustomAttribute()
+                    var eanAttribute = new ItCustomAttribute()
                     {
                         IaAttributeId = eanAttributeId,
                         IaAttributeValue = change.Ean,
@@ -75,7 +75,7 @@ namespace Talrafen.Core.TalrafenUpdater.EanToAttribute
                         IaId = maxId + 1,
                     };
 
-                    await db.InsertAsync(pageCode);
+                    await db.InsertAsync(eanAttribute);
                 }
 
                 db.CommitTransaction();

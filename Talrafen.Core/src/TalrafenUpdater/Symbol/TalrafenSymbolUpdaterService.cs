@@ -19,7 +19,7 @@ namespace Talrafen.Core.TalrafenUpdater.Symbol
         /// Once set it stays true for the life of this instance, so a later UpdateTalrafen call
         /// applies every update without prompting.
         /// </summary>
-        private bool AddAll = false;
+        private bool _addAll = false;
 
         public TalrafenSymbolUpdaterService(TalrafenSymbolUpdaterDataAccess access,
                                          TalrafenConfiguration talrafenConfiguration)
@@ -49,13 +49,13 @@ namespace Talrafen.Core.TalrafenUpdater.Symbol
             var removeNextText = "Nie dodawaj następnego";
             var endUpdater = "Zakończ dodawanie";
 
-            // Starts as "add next" so that, if AddAll is already true, every update is applied
+            // Starts as "add next" so that, if _addAll is already true, every update is applied
             // without a prompt.
             string input = addNextText;
             foreach (var update in updates)
             {
-                // While AddAll is true the previous choice is reused and no prompt is shown.
-                if (!AddAll)
+                // While _addAll is true the previous choice is reused and no prompt is shown.
+                if (!_addAll)
                 {
                     Log.Information("Czy chcesz zaaktualizować\n" +
                         "Stare dane: \n\t" + update.OldName + "\n\t" + update.OldSymbol + "\n" +
@@ -69,7 +69,7 @@ namespace Talrafen.Core.TalrafenUpdater.Symbol
                 if (input == addAllText)
                 {
                     await UpdateSingle(update);
-                    AddAll = true;
+                    _addAll = true;
                 }
                 else if (input == addNextText)
                 {

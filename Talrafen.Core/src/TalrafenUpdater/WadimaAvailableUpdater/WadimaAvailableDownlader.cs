@@ -16,21 +16,21 @@ namespace Talrafen.Core.TalrafenUpdater.WadimaAvailableUpdater
             using RestClient restClient = new(url);
             RestRequest restRequest = new(urlEndpoint);
 
-            RestResponse request = await restClient.GetAsync(restRequest);
+            RestResponse response = await restClient.GetAsync(restRequest);
             List<WadimaAvailable> result = new();
             // Splits on "\n" only, so a trailing "\r" from CRLF line endings stays on the
             // quantity; int.Parse still accepts it as trailing whitespace.
-            foreach (var entry in request.Content.Split("\n"))
+            foreach (var entry in response.Content.Split("\n"))
             {
                 // Blank lines, such as the one after a final newline, are skipped.
                 if(string.IsNullOrWhiteSpace(entry))
                     continue;
-                var splitted = entry.Split(';');
-                string ean = splitted[0];
+                var fields = entry.Split(';');
+                string ean = fields[0];
                 // A line with no ';' throws IndexOutOfRangeException, and a non-numeric quantity
                 // throws FormatException. Either one aborts the whole read, and no partial list is
                 // returned.
-                var available = int.Parse(splitted[1]);
+                var available = int.Parse(fields[1]);
                 result.Add(new WadimaAvailable(ean, available));
             }
             return result;

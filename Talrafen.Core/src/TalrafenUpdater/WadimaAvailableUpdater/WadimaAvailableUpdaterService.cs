@@ -93,17 +93,17 @@ namespace Talrafen.Core.TalrafenUpdater.WadimaAvailableUpdater
                 }
                 
                 // Uzupelniam produktami ktorch nie ma w api Wadimy i ustawam ilosc na 0
-                var notUpdatedProductsEan = products
+                var notUpdatedEans = products
                     .Select(x => x.Ean)
                     .Except(wadimaItems.Select(x => x.Ean))
                     .ToList();
 
                 // Re-queries by EAN to get item ids; an empty EAN list gives an empty result and
                 // no updates.
-                var notUpdatedProductEans = await db.ItCustomAttributes
+                var notUpdatedProducts = await db.ItCustomAttributes
                     .Where(x => x.IaItem.ItProducer == "Wadima")
                     .Where(a => a.IaAttribute.CatName == CUSTOM_ATTRIBUTE.EAN_NAME)
-                    .Where(x => notUpdatedProductsEan.Contains(x.IaAttributeValue.ConvertToText()))
+                    .Where(x => notUpdatedEans.Contains(x.IaAttributeValue.ConvertToText()))
                     .Select(a => new
                     {
                         Id = a.IaItemId,
@@ -111,7 +111,7 @@ namespace Talrafen.Core.TalrafenUpdater.WadimaAvailableUpdater
                     })
                     .ToListAsync();
 
-                foreach (var notUpdatedProduct in notUpdatedProductEans)
+                foreach (var notUpdatedProduct in notUpdatedProducts)
                 {
                     var result = await db
                         .ItItems
