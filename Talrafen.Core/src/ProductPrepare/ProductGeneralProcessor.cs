@@ -19,7 +19,6 @@ namespace Talrafen.Core.ProductPrepare
     public class ProductGeneralProcessor
     {
         private readonly ProductPrepareDataAccess _access;
-        private List<ImageSource> _imagesProcessed = new List<ImageSource>();
         private readonly IProductPrepare _productPrepareService;
 
         public ProductGeneralProcessor(ProductPrepareDataAccess access, IProductPrepare productPrepareService)

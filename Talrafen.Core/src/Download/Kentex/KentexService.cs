@@ -81,11 +81,11 @@ namespace Talrafen.Core.Download.Kentex
             var responseGetLogin = await client.GetAsync(_credentialConfiguration.Url);
             // Takes the text between "__CSRF='" and the next quote; if the marker is missing,
             // indexing [1] throws IndexOutOfRangeException.
-            string cookieMark = (await responseGetLogin.Content.ReadAsStringAsync()).Split("__CSRF='")[1].Split("'")[0];
+            string csrfToken = (await responseGetLogin.Content.ReadAsStringAsync()).Split("__CSRF='")[1].Split("'")[0];
 
             var data = new FormUrlEncodedContent(new[]
             {
-                new KeyValuePair<string, string>("__csrf", cookieMark),
+                new KeyValuePair<string, string>("__csrf", csrfToken),
                 new KeyValuePair<string, string>("__action", "Customer/Login"),
                 new KeyValuePair<string, string>("email", "office@shop.example"),
                 new KeyValuePair<string, string>("password", "PASSWORD_PLACEHOLDER"),

@@ -171,14 +171,14 @@ namespace Talrafen.Core.ProductPrepare.Kentex
             sb.Append(" " + subProduct.Size);
             sb.Append(" " + subProduct.Color);
 
-            string str = sb.ToString().ToUpper();
+            string name = sb.ToString().ToUpper();
             
             if (subProduct.PiecesInBox > 1)
             {
-                str = $"{subProduct.PiecesInBox} SZT. {str}";
+                name = $"{subProduct.PiecesInBox} SZT. {name}";
             }
 
-            return str;
+            return name;
         }
 
         /// <summary>

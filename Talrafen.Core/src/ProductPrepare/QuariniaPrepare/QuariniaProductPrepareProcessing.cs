@@ -27,18 +27,12 @@ namespace Talrafen.Core.ProductPrepare.QuariniaPrepare
             foreach (ProductCompared.SubProduct productWithDetail in product.SubProductData)
             {
                 SubProductData subProduct = productWithDetail.SubProductData;
-                PrepareSource s = productWithDetail.PrepareSource;
+                PrepareSource prepareSource = productWithDetail.PrepareSource;
 
                 // Przygotuj rozmiary i kolory. 
-                var x = GetSizeAndColors(product.ProductData.Products
+                var (sizes, colors) = GetSizeAndColors(product.ProductData.Products
                     .Select(p => new QuariniaProcessingSizeAndColor(p.Size, p.Color))
                     .ToList());
-
-                string sizes = x.Item1;
-                string colors = x.Item2;
-
-                List<ImageDownloaded> imageDownloadeds = new List<ImageDownloaded>();
-                List<ImageToDownload> imagesToDownload = new List<ImageToDownload>();
 
                 if (ProductValidator.HasAllNecessaryData(productWithDetail))
                 {
@@ -51,14 +45,11 @@ namespace Talrafen.Core.ProductPrepare.QuariniaPrepare
                     if (markup == 0)
                         markup = generalMarkup;
 
-                    var prod = new ProductPrepareProcessed.Result
-                        {PrepareSource = s, SubProductData = subProduct, ProductData = product.ProductData};
-                    Product.Products.Add(prod);
+                    var result = new ProductPrepareProcessed.Result
+                        {PrepareSource = prepareSource, SubProductData = subProduct, ProductData = product.ProductData};
+                    Product.Products.Add(result);
 
                     var description = subProduct.Description ?? "";
-
-                    List<ImageDownloaded> disableds = new List<ImageDownloaded>();
-                    var enableds = new List<ImageToDownload>();
 
                     // An update keeps the name and symbol taken from a duplicated product when
                     // present, and otherwise builds them from the sub-product.
@@ -67,17 +58,17 @@ namespace Talrafen.Core.ProductPrepare.QuariniaPrepare
                             // The fallback name is "ZZZ name manufacturer size" in upper case.
                             // Unlike the import branch, repeated spaces are not collapsed here.
                             var nameToUpdate = TextHelper.GetFirstNonEmptyString(productWithDetail?.PrepareSource?.NameFromDuplicatedProduct, ("ZZZ " + subProduct.Name + " " + subProduct.Manufacturer + " " + subProduct.Size).ToUpper());
-                            var symboleToUpdate = TextHelper.GetFirstNonEmptyString(productWithDetail?.PrepareSource?.SymbolFromDuplicatedProduct, subProduct.Symbol);
+                            var symbolToUpdate = TextHelper.GetFirstNonEmptyString(productWithDetail?.PrepareSource?.SymbolFromDuplicatedProduct, subProduct.Symbol);
                             // Price is multiplied by the markup, rounded up to a whole unit, then
                             // 0.01 is taken off. For example, 40.00 * 1.35 = 54.00 gives 53.99,
                             // and 40.00 * 1.30 = 52.00 gives 51.99. A whole result loses a full
                             // cent, so 54 becomes 53.99 rather than staying at 54.
                             var updated = new ProductUpdated((subProduct.Name + " " + subProduct.Manufacturer).ToUpper(), nameToUpdate, subProduct.Ean, subProduct.Category,
                                 subProduct.Size, subProduct.Color, Math.Ceiling(subProduct.Price * markup) - 0.01M,
-                                subProduct.Price, symboleToUpdate,
+                                subProduct.Price, symbolToUpdate,
                                 subProduct.Material, description, subProduct.Manufacturer, subProduct.Url, subProduct.Available, Enums.StoreEnum.Quarinia);
 
-                            prod.Updated = updated;
+                            result.Updated = updated;
                     }
                     else
                     {
@@ -100,7 +91,7 @@ namespace Talrafen.Core.ProductPrepare.QuariniaPrepare
                             subProduct.Material, finalName, description, subProduct.Manufacturer, subProduct.Url,
                             subProduct.Ean, subProduct.Available, Enums.StoreEnum.Quarinia);
 
-                        prod.Imported = imported;
+                        result.Imported = imported;
                     }
                 }
             }

@@ -22,9 +22,9 @@ namespace Talrafen.Core.TalrafenTools.ImageExporter
         /// </summary>
         public async Task ExportImage(string groupName)
         {
-            var productsId = await _dataAccess.GetProductsWithGroup(groupName);
+            var productIds = await _dataAccess.GetProductsWithGroup(groupName);
 
-            foreach (var productId in productsId)
+            foreach (var productId in productIds)
             {
                 var product = await _dataAccess.GetProductFirstImage(productId);
                 // Products without a first image are skipped.

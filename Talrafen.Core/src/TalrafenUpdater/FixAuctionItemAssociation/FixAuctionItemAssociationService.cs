@@ -63,14 +63,14 @@ namespace Talrafen.Core.TalrafenUpdater.FixAuctionItemAssociation
                 })
                 .ToList();
 
-            var productToUpdate = await _access.GetItems(auctionsWithSymbol
+            var itemsWithSymbol = await _access.GetItems(auctionsWithSymbol
                  .Select(a => new AuctionProcessedData(a.Symbol, a.Name))
                  .ToList());
 
             // An item matches when its symbol equals the auction's exactly and its name contains
             // the auction's name. One auction can match several items and gets one pairing for
             // each.
-            var associations = productToUpdate
+            var associations = itemsWithSymbol
                 .SelectMany(it => auctionsWithSymbol
                     .Where(au => it.ItName.Contains(au.Name) && au.Symbol == it.ItSymbol),
                     (it, au) => new AuctionItemAssociated(au.AuctionId, it.ItId, au.Name, au.Symbol, it.ItName, it.ItSymbol))

@@ -21,8 +21,6 @@ namespace Talrafen.Core.TalrafenUpdater.WadimaAvailableUpdater
         {
             var wadimaItems = await WadimaAvailableDownlader.GetAvailable();
 
-            var eans = wadimaItems.Select(x => x.Ean).ToList();
-
             using (var db = new NowaDB())
             {
                 // The previous timeout is saved so it can be put back before the connection is
