@@ -9,34 +9,34 @@ namespace Talrafen.Core.Filter
 {
     public class FilterData : IFilterProduct
     {
-        private readonly IEnumerable<string> CategoryWhitelist;
-        private readonly IEnumerable<string> ProducersWhitelist;
-        private readonly IEnumerable<string> ProducersOnlyUpdate;
+        private readonly IEnumerable<string> _categoryWhitelist;
+        private readonly IEnumerable<string> _producersWhitelist;
+        private readonly IEnumerable<string> _producersOnlyUpdate;
 
         public FilterData(IEnumerable<string> categoryWhitelist, IEnumerable<string> producersWhitelist, IEnumerable<string> producersOnlyUpdate)
         {
-            CategoryWhitelist = categoryWhitelist;
-            ProducersWhitelist = producersWhitelist;
-            ProducersOnlyUpdate = producersOnlyUpdate;
+            _categoryWhitelist = categoryWhitelist;
+            _producersWhitelist = producersWhitelist;
+            _producersOnlyUpdate = producersOnlyUpdate;
         }
 
         public IEnumerable<ProductData> GetFilteredData(IEnumerable<ProductData> input)
         {
-            Log.Information("Aktywne filtry " + string.Join(",", CategoryWhitelist ?? Enumerable.Empty<string>()));
+            Log.Information("Aktywne filtry " + string.Join(",", _categoryWhitelist ?? Enumerable.Empty<string>()));
             Log.Information($"Ilosc produktow: {input.Count()}");
 
-            Log.Information("Aktywne filtry " + string.Join(",", ProducersWhitelist ?? Enumerable.Empty<string>()));
+            Log.Information("Aktywne filtry " + string.Join(",", _producersWhitelist ?? Enumerable.Empty<string>()));
 
             // A null or empty list turns that filter off. Matching is a case-insensitive substring
             // test on the first entry only, so "tel" matches "Hotel".
-            if (CategoryWhitelist != null && CategoryWhitelist.Count() > 0)
+            if (_categoryWhitelist != null && _categoryWhitelist.Count() > 0)
             {
-                input = input.Where(x => CategoryWhitelist.Any(y => x.Products.First().Category != null && x.Products.First().Category.Contains(y, System.StringComparison.OrdinalIgnoreCase))).ToList();
+                input = input.Where(x => _categoryWhitelist.Any(y => x.Products.First().Category != null && x.Products.First().Category.Contains(y, System.StringComparison.OrdinalIgnoreCase))).ToList();
             }
 
-            if (ProducersWhitelist != null && ProducersWhitelist.Count() > 0)
+            if (_producersWhitelist != null && _producersWhitelist.Count() > 0)
             {
-                input = input.Where(x => ProducersWhitelist.Any(y => x.Products.First().Manufacturer != null && x.Products.First().Manufacturer.Contains(y, System.StringComparison.OrdinalIgnoreCase))).ToList();
+                input = input.Where(x => _producersWhitelist.Any(y => x.Products.First().Manufacturer != null && x.Products.First().Manufacturer.Contains(y, System.StringComparison.OrdinalIgnoreCase))).ToList();
             }
 
             return input.ToList();
@@ -48,16 +48,16 @@ namespace Talrafen.Core.Filter
         /// </summary>
         public ProductPrepareResponse GetPostFilteredData(ProductPrepareResponse input)
         {
-            if (ProducersOnlyUpdate != null && ProducersOnlyUpdate.Count() > 0)
+            if (_producersOnlyUpdate != null && _producersOnlyUpdate.Count() > 0)
             {
                 foreach (var preparedProduct in input.ProductsPrepared)
                 {
                     preparedProduct.ProductImported = preparedProduct.ProductImported
-                        .Where(x => !ProducersOnlyUpdate.Any(up => string.Equals(up, x.Manufacturer, System.StringComparison.OrdinalIgnoreCase)))
+                        .Where(x => !_producersOnlyUpdate.Any(up => string.Equals(up, x.Manufacturer, System.StringComparison.OrdinalIgnoreCase)))
                         .ToList();
 
                     preparedProduct.ProductDuplicateImported = preparedProduct.ProductDuplicateImported
-                        .Where(x => !ProducersOnlyUpdate.Any(up => string.Equals(up, x.Manufacturer, System.StringComparison.OrdinalIgnoreCase)))
+                        .Where(x => !_producersOnlyUpdate.Any(up => string.Equals(up, x.Manufacturer, System.StringComparison.OrdinalIgnoreCase)))
                         .ToList();
                 }
 

@@ -7,10 +7,10 @@ namespace Talrafen.Core.Database.Settings
 		public bool Success { get; }
 		public string DisplayName { get; }
 
-		public DatabaseValidation(bool connectionStringValid)
+		public DatabaseValidation(bool connected)
 		{
 			// The shown message follows the result of the connection check.
-			Success = connectionStringValid;
+			Success = connected;
 
 			if (Success)
 			{

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using Newtonsoft.Json.Linq;
-using System.Xml.Serialization;
 
 namespace Talrafen.Core.Download.Momtobe.Api
 {
@@ -13,15 +12,12 @@ namespace Talrafen.Core.Download.Momtobe.Api
 
         public MomtobeApiParser(string toParse)
         {
-            // This serializer is built but never used; parsing goes through Json.NET.
-            var serializer = new XmlSerializer(typeof(List<Product>));
-
             // Throws if the top-level JSON is not an array.
             var products = JArray.Parse(toParse);
 
-            foreach (var prod in products)
+            foreach (var product in products)
             {
-                Products.Add(prod.ToObject<Product>());
+                Products.Add(product.ToObject<Product>());
             }
         }
     }

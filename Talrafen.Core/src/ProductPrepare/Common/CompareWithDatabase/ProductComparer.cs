@@ -31,11 +31,11 @@ namespace Talrafen.Core.ProductPrepare.Common.CompareWithDatabase
 
             public ProductComparingResult(ProductData productData,
              SubProductData subProductData,
-             ProductCompareType actionTypeEnum, PrepareSource productSource)
+             ProductCompareType actionType, PrepareSource productSource)
             {
                 ProductData = productData;
                 SubProductData = subProductData;
-                ActionType = actionTypeEnum;
+                ActionType = actionType;
                 ProductSource = productSource;
             }
         }
