@@ -82,7 +82,7 @@ namespace Talrafen.Core.ProductPrepare.Kentex
                 {
                     // Prefers the name and symbol taken from a duplicated product, and falls back
                     // to this sub-product's own values.
-                    var nameBefore = TextHelper.GetFirstNonEmptyString(new[] { subProductDetails?.PrepareSource?.NameFromDuplicatedProduct, GetProductName(subProduct) });
+                    var productName = TextHelper.GetFirstNonEmptyString(new[] { subProductDetails?.PrepareSource?.NameFromDuplicatedProduct, GetProductName(subProduct) });
                     var symbol = TextHelper.GetFirstNonEmptyString(new[] { subProductDetails?.PrepareSource?.SymbolFromDuplicatedProduct, subProduct.Symbol });
 
                     // Price is net times markup, rounded up to a whole unit and ending in .99. For
@@ -90,7 +90,7 @@ namespace Talrafen.Core.ProductPrepare.Kentex
                     // 54.99.
                     var updatedProduct = new ProductUpdated(
                         productOverallName: $"{subProduct.Name} {subProduct.Manufacturer}".ToUpper(),
-                        productName: nameBefore,
+                        productName: productName,
                         ean: subProduct.Ean,
                         category: subProduct.Category,
                         size: subProduct.Size,

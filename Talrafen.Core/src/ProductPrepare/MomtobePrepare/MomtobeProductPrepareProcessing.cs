@@ -27,10 +27,10 @@ namespace Talrafen.Core.ProductPrepare.MomtobePrepare
         )
         {
             var product = productCompared;
-            foreach (var productCompared1 in product.SubProductData)
+            foreach (var subProductInfo in product.SubProductData)
             {
-                var subProduct = productCompared1.SubProductData;
-                var prepareSource = productCompared1.PrepareSource;
+                var subProduct = subProductInfo.SubProductData;
+                var prepareSource = subProductInfo.PrepareSource;
 
                 // Sizes and colours come from all variants of the parent product, so every
                 // sub-product description lists the full range.
@@ -43,7 +43,7 @@ namespace Talrafen.Core.ProductPrepare.MomtobePrepare
                 var sizes = sizeAndColors.Sizes;
                 var colors = sizeAndColors.Colors;
 
-                if (!ProductValidator.HasAllNecessaryData(productCompared1))
+                if (!ProductValidator.HasAllNecessaryData(subProductInfo))
                     continue;
 
                 var result = new ProductPrepareProcessed.Result
@@ -85,19 +85,19 @@ namespace Talrafen.Core.ProductPrepare.MomtobePrepare
                     }
                 }
 
-                if (productCompared1.ProductCompareType ==
+                if (subProductInfo.ProductCompareType ==
                     ProductCompareType.Update)
                 {
                     // A name from the duplicated product is kept in preference to a newly built
                     // one.
                     var productName = TextHelper.GetFirstNonEmptyString(
-                        productCompared1.PrepareSource
+                        subProductInfo.PrepareSource
                             ?.NameFromDuplicatedProduct,
                         GetProductName(subProduct)
                     );
 
                     var symbol = TextHelper.GetFirstNonEmptyString(
-                        productCompared1.PrepareSource
+                        subProductInfo.PrepareSource
                             ?.SymbolFromDuplicatedProduct,
                         subProduct.Symbol
                     );

@@ -29,10 +29,10 @@ namespace Talrafen.Core.ProductPrepare.VmbPrepare
         )
         {
             var product = productCompared;
-            foreach (var productCompared1 in product.SubProductData)
+            foreach (var subProductInfo in product.SubProductData)
             {
-                var subProduct = productCompared1.SubProductData;
-                var prepareSource = productCompared1.PrepareSource;
+                var subProduct = subProductInfo.SubProductData;
+                var prepareSource = subProductInfo.PrepareSource;
 
                 // Sizes and colours are gathered from every variant of the parent product, so each
                 // sub-product's description lists the whole range, not just its own size and
@@ -49,7 +49,7 @@ namespace Talrafen.Core.ProductPrepare.VmbPrepare
 
                 // Sub-products that fail validation are skipped before the result is added, so
                 // they never appear in Product.Products.
-                if (!ProductValidator.HasAllNecessaryData(productCompared1))
+                if (!ProductValidator.HasAllNecessaryData(subProductInfo))
                     continue;
 
                 // The manufacturer match ignores case. If no entry matches, FirstOrDefault gives 0
@@ -85,13 +85,13 @@ namespace Talrafen.Core.ProductPrepare.VmbPrepare
                                   $"<p>{subProduct.Material.ToLower()}</p>" +
                                   $"<p>rozmiary: {sizes}</p></div>";
 
-                if (productCompared1.ProductCompareType ==
+                if (subProductInfo.ProductCompareType ==
                     ProductCompareType.Update)
                 {
                     // A name kept from the duplicated product wins over a newly built one, so an
                     // existing listing keeps its name on update.
                     var productName = TextHelper.GetFirstNonEmptyString(
-                        productCompared1?.PrepareSource
+                        subProductInfo?.PrepareSource
                             ?.NameFromDuplicatedProduct,
                         GetProductName(subProduct)
                     );
@@ -99,7 +99,7 @@ namespace Talrafen.Core.ProductPrepare.VmbPrepare
                     // The symbol follows the same rule: the duplicate's symbol first, then the
                     // supplier symbol.
                     var symbol = TextHelper.GetFirstNonEmptyString(
-                        productCompared1?.PrepareSource
+                        subProductInfo?.PrepareSource
                             ?.SymbolFromDuplicatedProduct,
                         subProduct.Symbol
                     );
@@ -114,7 +114,7 @@ namespace Talrafen.Core.ProductPrepare.VmbPrepare
                         subProduct.Color,
                         price: Math.Ceiling(
                             subProduct.Price * markup
-                        ) - (decimal) 0.01,
+                        ) - 0.01M,
                         costPrice: subProduct.Price,
                         symbol: symbol,
                         subProduct.Material,
@@ -142,7 +142,7 @@ namespace Talrafen.Core.ProductPrepare.VmbPrepare
                         subProduct.Color,
                         price: Math.Ceiling(
                             subProduct.Price * markup
-                        ) - (decimal) 0.01,
+                        ) - 0.01M,
                         costPrice: subProduct.Price,
                         symbol: subProduct.Symbol,
                         subProduct.Material,

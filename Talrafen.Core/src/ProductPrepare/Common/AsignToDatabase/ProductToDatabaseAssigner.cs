@@ -16,7 +16,7 @@ namespace Talrafen.Core.ProductPrepare.Common.AsignToDatabase
         {
             // A growing copy of the known images, so later variants can reuse images that earlier
             // ones queued or downloaded.
-            var allImagesQueue = allImages.ToList();
+            var knownImages = allImages.ToList();
 
             foreach (var product in products)
             {
@@ -35,7 +35,7 @@ namespace Talrafen.Core.ProductPrepare.Common.AsignToDatabase
                         var imagesImported = new List<ImageImported>();
 
                         ProcessImages.ProcessUpdatedImage(productData.SubProductData, productData.PrepareSource.Pictures.ToList(),
-                            allImagesQueue, ref imageId, ref imagesUpdated, ref imagesImported, ref imagesToDownload);
+                            knownImages, ref imageId, ref imagesUpdated, ref imagesImported, ref imagesToDownload);
 
                         necessaryIds.LastImageId = imageId;
                         productData.Updated.AssignWithDatabase(productData.PrepareSource.ItemId, imagesImported, imagesUpdated, imagesDownloaded,
@@ -45,7 +45,7 @@ namespace Talrafen.Core.ProductPrepare.Common.AsignToDatabase
                     {
                         var imagesImported = new List<ImageImported>();
 
-                        ProcessImages.ProcessImportImage(productData.SubProductData, allImagesQueue, ref imageId, ref imagesImported,
+                        ProcessImages.ProcessImportImage(productData.SubProductData, knownImages, ref imageId, ref imagesImported,
                             ref imagesDownloaded, ref imagesToDownload);
 
                         necessaryIds.LastImageId = imageId;
@@ -62,7 +62,7 @@ namespace Talrafen.Core.ProductPrepare.Common.AsignToDatabase
                     {
                         var imagesImported = new List<ImageImported>();
 
-                        ProcessImages.ProcessImportImage(productData.SubProductData, allImagesQueue, ref imageId, ref imagesImported,
+                        ProcessImages.ProcessImportImage(productData.SubProductData, knownImages, ref imageId, ref imagesImported,
                             ref imagesDownloaded, ref imagesToDownload);
 
                         necessaryIds.LastImageId = imageId;
@@ -81,8 +81,8 @@ namespace Talrafen.Core.ProductPrepare.Common.AsignToDatabase
 
                     // Adds this variant's images to the shared list so later variants can match
                     // against them.
-                    allImagesQueue.AddRange(imagesToDownload.Select(i => new ImageSource(i.ImageId, i.Url, i.Order)).ToList());
-                    allImagesQueue.AddRange(imagesDownloaded.Select(i => new ImageSource(i.ImageId, i.Url, i.Order)).ToList());
+                    knownImages.AddRange(imagesToDownload.Select(i => new ImageSource(i.ImageId, i.Url, i.Order)).ToList());
+                    knownImages.AddRange(imagesDownloaded.Select(i => new ImageSource(i.ImageId, i.Url, i.Order)).ToList());
                 }
             }
         }

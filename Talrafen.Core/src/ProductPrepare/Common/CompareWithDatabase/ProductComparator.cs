@@ -31,11 +31,11 @@ namespace Talrafen.Core.ProductPrepare.Common.CompareWithDatabase
 
                 if (!string.IsNullOrWhiteSpace(ean))
                 {
-                    var withEmptyEanBySymbol = sources
+                    var byEan = sources
                         .GetProductsByEan(ean)
                         .FirstOrDefault();
 
-                    return withEmptyEanBySymbol;
+                    return byEan;
                 }
 
                 return null;
@@ -53,11 +53,11 @@ namespace Talrafen.Core.ProductPrepare.Common.CompareWithDatabase
 
                 if (!string.IsNullOrWhiteSpace(ean))
                 {
-                    var withEmptyEanBySymbol = sources
+                    var byEan = sources
                         .GetProductsByEan(ean)
                         .FirstOrDefault(x => (x.Store ?? store) == store);
 
-                    return withEmptyEanBySymbol;
+                    return byEan;
                 }
 
                 return null;
@@ -98,11 +98,11 @@ namespace Talrafen.Core.ProductPrepare.Common.CompareWithDatabase
 
                 if (!string.IsNullOrWhiteSpace(ean))
                 {
-                    var withEmptyEanBySymbol = sources
+                    var byEan = sources
                         .GetProductsByEan(ean)
                         .FirstOrDefault(x => (x.Store ?? store) != store);
 
-                    return withEmptyEanBySymbol;
+                    return byEan;
                 }
 
                 return null;
@@ -112,9 +112,9 @@ namespace Talrafen.Core.ProductPrepare.Common.CompareWithDatabase
         internal static bool IsInDatabaseButForDifferentStore(ProductPrepareLookup sources, string ean, string manufacturer,
             string symbol, StoreEnum store)
         {
-            var currentStoreItem = GetItemFromDatabaseButForDifferentStore(sources, ean, manufacturer, symbol, store);
+            var otherStoreItem = GetItemFromDatabaseButForDifferentStore(sources, ean, manufacturer, symbol, store);
 
-            return currentStoreItem != null;
+            return otherStoreItem != null;
         }
     }
 }
