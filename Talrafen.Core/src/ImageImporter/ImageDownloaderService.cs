@@ -49,12 +49,12 @@ namespace Talrafen.Core.ImageImporter
 
     public class ImageDownloaderResult
     {
-        public List<ImageToDownload> ImagesToDownloadSuccessed { get; }
+        public List<ImageToDownload> ImagesToDownloadSucceeded { get; }
         public List<ImageToDownload> ImagesToDownloadFailed { get; }
 
-        public ImageDownloaderResult(List<ImageToDownload> imagesToDownloadSuccessed, List<ImageToDownload> imagesToDownloadFailed)
+        public ImageDownloaderResult(List<ImageToDownload> imagesToDownloadSucceeded, List<ImageToDownload> imagesToDownloadFailed)
         {
-            ImagesToDownloadSuccessed = imagesToDownloadSuccessed;
+            ImagesToDownloadSucceeded = imagesToDownloadSucceeded;
             ImagesToDownloadFailed = imagesToDownloadFailed;
         }
     }
@@ -83,7 +83,7 @@ namespace Talrafen.Core.ImageImporter
         private async Task<ImageDownloaderResult> InternalDownloadImages(List<ImageDownloaded> imagesDownloaded, List<ImageToDownload> imagesToDownload)
         {
             var failedImages = new List<ImageToDownload>();
-            var successedImages = new List<ImageToDownload>();
+            var succeededImages = new List<ImageToDownload>();
 
             foreach (var imageToDownload in imagesToDownload)
             {
@@ -92,7 +92,7 @@ namespace Talrafen.Core.ImageImporter
                 if (image != null)
                 {
                     imagesDownloaded.Add(image);
-                    successedImages.Add(imageToDownload);
+                    succeededImages.Add(imageToDownload);
                 }
                 else
                 {
@@ -102,7 +102,7 @@ namespace Talrafen.Core.ImageImporter
 
             await _access.AddNewImages(imagesDownloaded);
 
-            return new ImageDownloaderResult(successedImages, failedImages);
+            return new ImageDownloaderResult(succeededImages, failedImages);
         }
 
         /// <summary>
